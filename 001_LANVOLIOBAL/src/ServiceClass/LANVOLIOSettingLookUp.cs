@@ -1,0 +1,10 @@
+using LANVOLIO.DAL;
+
+namespace LANVOLIO.BAL.ServiceClass
+{
+    public enum LANVOLIOSettingLookUp
+    {
+        StateIssuedIDAndDriverLicenseMandatoryForCash,
+        StateIssuedIDAndDriverLicenseMandatoryForComp
+    }
+}

@@ -1,0 +1,13 @@
+namespace LANVOLIO.BAL.ServiceClass
+{
+    public class ResendAttestationMapper : Response
+    {
+        public long OrderID { get; set; }
+        
+        public string AttestationType { get; set; }
+
+        public string ReturnURL { get; set; }
+
+        public string AppPath { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LANVOLIO.UI
+{
+    public partial class ErrorPage
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
