@@ -26,7 +26,7 @@ namespace LANVOLIO.BAL
         {
             // Output parameter filled by the stored procedure; in "Data" mode its value is read by
             // no one, but the procedure signature requires it.
-            System.Data.Objects.ObjectParameter totalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             return db.GetAccessoryTypeDetail("Data", pageIndex, pageSize, sortField, sortDirection, totalRecordCount).ToList();
         }
 
@@ -35,7 +35,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public Int32 GetNoOfAccessoryTypeDetail()
         {
-            System.Data.Objects.ObjectParameter totalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             // "Count" mode needs no paging or sort arguments; the result set must be enumerated
             // with ToList before the output parameter holds a value.
             db.GetAccessoryTypeDetail("Count", null, null, null, null, totalRecordCount).ToList();

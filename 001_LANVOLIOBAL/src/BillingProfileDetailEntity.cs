@@ -12,12 +12,12 @@ namespace LANVOLIO.BAL
         /// </summary>
         public List<DAL.BillingProfileDetailByDeviceandLocation> GetAllBillingDetailBySubmit(string sortField, string sortDirection, int profileType, int pageSize, int pageIndex, int deviceTypeID, int locationID)
         {
-            System.Data.Objects.ObjectParameter totalRowCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRowCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             return db.GetBillingProfileDetailByDeviceandLocation("Data", pageIndex, pageSize, sortField, sortDirection, profileType, deviceTypeID, locationID, totalRowCount).ToList();
         }
         public int GetNoOfBillingBySearch(int profileType, int deviceTypeID, int locationID)
         {
-            System.Data.Objects.ObjectParameter totalRowCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRowCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             // ToList forces the stored procedure to run. The output parameter has a value only
             // after the results are read.
             db.GetBillingProfileDetailByDeviceandLocation("Count", null, null, null, null, profileType, deviceTypeID, locationID, totalRowCount).ToList();

@@ -5,7 +5,7 @@ namespace LANVOLIO.BAL
     using System.Collections.Generic;
     using System.Linq;
     using LANVOLIO.DAL;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     #endregion References
 
     /// <summary>

@@ -57,13 +57,13 @@ namespace LANVOLIO.BAL
 
         public List<AccountDetail> GetAllAccountDetailBySearch(string sortField, string sortDirection, string searchText, int pageSize, int pageIndex)
         {
-            var count = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var count = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             return db.GetAccountDetail("Data", pageIndex, pageSize, sortField, sortDirection, searchText, count).ToList();
         }
 
         public int GetNoOfAccountDetailBySearch(string searchText)
         {
-            var count = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var count = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             var accountDetails = db.GetAccountDetail("Count", null, null, null, null, searchText, count).ToList();
             return Convert.ToInt32(count.Value);
         }

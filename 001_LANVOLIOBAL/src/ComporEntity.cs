@@ -144,7 +144,7 @@ namespace LANVOLIO.BAL
         /// <returns>Return list of Compor</returns>
         public List<GetComporDetail_Result> GetComporDetailBySearch(string sortField, string sortDirection, string searchText, int pageSize, int pageIndex)
         {
-            System.Data.Objects.ObjectParameter TotalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter TotalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             List<GetComporDetail_Result> result = db.GetComporDetail("Data", pageIndex, pageSize, sortField, sortDirection, searchText, TotalRecordCount).ToList();
             return result;
         }
@@ -156,7 +156,7 @@ namespace LANVOLIO.BAL
         /// <returns>Return total number of Compor</returns>
         public int GetNoOfComporDetailBySearch(string searchText)
         {
-            System.Data.Objects.ObjectParameter TotalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter TotalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             List<GetComporDetail_Result> result = db.GetComporDetail("Count", null, null, null, null, searchText, TotalRecordCount).ToList();
             return Convert.ToInt32(TotalRecordCount.Value);
         }

@@ -2,7 +2,7 @@ using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using System;
 using System.Collections.Generic;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 
 namespace LANVOLIO.BAL

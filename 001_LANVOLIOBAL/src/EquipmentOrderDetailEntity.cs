@@ -3,7 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using LANVOLIO.DAL;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 using LANVOLIO.ExceptionHandler;
 
@@ -135,7 +135,7 @@ namespace LANVOLIO.BAL
         }
         public List<GetCustomerOrderItemHistory_Result> GetCustomerOrderItemHistoryByCustomerID(long customerID,string locationIds, int pageSize, int pageIndex)
         {
-            var pageMsg = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var pageMsg = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             // Convert.ToInt32 throws OverflowException if customerID is larger than int.MaxValue.
             List<GetCustomerOrderItemHistory_Result> list = db.GetCustomerOrderItemHistory("Data", Convert.ToInt32(pageIndex), Convert.ToInt32(pageSize), Convert.ToInt32(customerID), locationIds, pageMsg).ToList();
             return list;
@@ -143,7 +143,7 @@ namespace LANVOLIO.BAL
 
         public List<GetCustomerOrderItemHistory_Result> GetComporOrderItemHistoryByCustomerID(long customerID, string locationIds, int pageSize, int pageIndex)
         {
-            var pageMsg = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var pageMsg = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             // The "DataComp" mode picks the company rows. The other inputs are the same as in the
             // customer history call.
             List<GetCustomerOrderItemHistory_Result> list = db.GetCustomerOrderItemHistory("DataComp", Convert.ToInt32(pageIndex), Convert.ToInt32(pageSize), Convert.ToInt32(customerID), locationIds, pageMsg).ToList();
@@ -151,7 +151,7 @@ namespace LANVOLIO.BAL
         }
         public int GetOrderItemHistoryTotalRowCountByCustomerID(long customerID, string locationIds)
         {
-            var pageMsg = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var pageMsg = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             // Page index and size are null because the "Count" mode only fills TotalRecordCount.
             List<GetCustomerOrderItemHistory_Result> list = db.GetCustomerOrderItemHistory("Count", null, null, Convert.ToInt32(customerID), locationIds, pageMsg).ToList();
             // The output parameter is only filled once the results are fully read, so ToList has
@@ -160,7 +160,7 @@ namespace LANVOLIO.BAL
         }
         public int GetOrderItemHistoryTotalRowCountByComporID(long customerID, string locationIds)
         {
-            var pageMsg = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var pageMsg = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             List<GetCustomerOrderItemHistory_Result> list = db.GetCustomerOrderItemHistory("DataCompCount", null, null, Convert.ToInt32(customerID), locationIds, pageMsg).ToList();
             return Convert.ToInt32(pageMsg.Value);
         }
@@ -187,12 +187,12 @@ namespace LANVOLIO.BAL
 
             // Runs the store function IsInventoryDeviceAvailbale through Entity SQL. The
             // equipmentOrderDetailId is passed along with the device ID and dates.
-            var result = ((System.Data.Objects.ObjectContext)db).CreateQuery<Nullable<Boolean>>(
+            var result = ((System.Data.Entity.Core.Objects.ObjectContext)db).CreateQuery<Nullable<Boolean>>(
                       "select value LANVOLIOModel.Store.IsInventoryDeviceAvailbale(@ArrivalDate, @DepartureDate, @DeviceInventoryID, @EquipmentOrderDetailId) from {4}",
-                       new System.Data.Objects.ObjectParameter("ArrivalDate", arrivalDate),
-                      new System.Data.Objects.ObjectParameter("DepartureDate", departureDate),
-                      new System.Data.Objects.ObjectParameter("DeviceInventoryID", deviceInventoryID),
-                      new System.Data.Objects.ObjectParameter("EquipmentOrderDetailId", equipmentOrderDetailId)).First();
+                       new System.Data.Entity.Core.Objects.ObjectParameter("ArrivalDate", arrivalDate),
+                      new System.Data.Entity.Core.Objects.ObjectParameter("DepartureDate", departureDate),
+                      new System.Data.Entity.Core.Objects.ObjectParameter("DeviceInventoryID", deviceInventoryID),
+                      new System.Data.Entity.Core.Objects.ObjectParameter("EquipmentOrderDetailId", equipmentOrderDetailId)).First();
             // A null result from the function counts as not available.
             return result != null && result.Value;
         }

@@ -1,7 +1,7 @@
 #region Using Directives
 
 using System;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using System.Data;
 using LANVOLIO.DAL;

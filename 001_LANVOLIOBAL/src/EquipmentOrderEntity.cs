@@ -410,7 +410,7 @@ namespace LANVOLIO.BAL
         /// <returns></returns>
         public List<DAL.GetPayorBillingData_Result> GetPayorBillingData(Boolean isTopSearch, String searchText, Nullable<DateTime> fromDate, Nullable<DateTime> toDate, String locationIDs, Nullable<int> locationID, int startRowIndex)
         {
-            System.Data.Objects.ObjectParameter totalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
 
             return db.GetPayorBillingData("DATA", isTopSearch, searchText, fromDate, toDate, locationIDs, locationID, startRowIndex, totalRecordCount).ToList().OrderByDescending(x => x.OrderID).ToList();
         }
@@ -428,7 +428,7 @@ namespace LANVOLIO.BAL
         /// <returns></returns>
         public int GetPayorBillingDataCount(Boolean isTopSearch, String searchText, Nullable<DateTime> fromDate, Nullable<DateTime> toDate, String locationIDs, Nullable<int> locationID, int startRowIndex)
         {
-            System.Data.Objects.ObjectParameter totalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
 
             var lstaccounts = db.GetPayorBillingData("", isTopSearch, searchText, fromDate, toDate, locationIDs, locationID, startRowIndex, totalRecordCount).ToList();
 

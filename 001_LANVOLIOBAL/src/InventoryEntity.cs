@@ -119,7 +119,7 @@ namespace LANVOLIO.BAL
 
         public List<GetInventoryDetail> GetAllInventoryDetailBySearch(string sortField, string sortDirection, string searchText, bool isSuperAdmin, string locationIDs, int pageSize, int pageIndex)
         {
-            var TotalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var TotalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             // The "Data" mode returns one page of rows; the total count output parameter is filled
             // but ignored here.
             var inventoryList = db.GetInventoryDetail("Data", pageIndex, pageSize, sortField, sortDirection, searchText, isSuperAdmin, locationIDs, TotalRecordCount).ToList();
@@ -129,7 +129,7 @@ namespace LANVOLIO.BAL
 
         public int GetNoOfInventoryDetailBySearch(string searchText, bool isSuperAdmin, string locationIDs)
         {
-            var TotalRecordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            var TotalRecordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
             // The "Count" mode pages nothing, so paging and sort arguments are null and only the
             // output parameter is read.
             var inventoryList = db.GetInventoryDetail("Count", null, null, null, null, searchText, isSuperAdmin, locationIDs, TotalRecordCount).ToList();

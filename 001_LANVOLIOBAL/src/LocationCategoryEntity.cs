@@ -109,7 +109,7 @@ namespace LANVOLIO.BAL
         {
             // The output count parameter is required by the procedure call, but with "Data" only
             // the page rows are returned and the count is discarded.
-            System.Data.Objects.ObjectParameter totalRecords = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRecords = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             return db.GetLocationCategoryDetail("Data", pageIndex, pageSize, sortField, sortDirection, totalRecords).ToList();
         }
 
@@ -119,7 +119,7 @@ namespace LANVOLIO.BAL
         /// <returns>Returns number of location category.</returns>
         public int GetNoOfLocationCategory()
         {
-            System.Data.Objects.ObjectParameter totalRecords = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter totalRecords = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             // Calling with "Count" and null paging arguments fills only the output parameter; the
             // rows are enumerated so the procedure runs and the output value is set.
             db.GetLocationCategoryDetail("Count", null, null, null, null, totalRecords).ToList();

@@ -4,7 +4,7 @@ namespace LANVOLIO.BAL
     using System.Collections.Generic;
     using System.Linq;
     using System.Linq.Expressions;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     using System.Data;
     using LANVOLIO.DAL;
     using LANVOLIO.Utility;

@@ -190,7 +190,7 @@ namespace LANVOLIO.BAL
             long booleanCheck;
             long.TryParse(searchText, out booleanCheck);
 
-            System.Data.Objects.ObjectParameter totalCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            System.Data.Entity.Core.Objects.ObjectParameter totalCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
 
            return  db.GetMaintenanceDetail("Data", "FORM", searchText, pageIndex, pageSize, ParentLocationId, DeviceTypeId, LoginUserId,
                 sortField, sortDirection, totalCount).Distinct().ToList();
@@ -206,7 +206,7 @@ namespace LANVOLIO.BAL
             long booleanCheck;
             long.TryParse(searchText, out booleanCheck);
 
-            System.Data.Objects.ObjectParameter totalCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            System.Data.Entity.Core.Objects.ObjectParameter totalCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
 
             db.GetMaintenanceDetail("Count", "FORM", searchText, null, null, ParentLocationId, DeviceTypeId, LoginUserId, null, null, totalCount).ToList();
             return Convert.ToInt32(totalCount.Value);
@@ -220,7 +220,7 @@ namespace LANVOLIO.BAL
             long booleanCheck;
             long.TryParse(searchText, out booleanCheck);
 
-            System.Data.Objects.ObjectParameter totalCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            System.Data.Entity.Core.Objects.ObjectParameter totalCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
 
             return db.GetMaintenanceDetail("Data", "TEMPLATE", searchText, pageIndex, pageSize, ParentLocationId, DeviceTypeId, LoginUserId,
                  sortField, sortDirection, totalCount).Distinct().ToList();
@@ -235,7 +235,7 @@ namespace LANVOLIO.BAL
             long booleanCheck;
             long.TryParse(searchText, out booleanCheck);
 
-            System.Data.Objects.ObjectParameter totalCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", typeof(int));
+            System.Data.Entity.Core.Objects.ObjectParameter totalCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", typeof(int));
 
             db.GetMaintenanceDetail("Count", "TEMPLATE", searchText, null, null, ParentLocationId, DeviceTypeId, LoginUserId, null, null, totalCount).ToList();
             return Convert.ToInt32(totalCount.Value);

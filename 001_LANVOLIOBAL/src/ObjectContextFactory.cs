@@ -8,13 +8,13 @@ namespace LANVOLIO.BAL
     public class ObjectContextFactory
     {
         public static TDataContext GetDataContext<TDataContext>()
-           where TDataContext : System.Data.Objects.ObjectContext, new()
+           where TDataContext : System.Data.Entity.Core.Objects.ObjectContext, new()
         {
             return new TDataContext();
         }
 
         public static TDataContext GetDataContext<TDataContext>(string connectionString)
-            where TDataContext : System.Data.Objects.ObjectContext, new()
+            where TDataContext : System.Data.Entity.Core.Objects.ObjectContext, new()
         {
             // The type needs a public constructor taking one string; otherwise Activator throws at
             // run time, which the new() constraint does not check.
@@ -27,20 +27,20 @@ namespace LANVOLIO.BAL
         /// <typeparam name="TDataContext"></typeparam>
         /// <returns></returns>
         public static TDataContext GetWebRequestScopedDataContext<TDataContext>()
-            where TDataContext : System.Data.Objects.ObjectContext, new()
+            where TDataContext : System.Data.Entity.Core.Objects.ObjectContext, new()
         {
 
             return (TDataContext)GetWebRequestScopedDataContextInternal(typeof(TDataContext), null, null);
         }
 
         public static TDataContext GetWebRequestScopedDataContext<TDataContext>(string key)
-            where TDataContext : System.Data.Objects.ObjectContext, new()
+            where TDataContext : System.Data.Entity.Core.Objects.ObjectContext, new()
         {
             return (TDataContext)GetWebRequestScopedDataContextInternal(typeof(TDataContext), key, null);
         }
 
         public static TDataContext GetWebRequestScopedDataContext<TDataContext>(string key, string connectionString)
-            where TDataContext : System.Data.Objects.ObjectContext, new()
+            where TDataContext : System.Data.Entity.Core.Objects.ObjectContext, new()
         {
             return (TDataContext)GetWebRequestScopedDataContextInternal(typeof(TDataContext), key, connectionString);
         }
@@ -103,7 +103,7 @@ namespace LANVOLIO.BAL
         //When its not a web request but in a thread for a client application
         //Dont need connection world
         public static TDataContext GetThreadScopedDataContext<TDataContext>()
-            where TDataContext : System.Data.Objects.ObjectContext, new()
+            where TDataContext : System.Data.Entity.Core.Objects.ObjectContext, new()
         {
             return (TDataContext)GetThreadScopedDataContextInternal(typeof(TDataContext), null, null);
         }
@@ -111,7 +111,7 @@ namespace LANVOLIO.BAL
         //When its not a web reqeust but, get thread scoped
         //Dont need connection world
         public static TDataContext GetThreadScopedDataContext<TDataContext>(string key)
-            where TDataContext : System.Data.Objects.ObjectContext, new()
+            where TDataContext : System.Data.Entity.Core.Objects.ObjectContext, new()
         {
 
             return (TDataContext)GetThreadScopedDataContextInternal(typeof(TDataContext), key, null);

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using LANVOLIO.DAL;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using LANVOLIO.BAL.ServiceClass;
 
 namespace LANVOLIO.BAL

@@ -8,7 +8,7 @@ using LANVOLIO.BAL.ServiceClass;
 using System.Net;
 using System.Net.Mail;
 using LANVOLIO.Utility;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.IO;
 
 namespace LANVOLIO.BAL

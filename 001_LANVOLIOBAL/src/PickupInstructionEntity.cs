@@ -37,7 +37,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public List<PickupInstructionDetail> GetAllPickupInstructionDetail(string sortField, string sortDirection, int pageSize, int pageIndex)
         {
-            System.Data.Objects.ObjectParameter recordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter recordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             return db.GetPickupInstructionDetail("Data", pageIndex, pageSize, sortField, sortDirection, recordCount).ToList();
         }
         /// <summary>
@@ -46,7 +46,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public int GetNoOfPickupInstructionDetail()
         {
-            System.Data.Objects.ObjectParameter recordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter recordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             db.GetPickupInstructionDetail("Count", null, null, null, null, recordCount).ToList();
             return System.Convert.ToInt32(recordCount.Value);
         }

@@ -19,12 +19,12 @@ namespace LANVOLIO.BAL
         }
         public List<PromotionDetail> GetAllPromotionDetail(string sortField, string sortDirection, int pageSize, int pageIndex)
         {
-            System.Data.Objects.ObjectParameter recordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter recordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             return db.GetPromotionDetail("Data", pageIndex, pageSize, sortField, sortDirection, recordCount).ToList();
         }
         public int GetNoOfPromotionDetail()
         {
-            System.Data.Objects.ObjectParameter recordCount = new System.Data.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
+            System.Data.Entity.Core.Objects.ObjectParameter recordCount = new System.Data.Entity.Core.Objects.ObjectParameter("TotalRecordCount", System.Type.GetType("System.Int32"));
             db.GetPromotionDetail("Count", null, null, null, null, recordCount).ToList();
             return System.Convert.ToInt32(recordCount.Value);
         }

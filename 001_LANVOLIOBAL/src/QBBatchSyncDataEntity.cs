@@ -3,7 +3,7 @@ using System.Linq;
 using LANVOLIO.DAL;
 using System.Data.SqlClient;
 using LANVOLIO.Utility;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 namespace LANVOLIO.BAL
 {
     public class QBBatchSyncDataEntity : BaseEntity

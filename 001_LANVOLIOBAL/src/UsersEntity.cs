@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Mail;
 using System.IO;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace LANVOLIO.BAL
 {

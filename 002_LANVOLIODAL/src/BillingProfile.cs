@@ -12,9 +12,9 @@ namespace LANVOLIO.DAL {
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="BillingProfile")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="BillingProfile")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class BillingProfile : global::System.Data.Objects.DataClasses.EntityObject {
+    public class BillingProfile : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject {
         /// <summary>
         /// Create a new BillingProfile object.
         /// </summary>
@@ -40,7 +40,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ID {
             get {
@@ -57,7 +57,7 @@ namespace LANVOLIO.DAL {
                     ReportPropertyChanging("ID");
                     // The overload without the nullable flag is for a non-nullable value type, so
                     // every int passes. Range or uniqueness of the key is not checked here.
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                 }
             }
@@ -67,7 +67,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ItemName {
             get {
@@ -77,7 +77,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("ItemName");
                 // The flag true allows null, so ItemName can be cleared. Length is not checked at
                 // this point; an over-long value fails only when it is saved.
-                _ItemName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemName");
+                _ItemName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemName");
                 ReportPropertyChanged("ItemName");
             }
         }
@@ -86,7 +86,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> FromHour {
             get {
@@ -96,7 +96,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("FromHour");
                 // Null is accepted for FromHour, and no relation to ToHour is enforced in this
                 // class.
-                _FromHour = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "FromHour");
+                _FromHour = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "FromHour");
                 ReportPropertyChanged("FromHour");
             }
         }
@@ -105,7 +105,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> ToHour {
             get {
@@ -114,7 +114,7 @@ namespace LANVOLIO.DAL {
             set {
                 ReportPropertyChanging("ToHour");
                 // Null is accepted for ToHour, and it is not compared with FromHour here.
-                _ToHour = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ToHour");
+                _ToHour = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ToHour");
                 ReportPropertyChanged("ToHour");
             }
         }
@@ -123,7 +123,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Description {
             get {
@@ -131,7 +131,7 @@ namespace LANVOLIO.DAL {
             }
             set {
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
             }
         }
@@ -140,7 +140,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> CreatedBy {
             get {
@@ -148,7 +148,7 @@ namespace LANVOLIO.DAL {
             }
             set {
                 ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
                 // Unlike ID, this setter reports a change even when the same value is assigned
                 // again. The property is then marked modified and written on the next save.
                 ReportPropertyChanged("CreatedBy");
@@ -159,7 +159,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate {
             get {
@@ -169,7 +169,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("CreatedDate");
                 // CreatedDate is a non-nullable DateTime, so a value is always present. If it is
                 // never assigned, it holds the DateTime default.
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 ReportPropertyChanged("CreatedDate");
             }
         }
@@ -178,7 +178,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> UpdatedBy {
             get {
@@ -186,7 +186,7 @@ namespace LANVOLIO.DAL {
             }
             set {
                 ReportPropertyChanging("UpdatedBy");
-                _UpdatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
+                _UpdatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
                 ReportPropertyChanged("UpdatedBy");
             }
         }
@@ -195,7 +195,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedDate {
             get {
@@ -205,7 +205,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("UpdatedDate");
                 // UpdatedDate is not refreshed automatically. Callers must assign it on each
                 // update, as the factory does at creation.
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
                 ReportPropertyChanged("UpdatedDate");
             }
         }
@@ -214,7 +214,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsForPartialRefund {
             get {
@@ -224,7 +224,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("IsForPartialRefund");
                 // Null here is distinct from false, so readers of this flag have to decide how to
                 // treat an unset value.
-                _IsForPartialRefund = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsForPartialRefund");
+                _IsForPartialRefund = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsForPartialRefund");
                 ReportPropertyChanged("IsForPartialRefund");
             }
         }
@@ -233,7 +233,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PartialRefundFor {
             get {
@@ -242,7 +242,7 @@ namespace LANVOLIO.DAL {
             set {
                 ReportPropertyChanging("PartialRefundFor");
                 // The flag true allows null for this string.
-                _PartialRefundFor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PartialRefundFor");
+                _PartialRefundFor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PartialRefundFor");
                 ReportPropertyChanged("PartialRefundFor");
             }
         }
@@ -251,7 +251,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsDeleted {
             get {
@@ -261,7 +261,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("IsDeleted");
                 // IsDeleted is a plain flag. Setting it removes nothing from the database, and the
                 // row stays loadable until a query filters it out.
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
             }
         }
@@ -270,7 +270,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int DisplaySequence {
             get {
@@ -280,7 +280,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("DisplaySequence");
                 // The setter accepts any int, including negatives and duplicates. Ordering between
                 // profiles depends on the values callers assign.
-                _DisplaySequence = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DisplaySequence");
+                _DisplaySequence = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DisplaySequence");
                 ReportPropertyChanged("DisplaySequence");
             }
         }
@@ -289,7 +289,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsActive {
             get {
@@ -297,7 +297,7 @@ namespace LANVOLIO.DAL {
             }
             set {
                 ReportPropertyChanging("IsActive");
-                _IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
+                _IsActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
                 ReportPropertyChanged("IsActive");
             }
         }
@@ -306,7 +306,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> RegularPrice {
             get {
@@ -316,7 +316,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("RegularPrice");
                 // The price is a nullable decimal, so null, meaning no price set, is different
                 // from 0.
-                _RegularPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RegularPrice");
+                _RegularPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RegularPrice");
                 ReportPropertyChanged("RegularPrice");
             }
         }
@@ -325,7 +325,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> CompPrice {
             get {
@@ -335,7 +335,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("CompPrice");
                 // CompPrice is nullable like RegularPrice, and this class keeps no relation
                 // between the two.
-                _CompPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompPrice");
+                _CompPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompPrice");
                 ReportPropertyChanged("CompPrice");
             }
         }
@@ -344,7 +344,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<decimal> RewardPoint {
             get {
@@ -353,7 +353,7 @@ namespace LANVOLIO.DAL {
             set {
                 ReportPropertyChanging("RewardPoint");
                 // Reward points are stored as decimal, so fractional values are kept as given.
-                _RewardPoint = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RewardPoint");
+                _RewardPoint = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RewardPoint");
                 ReportPropertyChanged("RewardPoint");
             }
         }
@@ -362,7 +362,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsEnable {
             get {
@@ -372,7 +372,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("IsEnable");
                 // IsEnable is separate from IsActive and is nullable. The two flags are stored and
                 // changed independently.
-                _IsEnable = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnable");
+                _IsEnable = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsEnable");
                 ReportPropertyChanged("IsEnable");
             }
         }
@@ -381,7 +381,7 @@ namespace LANVOLIO.DAL {
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsBonusDayProfile {
             get {
@@ -391,7 +391,7 @@ namespace LANVOLIO.DAL {
                 ReportPropertyChanging("IsBonusDayProfile");
                 // A bonus-day profile is reached from order lines through the bonus relationship,
                 // EquipmentOrderDetails1. The flag is not linked to that collection in this class.
-                _IsBonusDayProfile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBonusDayProfile");
+                _IsBonusDayProfile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBonusDayProfile");
                 ReportPropertyChanged("IsBonusDayProfile");
             }
         }
@@ -405,14 +405,14 @@ namespace LANVOLIO.DAL {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_BillingProfileDetail_BillingProfile", "BillingProfileDetails")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<BillingProfileDetails> BillingProfileDetails {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_BillingProfileDetail_BillingProfile", "BillingProfileDetails")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<BillingProfileDetails> BillingProfileDetails {
             get {
                 // The relationship manager owns this collection and returns the same instance for
                 // the life of the entity. Related rows may be empty until they are loaded or
                 // added. The details point back to this profile, and the class is marked
                 // IsReference so WCF writes each object once and can serialize that cycle.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<BillingProfileDetails>("LANVOLIOModel.FK_BillingProfileDetail_BillingProfile", "BillingProfileDetails");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<BillingProfileDetails>("LANVOLIOModel.FK_BillingProfileDetail_BillingProfile", "BillingProfileDetails");
             }
             set {
                 // A null value is ignored, so the collection can never be set to null. A non-null
@@ -421,7 +421,7 @@ namespace LANVOLIO.DAL {
                 // if that collection already belongs to another owner or if one is already set up
                 // here.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<BillingProfileDetails>("LANVOLIOModel.FK_BillingProfileDetail_BillingProfile", "BillingProfileDetails", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<BillingProfileDetails>("LANVOLIOModel.FK_BillingProfileDetail_BillingProfile", "BillingProfileDetails", value);
                 }
             }
         }
@@ -432,18 +432,18 @@ namespace LANVOLIO.DAL {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BillingProfile", "EquipmentOrderDetail")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BillingProfile", "EquipmentOrderDetail")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails {
             get {
                 // This collection follows the regular billing link on order lines,
                 // FK_EquipmentOrderDetail_BillingProfile. It has the same element type as
                 // EquipmentOrderDetails1, but the two are separate relationships. Adding a line
                 // here does not add it to the bonus collection.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "EquipmentOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "EquipmentOrderDetail");
             }
             set {
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "EquipmentOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "EquipmentOrderDetail", value);
                 }
             }
         }
@@ -454,19 +454,19 @@ namespace LANVOLIO.DAL {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BonusBillingProfile", "EquipmentOrderDetail")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails1 {
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BonusBillingProfile", "EquipmentOrderDetail")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails1 {
             get {
                 // This is the bonus link, FK_EquipmentOrderDetail_BonusBillingProfile. The numeric
                 // suffix only keeps it apart from EquipmentOrderDetails. One order line can point
                 // to one profile through each link, either the same profile or two different ones.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "EquipmentOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "EquipmentOrderDetail");
             }
             set {
                 // A null value is ignored here for the same reason as in the other collection
                 // setters.
                 if ((value != null)) {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "EquipmentOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "EquipmentOrderDetail", value);
                 }
             }
         }

@@ -7,10 +7,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerPickupLocationByDestination")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerPickupLocationByDestination")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CustomerPickupLocationByDestination : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class CustomerPickupLocationByDestination : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -38,7 +38,7 @@ namespace LANVOLIO.DAL
         /// IsNullable = false on a long only records the model rule; a value type can never be
         /// null, and an unset ID stays at 0.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -54,7 +54,7 @@ namespace LANVOLIO.DAL
                 // Changing must be reported before the field is written and Changed after it; the
                 // tracker reads the old value between the two calls.
                 ReportPropertyChanging("ID");
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -63,7 +63,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerPickupLocationName
         {
@@ -77,7 +77,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("CustomerPickupLocationName");
                 // The false argument makes SetValidValue reject null for this name, matching
                 // IsNullable = false above.
-                _CustomerPickupLocationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerPickupLocationName");
+                _CustomerPickupLocationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerPickupLocationName");
                 ReportPropertyChanged("CustomerPickupLocationName");
                 OnCustomerPickupLocationNameChanged();
             }
@@ -86,7 +86,7 @@ namespace LANVOLIO.DAL
         partial void OnCustomerPickupLocationNameChanging(global::System.String value);
         partial void OnCustomerPickupLocationNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsShippingAddress
         {
@@ -100,7 +100,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("IsShippingAddress");
                 // For a nullable boolean, null is a valid third state, so a missing value reads as
                 // neither true nor false.
-                _IsShippingAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsShippingAddress");
+                _IsShippingAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsShippingAddress");
                 ReportPropertyChanged("IsShippingAddress");
                 OnIsShippingAddressChanged();
             }
@@ -109,7 +109,7 @@ namespace LANVOLIO.DAL
         partial void OnIsShippingAddressChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsShippingAddressChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsAvailableOrNot
         {
@@ -122,7 +122,7 @@ namespace LANVOLIO.DAL
                 OnIsAvailableOrNotChanging(value);
                 ReportPropertyChanging("IsAvailableOrNot");
                 // Same three states here: null, true and false all pass through.
-                _IsAvailableOrNot = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsAvailableOrNot");
+                _IsAvailableOrNot = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsAvailableOrNot");
                 ReportPropertyChanged("IsAvailableOrNot");
                 OnIsAvailableOrNotChanged();
             }

@@ -7,10 +7,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerPickupLocationDetail")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerPickupLocationDetail")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CustomerPickupLocationDetail : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class CustomerPickupLocationDetail : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -30,7 +30,7 @@ namespace LANVOLIO.DAL
         #endregion
         #region Scalar Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -47,7 +47,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("ID");
                 // Unlike the other row types, this ID is a 32-bit int, so a value past
                 // Int32.MaxValue cannot be held here.
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -56,7 +56,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int32 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerPickupLocationName
         {
@@ -70,7 +70,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("CustomerPickupLocationName");
                 // The true argument lets null through, matching IsNullable = true; the factory
                 // never sets this name.
-                _CustomerPickupLocationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerPickupLocationName");
+                _CustomerPickupLocationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerPickupLocationName");
                 ReportPropertyChanged("CustomerPickupLocationName");
                 OnCustomerPickupLocationNameChanged();
             }
@@ -79,7 +79,7 @@ namespace LANVOLIO.DAL
         partial void OnCustomerPickupLocationNameChanging(global::System.String value);
         partial void OnCustomerPickupLocationNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -92,7 +92,7 @@ namespace LANVOLIO.DAL
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
                 // Null is accepted for the description as well.
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }

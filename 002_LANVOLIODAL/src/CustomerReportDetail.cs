@@ -7,10 +7,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerReportDetail")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerReportDetail")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CustomerReportDetail : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class CustomerReportDetail : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -34,7 +34,7 @@ namespace LANVOLIO.DAL
         #endregion
         #region Scalar Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -48,7 +48,7 @@ namespace LANVOLIO.DAL
                 // ReportPropertyChanging is called before the field changes so the tracker can
                 // still read the old value; ReportPropertyChanged follows the write.
                 ReportPropertyChanging("ID");
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -57,7 +57,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerName
         {
@@ -71,7 +71,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("CustomerName");
                 // The true argument lets null pass, so a row with no customer name is stored as
                 // null, not rejected.
-                _CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
+                _CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
                 ReportPropertyChanged("CustomerName");
                 OnCustomerNameChanged();
             }
@@ -80,7 +80,7 @@ namespace LANVOLIO.DAL
         partial void OnCustomerNameChanging(global::System.String value);
         partial void OnCustomerNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BillAddress
         {
@@ -93,7 +93,7 @@ namespace LANVOLIO.DAL
                 OnBillAddressChanging(value);
                 ReportPropertyChanging("BillAddress");
                 // Bill and ship addresses are separate columns and both may be null independently.
-                _BillAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BillAddress");
+                _BillAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BillAddress");
                 ReportPropertyChanged("BillAddress");
                 OnBillAddressChanged();
             }
@@ -102,7 +102,7 @@ namespace LANVOLIO.DAL
         partial void OnBillAddressChanging(global::System.String value);
         partial void OnBillAddressChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShipAddress
         {
@@ -115,7 +115,7 @@ namespace LANVOLIO.DAL
                 OnShipAddressChanging(value);
                 ReportPropertyChanging("ShipAddress");
                 // Null is accepted for the ship address too.
-                _ShipAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress");
+                _ShipAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress");
                 ReportPropertyChanged("ShipAddress");
                 OnShipAddressChanged();
             }
@@ -124,7 +124,7 @@ namespace LANVOLIO.DAL
         partial void OnShipAddressChanging(global::System.String value);
         partial void OnShipAddressChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CellNumber
         {
@@ -138,7 +138,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("CellNumber");
                 // Phone numbers are kept as strings, so leading zeros and symbols stay as given;
                 // null is allowed.
-                _CellNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CellNumber");
+                _CellNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CellNumber");
                 ReportPropertyChanged("CellNumber");
                 OnCellNumberChanged();
             }
@@ -147,7 +147,7 @@ namespace LANVOLIO.DAL
         partial void OnCellNumberChanging(global::System.String value);
         partial void OnCellNumberChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String HomeNumber
         {
@@ -160,7 +160,7 @@ namespace LANVOLIO.DAL
                 OnHomeNumberChanging(value);
                 ReportPropertyChanging("HomeNumber");
                 // The home number follows the same rule as the cell number: any string, or null.
-                _HomeNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "HomeNumber");
+                _HomeNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "HomeNumber");
                 ReportPropertyChanged("HomeNumber");
                 OnHomeNumberChanged();
             }
@@ -169,7 +169,7 @@ namespace LANVOLIO.DAL
         partial void OnHomeNumberChanging(global::System.String value);
         partial void OnHomeNumberChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -185,7 +185,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("CreatedDate");
                 // Without a null-check flag, SetValidValue passes the date through unchanged;
                 // DateTime is a value type and cannot be null.
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 ReportPropertyChanged("CreatedDate");
                 OnCreatedDateChanged();
             }
@@ -194,7 +194,7 @@ namespace LANVOLIO.DAL
         partial void OnCreatedDateChanging(global::System.DateTime value);
         partial void OnCreatedDateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorsName
         {
@@ -207,7 +207,7 @@ namespace LANVOLIO.DAL
                 OnOperatorsNameChanging(value);
                 ReportPropertyChanging("OperatorsName");
                 // The operator name may be null, matching IsNullable = true.
-                _OperatorsName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorsName");
+                _OperatorsName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorsName");
                 ReportPropertyChanged("OperatorsName");
                 OnOperatorsNameChanged();
             }

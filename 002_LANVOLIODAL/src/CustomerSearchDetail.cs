@@ -7,10 +7,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerSearchDetail")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="CustomerSearchDetail")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class CustomerSearchDetail : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class CustomerSearchDetail : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -30,7 +30,7 @@ namespace LANVOLIO.DAL
         #endregion
         #region Scalar Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -45,7 +45,7 @@ namespace LANVOLIO.DAL
                 OnIDChanging(value);
                 ReportPropertyChanging("ID");
                 // The ID is a 64-bit long, and a long can never be null.
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -54,7 +54,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerName
         {
@@ -67,7 +67,7 @@ namespace LANVOLIO.DAL
                 OnCustomerNameChanging(value);
                 ReportPropertyChanging("CustomerName");
                 // Null passes because of the true argument, matching the nullable mapping.
-                _CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
+                _CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
                 ReportPropertyChanged("CustomerName");
                 OnCustomerNameChanged();
             }
@@ -76,7 +76,7 @@ namespace LANVOLIO.DAL
         partial void OnCustomerNameChanging(global::System.String value);
         partial void OnCustomerNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BillAddress
         {
@@ -89,7 +89,7 @@ namespace LANVOLIO.DAL
                 OnBillAddressChanging(value);
                 ReportPropertyChanging("BillAddress");
                 // Both address columns allow null independently of each other.
-                _BillAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BillAddress");
+                _BillAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "BillAddress");
                 ReportPropertyChanged("BillAddress");
                 OnBillAddressChanged();
             }
@@ -98,7 +98,7 @@ namespace LANVOLIO.DAL
         partial void OnBillAddressChanging(global::System.String value);
         partial void OnBillAddressChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShipAddress
         {
@@ -111,7 +111,7 @@ namespace LANVOLIO.DAL
                 OnShipAddressChanging(value);
                 ReportPropertyChanging("ShipAddress");
                 // Null is allowed for the ship address too.
-                _ShipAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress");
+                _ShipAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress");
                 ReportPropertyChanged("ShipAddress");
                 OnShipAddressChanged();
             }
@@ -120,7 +120,7 @@ namespace LANVOLIO.DAL
         partial void OnShipAddressChanging(global::System.String value);
         partial void OnShipAddressChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CellNumber
         {
@@ -133,7 +133,7 @@ namespace LANVOLIO.DAL
                 OnCellNumberChanging(value);
                 ReportPropertyChanging("CellNumber");
                 // The cell number is stored as the string it is given; null is allowed.
-                _CellNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CellNumber");
+                _CellNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CellNumber");
                 ReportPropertyChanged("CellNumber");
                 OnCellNumberChanged();
             }
@@ -142,7 +142,7 @@ namespace LANVOLIO.DAL
         partial void OnCellNumberChanging(global::System.String value);
         partial void OnCellNumberChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AlternateName
         {
@@ -156,7 +156,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("AlternateName");
                 // The alternate name is a single nullable string and goes through the same
                 // reporting order as every other property.
-                _AlternateName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AlternateName");
+                _AlternateName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AlternateName");
                 ReportPropertyChanged("AlternateName");
                 OnAlternateNameChanged();
             }
@@ -165,7 +165,7 @@ namespace LANVOLIO.DAL
         partial void OnAlternateNameChanging(global::System.String value);
         partial void OnAlternateNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorList
         {
@@ -179,7 +179,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("OperatorList");
                 // OperatorList is one string, not a collection; this setter stores it as given and
                 // allows null.
-                _OperatorList = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorList");
+                _OperatorList = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorList");
                 ReportPropertyChanged("OperatorList");
                 OnOperatorListChanged();
             }

@@ -2,8 +2,8 @@
 
 namespace LANVOLIO.DAL
 {
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
     public partial class LANVOLIOEntities : ObjectContext
     {
@@ -44,7 +44,7 @@ namespace LANVOLIO.DAL
         /// dispose it, so the caller must close and dispose it afterwards. Its metadata must
         /// describe a container named LANVOLIOEntities, or the set names below cannot be resolved.
         /// </summary>
-        public LANVOLIOEntities(System.Data.EntityClient.EntityConnection connection)
+        public LANVOLIOEntities(System.Data.Entity.Core.EntityClient.EntityConnection connection)
             : base(connection, "LANVOLIOEntities")
         {
             // Set again for the same reason. All three constructors must agree, or the same query
@@ -63,7 +63,7 @@ namespace LANVOLIO.DAL
         /// context. Other context instances are not affected. Every set below follows the same
         /// pattern.
         /// </summary>
-        private System.Data.Objects.ObjectSet<CardType> _CardTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<CardType> _CardTypes;
         
         /// <summary>
         /// The string passed to CreateObjectSet must match the entity set name in the model
@@ -71,7 +71,7 @@ namespace LANVOLIO.DAL
         /// an exception the first time this property is read, which may be deep inside an unrelated
         /// request.
         /// </summary>
-        public System.Data.Objects.ObjectSet<CardType> CardTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<CardType> CardTypes
         {
             get {
                 if (_CardTypes == null)
@@ -86,9 +86,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DeviceStyle> _DeviceStyles;
+        private System.Data.Entity.Core.Objects.ObjectSet<DeviceStyle> _DeviceStyles;
         
-        public System.Data.Objects.ObjectSet<DeviceStyle> DeviceStyles
+        public System.Data.Entity.Core.Objects.ObjectSet<DeviceStyle> DeviceStyles
         {
             get {
                 if (_DeviceStyles == null)
@@ -99,9 +99,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<EquipmentColor> _EquipmentColors;
+        private System.Data.Entity.Core.Objects.ObjectSet<EquipmentColor> _EquipmentColors;
         
-        public System.Data.Objects.ObjectSet<EquipmentColor> EquipmentColors
+        public System.Data.Entity.Core.Objects.ObjectSet<EquipmentColor> EquipmentColors
         {
             get {
                 if (_EquipmentColors == null)
@@ -112,9 +112,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<LocationConfiguration> _LocationConfigurations;
+        private System.Data.Entity.Core.Objects.ObjectSet<LocationConfiguration> _LocationConfigurations;
         
-        public System.Data.Objects.ObjectSet<LocationConfiguration> LocationConfigurations
+        public System.Data.Entity.Core.Objects.ObjectSet<LocationConfiguration> LocationConfigurations
         {
             get {
                 if (_LocationConfigurations == null)
@@ -125,9 +125,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<LocationType> _LocationTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<LocationType> _LocationTypes;
         
-        public System.Data.Objects.ObjectSet<LocationType> LocationTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<LocationType> LocationTypes
         {
             get {
                 if (_LocationTypes == null)
@@ -138,9 +138,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<PaymentMethod> _PaymentMethods;
+        private System.Data.Entity.Core.Objects.ObjectSet<PaymentMethod> _PaymentMethods;
         
-        public System.Data.Objects.ObjectSet<PaymentMethod> PaymentMethods
+        public System.Data.Entity.Core.Objects.ObjectSet<PaymentMethod> PaymentMethods
         {
             get {
                 if (_PaymentMethods == null)
@@ -151,9 +151,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<SecurityQuestion> _SecurityQuestions;
+        private System.Data.Entity.Core.Objects.ObjectSet<SecurityQuestion> _SecurityQuestions;
         
-        public System.Data.Objects.ObjectSet<SecurityQuestion> SecurityQuestions
+        public System.Data.Entity.Core.Objects.ObjectSet<SecurityQuestion> SecurityQuestions
         {
             get {
                 if (_SecurityQuestions == null)
@@ -164,9 +164,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<State> _States;
+        private System.Data.Entity.Core.Objects.ObjectSet<State> _States;
         
-        public System.Data.Objects.ObjectSet<State> States
+        public System.Data.Entity.Core.Objects.ObjectSet<State> States
         {
             get {
                 if (_States == null)
@@ -177,9 +177,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<UserAccessLevel> _UserAccessLevels;
+        private System.Data.Entity.Core.Objects.ObjectSet<UserAccessLevel> _UserAccessLevels;
         
-        public System.Data.Objects.ObjectSet<UserAccessLevel> UserAccessLevels
+        public System.Data.Entity.Core.Objects.ObjectSet<UserAccessLevel> UserAccessLevels
         {
             get {
                 if (_UserAccessLevels == null)
@@ -190,9 +190,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<UserRentalSiteAssignment> _UserRentalSiteAssignments;
+        private System.Data.Entity.Core.Objects.ObjectSet<UserRentalSiteAssignment> _UserRentalSiteAssignments;
         
-        public System.Data.Objects.ObjectSet<UserRentalSiteAssignment> UserRentalSiteAssignments
+        public System.Data.Entity.Core.Objects.ObjectSet<UserRentalSiteAssignment> UserRentalSiteAssignments
         {
             get {
                 if (_UserRentalSiteAssignments == null)
@@ -203,9 +203,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<OrderReceiptLog> _OrderReceiptLogs;
+        private System.Data.Entity.Core.Objects.ObjectSet<OrderReceiptLog> _OrderReceiptLogs;
         
-        public System.Data.Objects.ObjectSet<OrderReceiptLog> OrderReceiptLogs
+        public System.Data.Entity.Core.Objects.ObjectSet<OrderReceiptLog> OrderReceiptLogs
         {
             get {
                 if (_OrderReceiptLogs == null)
@@ -216,9 +216,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<MobilityDeviceStyle> _MobilityDeviceStyles;
+        private System.Data.Entity.Core.Objects.ObjectSet<MobilityDeviceStyle> _MobilityDeviceStyles;
         
-        public System.Data.Objects.ObjectSet<MobilityDeviceStyle> MobilityDeviceStyles
+        public System.Data.Entity.Core.Objects.ObjectSet<MobilityDeviceStyle> MobilityDeviceStyles
         {
             get {
                 if (_MobilityDeviceStyles == null)
@@ -229,9 +229,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<LockOrderProcess> _LockOrderProcesses;
+        private System.Data.Entity.Core.Objects.ObjectSet<LockOrderProcess> _LockOrderProcesses;
         
-        public System.Data.Objects.ObjectSet<LockOrderProcess> LockOrderProcesses
+        public System.Data.Entity.Core.Objects.ObjectSet<LockOrderProcess> LockOrderProcesses
         {
             get {
                 if (_LockOrderProcesses == null)
@@ -242,9 +242,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<QBBatchSyncData> _QBBatchSyncDatas;
+        private System.Data.Entity.Core.Objects.ObjectSet<QBBatchSyncData> _QBBatchSyncDatas;
         
-        public System.Data.Objects.ObjectSet<QBBatchSyncData> QBBatchSyncDatas
+        public System.Data.Entity.Core.Objects.ObjectSet<QBBatchSyncData> QBBatchSyncDatas
         {
             get {
                 if (_QBBatchSyncDatas == null)
@@ -255,9 +255,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<QBErrorLog> _QBErrorLogs;
+        private System.Data.Entity.Core.Objects.ObjectSet<QBErrorLog> _QBErrorLogs;
         
-        public System.Data.Objects.ObjectSet<QBErrorLog> QBErrorLogs
+        public System.Data.Entity.Core.Objects.ObjectSet<QBErrorLog> QBErrorLogs
         {
             get {
                 if (_QBErrorLogs == null)
@@ -268,9 +268,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<QBOrderBalanceExchangeLog> _QBOrderBalanceExchangeLogs;
+        private System.Data.Entity.Core.Objects.ObjectSet<QBOrderBalanceExchangeLog> _QBOrderBalanceExchangeLogs;
         
-        public System.Data.Objects.ObjectSet<QBOrderBalanceExchangeLog> QBOrderBalanceExchangeLogs
+        public System.Data.Entity.Core.Objects.ObjectSet<QBOrderBalanceExchangeLog> QBOrderBalanceExchangeLogs
         {
             get {
                 if (_QBOrderBalanceExchangeLogs == null)
@@ -281,13 +281,13 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<InventoryWithEnventoryID> _InventoryWithEnventoryIDs;
+        private System.Data.Entity.Core.Objects.ObjectSet<InventoryWithEnventoryID> _InventoryWithEnventoryIDs;
         
         /// <summary>
         /// The set name is spelled "InventoryWithEnventoryIDs", as in the model. The string, the
         /// property and the entity type must be renamed together or not at all.
         /// </summary>
-        public System.Data.Objects.ObjectSet<InventoryWithEnventoryID> InventoryWithEnventoryIDs
+        public System.Data.Entity.Core.Objects.ObjectSet<InventoryWithEnventoryID> InventoryWithEnventoryIDs
         {
             get {
                 if (_InventoryWithEnventoryIDs == null)
@@ -298,9 +298,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<InventoryNote> _InventoryNotes;
+        private System.Data.Entity.Core.Objects.ObjectSet<InventoryNote> _InventoryNotes;
         
-        public System.Data.Objects.ObjectSet<InventoryNote> InventoryNotes
+        public System.Data.Entity.Core.Objects.ObjectSet<InventoryNote> InventoryNotes
         {
             get {
                 if (_InventoryNotes == null)
@@ -311,9 +311,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<AccessoryType> _AccessoryTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<AccessoryType> _AccessoryTypes;
         
-        public System.Data.Objects.ObjectSet<AccessoryType> AccessoryTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<AccessoryType> AccessoryTypes
         {
             get {
                 if (_AccessoryTypes == null)
@@ -329,9 +329,9 @@ namespace LANVOLIO.DAL
         /// property. Changing only the string to a more usual plural would make the first read of
         /// this property throw.
         /// </summary>
-        private System.Data.Objects.ObjectSet<CustomerShortInfo> _CustomerShortInfoes;
+        private System.Data.Entity.Core.Objects.ObjectSet<CustomerShortInfo> _CustomerShortInfoes;
         
-        public System.Data.Objects.ObjectSet<CustomerShortInfo> CustomerShortInfoes
+        public System.Data.Entity.Core.Objects.ObjectSet<CustomerShortInfo> CustomerShortInfoes
         {
             get {
                 if (_CustomerShortInfoes == null)
@@ -342,9 +342,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<RefundTransaction> _RefundTransactions;
+        private System.Data.Entity.Core.Objects.ObjectSet<RefundTransaction> _RefundTransactions;
         
-        public System.Data.Objects.ObjectSet<RefundTransaction> RefundTransactions
+        public System.Data.Entity.Core.Objects.ObjectSet<RefundTransaction> RefundTransactions
         {
             get {
                 if (_RefundTransactions == null)
@@ -355,9 +355,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<OperatorSignOnFile> _OperatorSignOnFiles;
+        private System.Data.Entity.Core.Objects.ObjectSet<OperatorSignOnFile> _OperatorSignOnFiles;
         
-        public System.Data.Objects.ObjectSet<OperatorSignOnFile> OperatorSignOnFiles
+        public System.Data.Entity.Core.Objects.ObjectSet<OperatorSignOnFile> OperatorSignOnFiles
         {
             get {
                 if (_OperatorSignOnFiles == null)
@@ -368,9 +368,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<SignOnFileLocation> _SignOnFileLocations;
+        private System.Data.Entity.Core.Objects.ObjectSet<SignOnFileLocation> _SignOnFileLocations;
         
-        public System.Data.Objects.ObjectSet<SignOnFileLocation> SignOnFileLocations
+        public System.Data.Entity.Core.Objects.ObjectSet<SignOnFileLocation> SignOnFileLocations
         {
             get {
                 if (_SignOnFileLocations == null)
@@ -381,9 +381,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<LocationReceiptTemplate> _LocationReceiptTemplates;
+        private System.Data.Entity.Core.Objects.ObjectSet<LocationReceiptTemplate> _LocationReceiptTemplates;
         
-        public System.Data.Objects.ObjectSet<LocationReceiptTemplate> LocationReceiptTemplates
+        public System.Data.Entity.Core.Objects.ObjectSet<LocationReceiptTemplate> LocationReceiptTemplates
         {
             get {
                 if (_LocationReceiptTemplates == null)
@@ -394,9 +394,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<ReceiptTemplate> _ReceiptTemplates;
+        private System.Data.Entity.Core.Objects.ObjectSet<ReceiptTemplate> _ReceiptTemplates;
         
-        public System.Data.Objects.ObjectSet<ReceiptTemplate> ReceiptTemplates
+        public System.Data.Entity.Core.Objects.ObjectSet<ReceiptTemplate> ReceiptTemplates
         {
             get {
                 if (_ReceiptTemplates == null)
@@ -407,9 +407,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Company> _Companies;
+        private System.Data.Entity.Core.Objects.ObjectSet<Company> _Companies;
         
-        public System.Data.Objects.ObjectSet<Company> Companies
+        public System.Data.Entity.Core.Objects.ObjectSet<Company> Companies
         {
             get {
                 if (_Companies == null)
@@ -420,9 +420,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Location> _Locations;
+        private System.Data.Entity.Core.Objects.ObjectSet<Location> _Locations;
         
-        public System.Data.Objects.ObjectSet<Location> Locations
+        public System.Data.Entity.Core.Objects.ObjectSet<Location> Locations
         {
             get {
                 if (_Locations == null)
@@ -433,9 +433,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<QBExchangeHistoryData> _QBExchangeHistoryDatas;
+        private System.Data.Entity.Core.Objects.ObjectSet<QBExchangeHistoryData> _QBExchangeHistoryDatas;
         
-        public System.Data.Objects.ObjectSet<QBExchangeHistoryData> QBExchangeHistoryDatas
+        public System.Data.Entity.Core.Objects.ObjectSet<QBExchangeHistoryData> QBExchangeHistoryDatas
         {
             get {
                 if (_QBExchangeHistoryDatas == null)
@@ -446,9 +446,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<AuthorizedPaymentProfile> _AuthorizedPaymentProfiles;
+        private System.Data.Entity.Core.Objects.ObjectSet<AuthorizedPaymentProfile> _AuthorizedPaymentProfiles;
         
-        public System.Data.Objects.ObjectSet<AuthorizedPaymentProfile> AuthorizedPaymentProfiles
+        public System.Data.Entity.Core.Objects.ObjectSet<AuthorizedPaymentProfile> AuthorizedPaymentProfiles
         {
             get {
                 if (_AuthorizedPaymentProfiles == null)
@@ -459,9 +459,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<CustomerPickupLocation> _CustomerPickupLocations;
+        private System.Data.Entity.Core.Objects.ObjectSet<CustomerPickupLocation> _CustomerPickupLocations;
         
-        public System.Data.Objects.ObjectSet<CustomerPickupLocation> CustomerPickupLocations
+        public System.Data.Entity.Core.Objects.ObjectSet<CustomerPickupLocation> CustomerPickupLocations
         {
             get {
                 if (_CustomerPickupLocations == null)
@@ -472,9 +472,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<LocationCategory> _LocationCategories;
+        private System.Data.Entity.Core.Objects.ObjectSet<LocationCategory> _LocationCategories;
         
-        public System.Data.Objects.ObjectSet<LocationCategory> LocationCategories
+        public System.Data.Entity.Core.Objects.ObjectSet<LocationCategory> LocationCategories
         {
             get {
                 if (_LocationCategories == null)
@@ -485,9 +485,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Promotion> _Promotions;
+        private System.Data.Entity.Core.Objects.ObjectSet<Promotion> _Promotions;
         
-        public System.Data.Objects.ObjectSet<Promotion> Promotions
+        public System.Data.Entity.Core.Objects.ObjectSet<Promotion> Promotions
         {
             get {
                 if (_Promotions == null)
@@ -498,9 +498,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<PickupInstruction> _PickupInstructions;
+        private System.Data.Entity.Core.Objects.ObjectSet<PickupInstruction> _PickupInstructions;
         
-        public System.Data.Objects.ObjectSet<PickupInstruction> PickupInstructions
+        public System.Data.Entity.Core.Objects.ObjectSet<PickupInstruction> PickupInstructions
         {
             get {
                 if (_PickupInstructions == null)
@@ -511,9 +511,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DeviceProperty> _DeviceProperties;
+        private System.Data.Entity.Core.Objects.ObjectSet<DeviceProperty> _DeviceProperties;
         
-        public System.Data.Objects.ObjectSet<DeviceProperty> DeviceProperties
+        public System.Data.Entity.Core.Objects.ObjectSet<DeviceProperty> DeviceProperties
         {
             get {
                 if (_DeviceProperties == null)
@@ -524,9 +524,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DevicePropertyOption> _DevicePropertyOptions;
+        private System.Data.Entity.Core.Objects.ObjectSet<DevicePropertyOption> _DevicePropertyOptions;
         
-        public System.Data.Objects.ObjectSet<DevicePropertyOption> DevicePropertyOptions
+        public System.Data.Entity.Core.Objects.ObjectSet<DevicePropertyOption> DevicePropertyOptions
         {
             get {
                 if (_DevicePropertyOptions == null)
@@ -537,9 +537,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<ComporAccountDetail> _ComporAccountDetails;
+        private System.Data.Entity.Core.Objects.ObjectSet<ComporAccountDetail> _ComporAccountDetails;
         
-        public System.Data.Objects.ObjectSet<ComporAccountDetail> ComporAccountDetails
+        public System.Data.Entity.Core.Objects.ObjectSet<ComporAccountDetail> ComporAccountDetails
         {
             get {
                 if (_ComporAccountDetails == null)
@@ -550,9 +550,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<PickupLocationConfiguration> _PickupLocationConfigurations;
+        private System.Data.Entity.Core.Objects.ObjectSet<PickupLocationConfiguration> _PickupLocationConfigurations;
         
-        public System.Data.Objects.ObjectSet<PickupLocationConfiguration> PickupLocationConfigurations
+        public System.Data.Entity.Core.Objects.ObjectSet<PickupLocationConfiguration> PickupLocationConfigurations
         {
             get {
                 if (_PickupLocationConfigurations == null)
@@ -568,14 +568,14 @@ namespace LANVOLIO.DAL
         /// class, a bare BillingProfileDetails in a type position, such as the generic argument
         /// here, resolves to the entity type.
         /// </summary>
-        private System.Data.Objects.ObjectSet<BillingProfileDetails> _BillingProfileDetails;
+        private System.Data.Entity.Core.Objects.ObjectSet<BillingProfileDetails> _BillingProfileDetails;
         
         /// <summary>
         /// In an expression inside this class, a bare BillingProfileDetails means this property,
         /// not the entity type. Static members of the entity type therefore need the LANVOLIO.DAL prefix
         /// here. Renaming either one breaks that split silently wherever the other name was meant.
         /// </summary>
-        public System.Data.Objects.ObjectSet<BillingProfileDetails> BillingProfileDetails
+        public System.Data.Entity.Core.Objects.ObjectSet<BillingProfileDetails> BillingProfileDetails
         {
             get {
                 if (_BillingProfileDetails == null)
@@ -586,9 +586,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<BillingProfilePriceDescription> _BillingProfilePriceDescriptions;
+        private System.Data.Entity.Core.Objects.ObjectSet<BillingProfilePriceDescription> _BillingProfilePriceDescriptions;
         
-        public System.Data.Objects.ObjectSet<BillingProfilePriceDescription> BillingProfilePriceDescriptions
+        public System.Data.Entity.Core.Objects.ObjectSet<BillingProfilePriceDescription> BillingProfilePriceDescriptions
         {
             get {
                 if (_BillingProfilePriceDescriptions == null)
@@ -599,9 +599,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<AccessoryTypeRestriction> _AccessoryTypeRestrictions;
+        private System.Data.Entity.Core.Objects.ObjectSet<AccessoryTypeRestriction> _AccessoryTypeRestrictions;
         
-        public System.Data.Objects.ObjectSet<AccessoryTypeRestriction> AccessoryTypeRestrictions
+        public System.Data.Entity.Core.Objects.ObjectSet<AccessoryTypeRestriction> AccessoryTypeRestrictions
         {
             get {
                 if (_AccessoryTypeRestrictions == null)
@@ -612,9 +612,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<BillingProfile> _BillingProfiles;
+        private System.Data.Entity.Core.Objects.ObjectSet<BillingProfile> _BillingProfiles;
         
-        public System.Data.Objects.ObjectSet<BillingProfile> BillingProfiles
+        public System.Data.Entity.Core.Objects.ObjectSet<BillingProfile> BillingProfiles
         {
             get {
                 if (_BillingProfiles == null)
@@ -625,9 +625,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DestinationConfiguration> _DestinationConfigurations;
+        private System.Data.Entity.Core.Objects.ObjectSet<DestinationConfiguration> _DestinationConfigurations;
         
-        public System.Data.Objects.ObjectSet<DestinationConfiguration> DestinationConfigurations
+        public System.Data.Entity.Core.Objects.ObjectSet<DestinationConfiguration> DestinationConfigurations
         {
             get {
                 if (_DestinationConfigurations == null)
@@ -638,9 +638,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<LANVOLIOSetting> _LANVOLIOSettings;
+        private System.Data.Entity.Core.Objects.ObjectSet<LANVOLIOSetting> _LANVOLIOSettings;
         
-        public System.Data.Objects.ObjectSet<LANVOLIOSetting> LANVOLIOSettings
+        public System.Data.Entity.Core.Objects.ObjectSet<LANVOLIOSetting> LANVOLIOSettings
         {
             get {
                 if (_LANVOLIOSettings == null)
@@ -651,9 +651,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<CustomerDocument> _CustomerDocuments;
+        private System.Data.Entity.Core.Objects.ObjectSet<CustomerDocument> _CustomerDocuments;
         
-        public System.Data.Objects.ObjectSet<CustomerDocument> CustomerDocuments
+        public System.Data.Entity.Core.Objects.ObjectSet<CustomerDocument> CustomerDocuments
         {
             get {
                 if (_CustomerDocuments == null)
@@ -664,9 +664,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<EquipmentReturnTime> _EquipmentReturnTimes;
+        private System.Data.Entity.Core.Objects.ObjectSet<EquipmentReturnTime> _EquipmentReturnTimes;
         
-        public System.Data.Objects.ObjectSet<EquipmentReturnTime> EquipmentReturnTimes
+        public System.Data.Entity.Core.Objects.ObjectSet<EquipmentReturnTime> EquipmentReturnTimes
         {
             get {
                 if (_EquipmentReturnTimes == null)
@@ -677,9 +677,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<SameDayReservation> _SameDayReservations;
+        private System.Data.Entity.Core.Objects.ObjectSet<SameDayReservation> _SameDayReservations;
         
-        public System.Data.Objects.ObjectSet<SameDayReservation> SameDayReservations
+        public System.Data.Entity.Core.Objects.ObjectSet<SameDayReservation> SameDayReservations
         {
             get {
                 if (_SameDayReservations == null)
@@ -690,9 +690,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<CMSTemplate> _CMSTemplates;
+        private System.Data.Entity.Core.Objects.ObjectSet<CMSTemplate> _CMSTemplates;
         
-        public System.Data.Objects.ObjectSet<CMSTemplate> CMSTemplates
+        public System.Data.Entity.Core.Objects.ObjectSet<CMSTemplate> CMSTemplates
         {
             get {
                 if (_CMSTemplates == null)
@@ -703,9 +703,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DeviceTypeTermCondition> _DeviceTypeTermConditions;
+        private System.Data.Entity.Core.Objects.ObjectSet<DeviceTypeTermCondition> _DeviceTypeTermConditions;
         
-        public System.Data.Objects.ObjectSet<DeviceTypeTermCondition> DeviceTypeTermConditions
+        public System.Data.Entity.Core.Objects.ObjectSet<DeviceTypeTermCondition> DeviceTypeTermConditions
         {
             get {
                 if (_DeviceTypeTermConditions == null)
@@ -716,9 +716,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<EquipmentOrderDeviceProperty> _EquipmentOrderDeviceProperties;
+        private System.Data.Entity.Core.Objects.ObjectSet<EquipmentOrderDeviceProperty> _EquipmentOrderDeviceProperties;
         
-        public System.Data.Objects.ObjectSet<EquipmentOrderDeviceProperty> EquipmentOrderDeviceProperties
+        public System.Data.Entity.Core.Objects.ObjectSet<EquipmentOrderDeviceProperty> EquipmentOrderDeviceProperties
         {
             get {
                 if (_EquipmentOrderDeviceProperties == null)
@@ -729,9 +729,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<VideoMaster> _VideoMasters;
+        private System.Data.Entity.Core.Objects.ObjectSet<VideoMaster> _VideoMasters;
         
-        public System.Data.Objects.ObjectSet<VideoMaster> VideoMasters
+        public System.Data.Entity.Core.Objects.ObjectSet<VideoMaster> VideoMasters
         {
             get {
                 if (_VideoMasters == null)
@@ -742,9 +742,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DeviceVideoMapping> _DeviceVideoMappings;
+        private System.Data.Entity.Core.Objects.ObjectSet<DeviceVideoMapping> _DeviceVideoMappings;
         
-        public System.Data.Objects.ObjectSet<DeviceVideoMapping> DeviceVideoMappings
+        public System.Data.Entity.Core.Objects.ObjectSet<DeviceVideoMapping> DeviceVideoMappings
         {
             get {
                 if (_DeviceVideoMappings == null)
@@ -755,9 +755,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<GPSTrackingMaster> _GPSTrackingMasters;
+        private System.Data.Entity.Core.Objects.ObjectSet<GPSTrackingMaster> _GPSTrackingMasters;
         
-        public System.Data.Objects.ObjectSet<GPSTrackingMaster> GPSTrackingMasters
+        public System.Data.Entity.Core.Objects.ObjectSet<GPSTrackingMaster> GPSTrackingMasters
         {
             get {
                 if (_GPSTrackingMasters == null)
@@ -768,9 +768,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DocumentVersioning> _DocumentVersionings;
+        private System.Data.Entity.Core.Objects.ObjectSet<DocumentVersioning> _DocumentVersionings;
         
-        public System.Data.Objects.ObjectSet<DocumentVersioning> DocumentVersionings
+        public System.Data.Entity.Core.Objects.ObjectSet<DocumentVersioning> DocumentVersionings
         {
             get {
                 if (_DocumentVersionings == null)
@@ -781,9 +781,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DriverParentalLocationMapping> _DriverParentalLocationMappings;
+        private System.Data.Entity.Core.Objects.ObjectSet<DriverParentalLocationMapping> _DriverParentalLocationMappings;
         
-        public System.Data.Objects.ObjectSet<DriverParentalLocationMapping> DriverParentalLocationMappings
+        public System.Data.Entity.Core.Objects.ObjectSet<DriverParentalLocationMapping> DriverParentalLocationMappings
         {
             get {
                 if (_DriverParentalLocationMappings == null)
@@ -794,9 +794,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<LocationRestriction> _LocationRestrictions;
+        private System.Data.Entity.Core.Objects.ObjectSet<LocationRestriction> _LocationRestrictions;
         
-        public System.Data.Objects.ObjectSet<LocationRestriction> LocationRestrictions
+        public System.Data.Entity.Core.Objects.ObjectSet<LocationRestriction> LocationRestrictions
         {
             get {
                 if (_LocationRestrictions == null)
@@ -807,9 +807,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<User> _Users;
+        private System.Data.Entity.Core.Objects.ObjectSet<User> _Users;
         
-        public System.Data.Objects.ObjectSet<User> Users
+        public System.Data.Entity.Core.Objects.ObjectSet<User> Users
         {
             get {
                 if (_Users == null)
@@ -820,9 +820,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<ElectronicAttestation> _ElectronicAttestations;
+        private System.Data.Entity.Core.Objects.ObjectSet<ElectronicAttestation> _ElectronicAttestations;
         
-        public System.Data.Objects.ObjectSet<ElectronicAttestation> ElectronicAttestations
+        public System.Data.Entity.Core.Objects.ObjectSet<ElectronicAttestation> ElectronicAttestations
         {
             get {
                 if (_ElectronicAttestations == null)
@@ -837,9 +837,9 @@ namespace LANVOLIO.DAL
         /// Same rule as CustomerShortInfoes: "OperatorShortInfoes" must stay spelled exactly as the
         /// entity set in the model.
         /// </summary>
-        private System.Data.Objects.ObjectSet<OperatorShortInfo> _OperatorShortInfoes;
+        private System.Data.Entity.Core.Objects.ObjectSet<OperatorShortInfo> _OperatorShortInfoes;
         
-        public System.Data.Objects.ObjectSet<OperatorShortInfo> OperatorShortInfoes
+        public System.Data.Entity.Core.Objects.ObjectSet<OperatorShortInfo> OperatorShortInfoes
         {
             get {
                 if (_OperatorShortInfoes == null)
@@ -854,14 +854,14 @@ namespace LANVOLIO.DAL
         /// The set name here is the singular "Log4NetLogger", not a plural like the other sets. It
         /// has to stay exactly as the model spells it.
         /// </summary>
-        private System.Data.Objects.ObjectSet<Log4NetLogger> _Log4NetLogger;
+        private System.Data.Entity.Core.Objects.ObjectSet<Log4NetLogger> _Log4NetLogger;
         
         /// <summary>
         /// The property, the entity type and the set share one name. As with BillingProfileDetails,
         /// a bare Log4NetLogger in an expression inside this class means this property, while in a
         /// type position it means the entity type.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Log4NetLogger> Log4NetLogger
+        public System.Data.Entity.Core.Objects.ObjectSet<Log4NetLogger> Log4NetLogger
         {
             get {
                 if (_Log4NetLogger == null)
@@ -872,9 +872,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<CustomerBlackListLog> _CustomerBlackListLogs;
+        private System.Data.Entity.Core.Objects.ObjectSet<CustomerBlackListLog> _CustomerBlackListLogs;
         
-        public System.Data.Objects.ObjectSet<CustomerBlackListLog> CustomerBlackListLogs
+        public System.Data.Entity.Core.Objects.ObjectSet<CustomerBlackListLog> CustomerBlackListLogs
         {
             get {
                 if (_CustomerBlackListLogs == null)
@@ -885,9 +885,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Compor> _Compors;
+        private System.Data.Entity.Core.Objects.ObjectSet<Compor> _Compors;
         
-        public System.Data.Objects.ObjectSet<Compor> Compors
+        public System.Data.Entity.Core.Objects.ObjectSet<Compor> Compors
         {
             get {
                 if (_Compors == null)
@@ -898,9 +898,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<MaintenanceForm> _MaintenanceForms;
+        private System.Data.Entity.Core.Objects.ObjectSet<MaintenanceForm> _MaintenanceForms;
         
-        public System.Data.Objects.ObjectSet<MaintenanceForm> MaintenanceForms
+        public System.Data.Entity.Core.Objects.ObjectSet<MaintenanceForm> MaintenanceForms
         {
             get {
                 if (_MaintenanceForms == null)
@@ -911,9 +911,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<MaintenanceFormColumn> _MaintenanceFormColumns;
+        private System.Data.Entity.Core.Objects.ObjectSet<MaintenanceFormColumn> _MaintenanceFormColumns;
         
-        public System.Data.Objects.ObjectSet<MaintenanceFormColumn> MaintenanceFormColumns
+        public System.Data.Entity.Core.Objects.ObjectSet<MaintenanceFormColumn> MaintenanceFormColumns
         {
             get {
                 if (_MaintenanceFormColumns == null)
@@ -924,9 +924,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<MaintenanceFormColumnData> _MaintenanceFormColumnDatas;
+        private System.Data.Entity.Core.Objects.ObjectSet<MaintenanceFormColumnData> _MaintenanceFormColumnDatas;
         
-        public System.Data.Objects.ObjectSet<MaintenanceFormColumnData> MaintenanceFormColumnDatas
+        public System.Data.Entity.Core.Objects.ObjectSet<MaintenanceFormColumnData> MaintenanceFormColumnDatas
         {
             get {
                 if (_MaintenanceFormColumnDatas == null)
@@ -937,9 +937,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Inventory> _Inventories;
+        private System.Data.Entity.Core.Objects.ObjectSet<Inventory> _Inventories;
         
-        public System.Data.Objects.ObjectSet<Inventory> Inventories
+        public System.Data.Entity.Core.Objects.ObjectSet<Inventory> Inventories
         {
             get {
                 if (_Inventories == null)
@@ -950,9 +950,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<EquipmentOrderDetail> _EquipmentOrderDetails;
+        private System.Data.Entity.Core.Objects.ObjectSet<EquipmentOrderDetail> _EquipmentOrderDetails;
         
-        public System.Data.Objects.ObjectSet<EquipmentOrderDetail> EquipmentOrderDetails
+        public System.Data.Entity.Core.Objects.ObjectSet<EquipmentOrderDetail> EquipmentOrderDetails
         {
             get {
                 if (_EquipmentOrderDetails == null)
@@ -963,9 +963,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<DeviceType> _DeviceTypes;
+        private System.Data.Entity.Core.Objects.ObjectSet<DeviceType> _DeviceTypes;
         
-        public System.Data.Objects.ObjectSet<DeviceType> DeviceTypes
+        public System.Data.Entity.Core.Objects.ObjectSet<DeviceType> DeviceTypes
         {
             get {
                 if (_DeviceTypes == null)
@@ -976,9 +976,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Operator> _Operators;
+        private System.Data.Entity.Core.Objects.ObjectSet<Operator> _Operators;
         
-        public System.Data.Objects.ObjectSet<Operator> Operators
+        public System.Data.Entity.Core.Objects.ObjectSet<Operator> Operators
         {
             get {
                 if (_Operators == null)
@@ -989,9 +989,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<ShortenerURL> _ShortenerURLs;
+        private System.Data.Entity.Core.Objects.ObjectSet<ShortenerURL> _ShortenerURLs;
         
-        public System.Data.Objects.ObjectSet<ShortenerURL> ShortenerURLs
+        public System.Data.Entity.Core.Objects.ObjectSet<ShortenerURL> ShortenerURLs
         {
             get {
                 if (_ShortenerURLs == null)
@@ -1002,9 +1002,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<UserAuthorization> _UserAuthorizations;
+        private System.Data.Entity.Core.Objects.ObjectSet<UserAuthorization> _UserAuthorizations;
         
-        public System.Data.Objects.ObjectSet<UserAuthorization> UserAuthorizations
+        public System.Data.Entity.Core.Objects.ObjectSet<UserAuthorization> UserAuthorizations
         {
             get {
                 if (_UserAuthorizations == null)
@@ -1015,9 +1015,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Occupant> _Occupants;
+        private System.Data.Entity.Core.Objects.ObjectSet<Occupant> _Occupants;
         
-        public System.Data.Objects.ObjectSet<Occupant> Occupants
+        public System.Data.Entity.Core.Objects.ObjectSet<Occupant> Occupants
         {
             get {
                 if (_Occupants == null)
@@ -1028,9 +1028,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<OrderNotificationLog> _OrderNotificationLogs;
+        private System.Data.Entity.Core.Objects.ObjectSet<OrderNotificationLog> _OrderNotificationLogs;
         
-        public System.Data.Objects.ObjectSet<OrderNotificationLog> OrderNotificationLogs
+        public System.Data.Entity.Core.Objects.ObjectSet<OrderNotificationLog> OrderNotificationLogs
         {
             get {
                 if (_OrderNotificationLogs == null)
@@ -1041,9 +1041,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<SMSNotificationConfiguration> _SMSNotificationConfigurations;
+        private System.Data.Entity.Core.Objects.ObjectSet<SMSNotificationConfiguration> _SMSNotificationConfigurations;
         
-        public System.Data.Objects.ObjectSet<SMSNotificationConfiguration> SMSNotificationConfigurations
+        public System.Data.Entity.Core.Objects.ObjectSet<SMSNotificationConfiguration> SMSNotificationConfigurations
         {
             get {
                 if (_SMSNotificationConfigurations == null)
@@ -1054,9 +1054,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<OrderPrefix> _OrderPrefixes;
+        private System.Data.Entity.Core.Objects.ObjectSet<OrderPrefix> _OrderPrefixes;
         
-        public System.Data.Objects.ObjectSet<OrderPrefix> OrderPrefixes
+        public System.Data.Entity.Core.Objects.ObjectSet<OrderPrefix> OrderPrefixes
         {
             get {
                 if (_OrderPrefixes == null)
@@ -1067,13 +1067,13 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<EquipmentOrder> _EquipmentOrders;
+        private System.Data.Entity.Core.Objects.ObjectSet<EquipmentOrder> _EquipmentOrders;
         
         /// <summary>
         /// Orders read here behave like customers. Related details are fetched lazily on first
         /// access, one query per order and per navigation property, unless the query uses Include.
         /// </summary>
-        public System.Data.Objects.ObjectSet<EquipmentOrder> EquipmentOrders
+        public System.Data.Entity.Core.Objects.ObjectSet<EquipmentOrder> EquipmentOrders
         {
             get {
                 if (_EquipmentOrders == null)
@@ -1086,9 +1086,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<PushNotificationLog> _PushNotificationLogs;
+        private System.Data.Entity.Core.Objects.ObjectSet<PushNotificationLog> _PushNotificationLogs;
         
-        public System.Data.Objects.ObjectSet<PushNotificationLog> PushNotificationLogs
+        public System.Data.Entity.Core.Objects.ObjectSet<PushNotificationLog> PushNotificationLogs
         {
             get {
                 if (_PushNotificationLogs == null)
@@ -1099,7 +1099,7 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<Customer> _Customers;
+        private System.Data.Entity.Core.Objects.ObjectSet<Customer> _Customers;
         
         /// <summary>
         /// Customers read through this set are tracked by this context. With lazy loading on, each
@@ -1107,7 +1107,7 @@ namespace LANVOLIO.DAL
         /// Include on this set fetches related rows in the same query and avoids one query per
         /// customer.
         /// </summary>
-        public System.Data.Objects.ObjectSet<Customer> Customers
+        public System.Data.Entity.Core.Objects.ObjectSet<Customer> Customers
         {
             get {
                 if (_Customers == null)
@@ -1120,9 +1120,9 @@ namespace LANVOLIO.DAL
             }
         }
 
-        private System.Data.Objects.ObjectSet<FCMToken> _FCMTokens;
+        private System.Data.Entity.Core.Objects.ObjectSet<FCMToken> _FCMTokens;
         
-        public System.Data.Objects.ObjectSet<FCMToken> FCMTokens
+        public System.Data.Entity.Core.Objects.ObjectSet<FCMToken> FCMTokens
         {
             get {
                 if (_FCMTokens == null)

@@ -11,8 +11,8 @@ namespace LANVOLIO.DAL
     /// </summary>
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="EquipmentOrderDetail")]
-    public partial class EquipmentOrderDetail : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="EquipmentOrderDetail")]
+    public partial class EquipmentOrderDetail : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
 
@@ -67,7 +67,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -81,7 +81,7 @@ namespace LANVOLIO.DAL
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -94,7 +94,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 EquipmentOrderID
         {
@@ -106,7 +106,7 @@ namespace LANVOLIO.DAL
             {
                 OnEquipmentOrderIDChanging(value);
                 ReportPropertyChanging("EquipmentOrderID");
-                _EquipmentOrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
+                _EquipmentOrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
                 ReportPropertyChanged("EquipmentOrderID");
                 OnEquipmentOrderIDChanged();
             }
@@ -118,7 +118,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 BillingProfileID
         {
@@ -130,7 +130,7 @@ namespace LANVOLIO.DAL
             {
                 OnBillingProfileIDChanging(value);
                 ReportPropertyChanging("BillingProfileID");
-                _BillingProfileID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillingProfileID");
+                _BillingProfileID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BillingProfileID");
                 ReportPropertyChanged("BillingProfileID");
                 OnBillingProfileIDChanged();
             }
@@ -142,7 +142,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsBonusBillingProfile
         {
@@ -154,7 +154,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsBonusBillingProfileChanging(value);
                 ReportPropertyChanging("IsBonusBillingProfile");
-                _IsBonusBillingProfile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBonusBillingProfile");
+                _IsBonusBillingProfile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsBonusBillingProfile");
                 ReportPropertyChanged("IsBonusBillingProfile");
                 OnIsBonusBillingProfileChanged();
             }
@@ -166,7 +166,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 DeviceTypeID
         {
@@ -178,7 +178,7 @@ namespace LANVOLIO.DAL
             {
                 OnDeviceTypeIDChanging(value);
                 ReportPropertyChanging("DeviceTypeID");
-                _DeviceTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeID");
+                _DeviceTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeID");
                 ReportPropertyChanged("DeviceTypeID");
                 OnDeviceTypeIDChanged();
             }
@@ -190,7 +190,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DeviceInventoryID
         {
@@ -202,7 +202,7 @@ namespace LANVOLIO.DAL
             {
                 OnDeviceInventoryIDChanging(value);
                 ReportPropertyChanging("DeviceInventoryID");
-                _DeviceInventoryID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceInventoryID");
+                _DeviceInventoryID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceInventoryID");
                 ReportPropertyChanged("DeviceInventoryID");
                 OnDeviceInventoryIDChanged();
             }
@@ -214,7 +214,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> AccessoryTypeID
         {
@@ -226,7 +226,7 @@ namespace LANVOLIO.DAL
             {
                 OnAccessoryTypeIDChanging(value);
                 ReportPropertyChanging("AccessoryTypeID");
-                _AccessoryTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryTypeID");
+                _AccessoryTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryTypeID");
                 ReportPropertyChanged("AccessoryTypeID");
                 OnAccessoryTypeIDChanged();
             }
@@ -238,7 +238,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> AccessoryInventoryID
         {
@@ -250,7 +250,7 @@ namespace LANVOLIO.DAL
             {
                 OnAccessoryInventoryIDChanging(value);
                 ReportPropertyChanging("AccessoryInventoryID");
-                _AccessoryInventoryID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryInventoryID");
+                _AccessoryInventoryID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryInventoryID");
                 ReportPropertyChanged("AccessoryInventoryID");
                 OnAccessoryInventoryIDChanged();
             }
@@ -262,7 +262,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> StyleID
         {
@@ -274,7 +274,7 @@ namespace LANVOLIO.DAL
             {
                 OnStyleIDChanging(value);
                 ReportPropertyChanging("StyleID");
-                _StyleID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "StyleID");
+                _StyleID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "StyleID");
                 ReportPropertyChanged("StyleID");
                 OnStyleIDChanged();
             }
@@ -286,7 +286,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String StyleName
         {
@@ -298,7 +298,7 @@ namespace LANVOLIO.DAL
             {
                 OnStyleNameChanging(value);
                 ReportPropertyChanging("StyleName");
-                _StyleName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StyleName");
+                _StyleName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "StyleName");
                 ReportPropertyChanged("StyleName");
                 OnStyleNameChanged();
             }
@@ -310,7 +310,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Compor
         {
@@ -322,7 +322,7 @@ namespace LANVOLIO.DAL
             {
                 OnComporChanging(value);
                 ReportPropertyChanging("Compor");
-                _Compor = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Compor");
+                _Compor = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Compor");
                 ReportPropertyChanged("Compor");
                 OnComporChanged();
             }
@@ -334,7 +334,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SlipNumber
         {
@@ -346,7 +346,7 @@ namespace LANVOLIO.DAL
             {
                 OnSlipNumberChanging(value);
                 ReportPropertyChanging("SlipNumber");
-                _SlipNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SlipNumber");
+                _SlipNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SlipNumber");
                 ReportPropertyChanged("SlipNumber");
                 OnSlipNumberChanged();
             }
@@ -358,7 +358,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CustomerID
         {
@@ -370,7 +370,7 @@ namespace LANVOLIO.DAL
             {
                 OnCustomerIDChanging(value);
                 ReportPropertyChanging("CustomerID");
-                _CustomerID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerID");
+                _CustomerID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerID");
                 ReportPropertyChanged("CustomerID");
                 OnCustomerIDChanged();
             }
@@ -382,7 +382,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OperatorID
         {
@@ -394,7 +394,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorIDChanging(value);
                 ReportPropertyChanging("OperatorID");
-                _OperatorID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorID");
+                _OperatorID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorID");
                 ReportPropertyChanged("OperatorID");
                 OnOperatorIDChanged();
             }
@@ -406,7 +406,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> IsSignOnFile
         {
@@ -418,7 +418,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsSignOnFileChanging(value);
                 ReportPropertyChanging("IsSignOnFile");
-                _IsSignOnFile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSignOnFile");
+                _IsSignOnFile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsSignOnFile");
                 ReportPropertyChanged("IsSignOnFile");
                 OnIsSignOnFileChanged();
             }
@@ -430,7 +430,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal RiderRewardPoint
         {
@@ -442,7 +442,7 @@ namespace LANVOLIO.DAL
             {
                 OnRiderRewardPointChanging(value);
                 ReportPropertyChanging("RiderRewardPoint");
-                _RiderRewardPoint = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RiderRewardPoint");
+                _RiderRewardPoint = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RiderRewardPoint");
                 ReportPropertyChanged("RiderRewardPoint");
                 OnRiderRewardPointChanged();
             }
@@ -454,7 +454,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime ArrivalDate
         {
@@ -466,7 +466,7 @@ namespace LANVOLIO.DAL
             {
                 OnArrivalDateChanging(value);
                 ReportPropertyChanging("ArrivalDate");
-                _ArrivalDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArrivalDate");
+                _ArrivalDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArrivalDate");
                 ReportPropertyChanged("ArrivalDate");
                 OnArrivalDateChanged();
             }
@@ -478,7 +478,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime DepartureDate
         {
@@ -490,7 +490,7 @@ namespace LANVOLIO.DAL
             {
                 OnDepartureDateChanging(value);
                 ReportPropertyChanging("DepartureDate");
-                _DepartureDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DepartureDate");
+                _DepartureDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DepartureDate");
                 ReportPropertyChanged("DepartureDate");
                 OnDepartureDateChanged();
             }
@@ -502,7 +502,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Price
         {
@@ -514,7 +514,7 @@ namespace LANVOLIO.DAL
             {
                 OnPriceChanging(value);
                 ReportPropertyChanging("Price");
-                _Price = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
+                _Price = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Price");
                 ReportPropertyChanged("Price");
                 OnPriceChanged();
             }
@@ -526,7 +526,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> PromotionID
         {
@@ -538,7 +538,7 @@ namespace LANVOLIO.DAL
             {
                 OnPromotionIDChanging(value);
                 ReportPropertyChanging("PromotionID");
-                _PromotionID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PromotionID");
+                _PromotionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PromotionID");
                 ReportPropertyChanged("PromotionID");
                 OnPromotionIDChanged();
             }
@@ -550,7 +550,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PromotionCode
         {
@@ -562,7 +562,7 @@ namespace LANVOLIO.DAL
             {
                 OnPromotionCodeChanging(value);
                 ReportPropertyChanging("PromotionCode");
-                _PromotionCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PromotionCode");
+                _PromotionCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PromotionCode");
                 ReportPropertyChanged("PromotionCode");
                 OnPromotionCodeChanged();
             }
@@ -574,7 +574,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> PromotionType
         {
@@ -586,7 +586,7 @@ namespace LANVOLIO.DAL
             {
                 OnPromotionTypeChanging(value);
                 ReportPropertyChanging("PromotionType");
-                _PromotionType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PromotionType");
+                _PromotionType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PromotionType");
                 ReportPropertyChanged("PromotionType");
                 OnPromotionTypeChanged();
             }
@@ -598,7 +598,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> PromotionFigure
         {
@@ -610,7 +610,7 @@ namespace LANVOLIO.DAL
             {
                 OnPromotionFigureChanging(value);
                 ReportPropertyChanging("PromotionFigure");
-                _PromotionFigure = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PromotionFigure");
+                _PromotionFigure = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PromotionFigure");
                 ReportPropertyChanged("PromotionFigure");
                 OnPromotionFigureChanged();
             }
@@ -622,7 +622,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal ExtPrice
         {
@@ -634,7 +634,7 @@ namespace LANVOLIO.DAL
             {
                 OnExtPriceChanging(value);
                 ReportPropertyChanging("ExtPrice");
-                _ExtPrice = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExtPrice");
+                _ExtPrice = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExtPrice");
                 ReportPropertyChanged("ExtPrice");
                 OnExtPriceChanged();
             }
@@ -646,7 +646,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 PaymentMethodID
         {
@@ -658,7 +658,7 @@ namespace LANVOLIO.DAL
             {
                 OnPaymentMethodIDChanging(value);
                 ReportPropertyChanging("PaymentMethodID");
-                _PaymentMethodID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentMethodID");
+                _PaymentMethodID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PaymentMethodID");
                 ReportPropertyChanged("PaymentMethodID");
                 OnPaymentMethodIDChanged();
             }
@@ -670,7 +670,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Note
         {
@@ -682,7 +682,7 @@ namespace LANVOLIO.DAL
             {
                 OnNoteChanging(value);
                 ReportPropertyChanging("Note");
-                _Note = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Note");
+                _Note = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Note");
                 ReportPropertyChanged("Note");
                 OnNoteChanged();
             }
@@ -694,7 +694,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Issued
         {
@@ -706,7 +706,7 @@ namespace LANVOLIO.DAL
             {
                 OnIssuedChanging(value);
                 ReportPropertyChanging("Issued");
-                _Issued = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Issued");
+                _Issued = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Issued");
                 ReportPropertyChanged("Issued");
                 OnIssuedChanged();
             }
@@ -718,7 +718,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Returned
         {
@@ -730,7 +730,7 @@ namespace LANVOLIO.DAL
             {
                 OnReturnedChanging(value);
                 ReportPropertyChanging("Returned");
-                _Returned = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Returned");
+                _Returned = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Returned");
                 ReportPropertyChanged("Returned");
                 OnReturnedChanged();
             }
@@ -742,7 +742,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -754,7 +754,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedDateChanging(value);
                 ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 ReportPropertyChanged("CreatedDate");
                 OnCreatedDateChanged();
             }
@@ -766,7 +766,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedDate
         {
@@ -778,7 +778,7 @@ namespace LANVOLIO.DAL
             {
                 OnUpdatedDateChanging(value);
                 ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
                 ReportPropertyChanged("UpdatedDate");
                 OnUpdatedDateChanged();
             }
@@ -790,7 +790,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -802,7 +802,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -814,7 +814,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> PickupLocationID
         {
@@ -826,7 +826,7 @@ namespace LANVOLIO.DAL
             {
                 OnPickupLocationIDChanging(value);
                 ReportPropertyChanging("PickupLocationID");
-                _PickupLocationID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PickupLocationID");
+                _PickupLocationID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PickupLocationID");
                 ReportPropertyChanged("PickupLocationID");
                 OnPickupLocationIDChanged();
             }
@@ -838,7 +838,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> JoystickID
         {
@@ -850,7 +850,7 @@ namespace LANVOLIO.DAL
             {
                 OnJoystickIDChanging(value);
                 ReportPropertyChanging("JoystickID");
-                _JoystickID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "JoystickID");
+                _JoystickID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "JoystickID");
                 ReportPropertyChanged("JoystickID");
                 OnJoystickIDChanged();
             }
@@ -862,7 +862,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> WheelchairSizeID
         {
@@ -874,7 +874,7 @@ namespace LANVOLIO.DAL
             {
                 OnWheelchairSizeIDChanging(value);
                 ReportPropertyChanging("WheelchairSizeID");
-                _WheelchairSizeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "WheelchairSizeID");
+                _WheelchairSizeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "WheelchairSizeID");
                 ReportPropertyChanged("WheelchairSizeID");
                 OnWheelchairSizeIDChanged();
             }
@@ -886,7 +886,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> ChairpadID
         {
@@ -898,7 +898,7 @@ namespace LANVOLIO.DAL
             {
                 OnChairpadIDChanging(value);
                 ReportPropertyChanging("ChairpadID");
-                _ChairpadID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ChairpadID");
+                _ChairpadID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ChairpadID");
                 ReportPropertyChanged("ChairpadID");
                 OnChairpadIDChanged();
             }
@@ -910,7 +910,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> HandControllerID
         {
@@ -922,7 +922,7 @@ namespace LANVOLIO.DAL
             {
                 OnHandControllerIDChanging(value);
                 ReportPropertyChanging("HandControllerID");
-                _HandControllerID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "HandControllerID");
+                _HandControllerID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "HandControllerID");
                 ReportPropertyChanged("HandControllerID");
                 OnHandControllerIDChanged();
             }
@@ -934,7 +934,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShipAddress1
         {
@@ -946,7 +946,7 @@ namespace LANVOLIO.DAL
             {
                 OnShipAddress1Changing(value);
                 ReportPropertyChanging("ShipAddress1");
-                _ShipAddress1 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress1");
+                _ShipAddress1 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress1");
                 ReportPropertyChanged("ShipAddress1");
                 OnShipAddress1Changed();
             }
@@ -958,7 +958,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShipAddress2
         {
@@ -970,7 +970,7 @@ namespace LANVOLIO.DAL
             {
                 OnShipAddress2Changing(value);
                 ReportPropertyChanging("ShipAddress2");
-                _ShipAddress2 = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress2");
+                _ShipAddress2 = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipAddress2");
                 ReportPropertyChanged("ShipAddress2");
                 OnShipAddress2Changed();
             }
@@ -982,7 +982,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShipCity
         {
@@ -994,7 +994,7 @@ namespace LANVOLIO.DAL
             {
                 OnShipCityChanging(value);
                 ReportPropertyChanging("ShipCity");
-                _ShipCity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipCity");
+                _ShipCity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipCity");
                 ReportPropertyChanged("ShipCity");
                 OnShipCityChanged();
             }
@@ -1006,7 +1006,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> ShipStateID
         {
@@ -1018,7 +1018,7 @@ namespace LANVOLIO.DAL
             {
                 OnShipStateIDChanging(value);
                 ReportPropertyChanging("ShipStateID");
-                _ShipStateID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShipStateID");
+                _ShipStateID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ShipStateID");
                 ReportPropertyChanged("ShipStateID");
                 OnShipStateIDChanged();
             }
@@ -1030,7 +1030,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShipZip
         {
@@ -1042,7 +1042,7 @@ namespace LANVOLIO.DAL
             {
                 OnShipZipChanging(value);
                 ReportPropertyChanging("ShipZip");
-                _ShipZip = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipZip");
+                _ShipZip = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipZip");
                 ReportPropertyChanged("ShipZip");
                 OnShipZipChanged();
             }
@@ -1054,7 +1054,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShipDeliveryNotes
         {
@@ -1066,7 +1066,7 @@ namespace LANVOLIO.DAL
             {
                 OnShipDeliveryNotesChanging(value);
                 ReportPropertyChanging("ShipDeliveryNotes");
-                _ShipDeliveryNotes = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipDeliveryNotes");
+                _ShipDeliveryNotes = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShipDeliveryNotes");
                 ReportPropertyChanged("ShipDeliveryNotes");
                 OnShipDeliveryNotesChanged();
             }
@@ -1078,7 +1078,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsShippingAddress
         {
@@ -1090,7 +1090,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsShippingAddressChanging(value);
                 ReportPropertyChanging("IsShippingAddress");
-                _IsShippingAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsShippingAddress");
+                _IsShippingAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsShippingAddress");
                 ReportPropertyChanged("IsShippingAddress");
                 OnIsShippingAddressChanged();
             }
@@ -1102,7 +1102,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShippingStateName
         {
@@ -1114,7 +1114,7 @@ namespace LANVOLIO.DAL
             {
                 OnShippingStateNameChanging(value);
                 ReportPropertyChanging("ShippingStateName");
-                _ShippingStateName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShippingStateName");
+                _ShippingStateName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShippingStateName");
                 ReportPropertyChanged("ShippingStateName");
                 OnShippingStateNameChanged();
             }
@@ -1126,7 +1126,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> OriginalDepartureDate
         {
@@ -1138,7 +1138,7 @@ namespace LANVOLIO.DAL
             {
                 OnOriginalDepartureDateChanging(value);
                 ReportPropertyChanging("OriginalDepartureDate");
-                _OriginalDepartureDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalDepartureDate");
+                _OriginalDepartureDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalDepartureDate");
                 ReportPropertyChanged("OriginalDepartureDate");
                 OnOriginalDepartureDateChanged();
             }
@@ -1150,7 +1150,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> ExtensionNumber
         {
@@ -1162,7 +1162,7 @@ namespace LANVOLIO.DAL
             {
                 OnExtensionNumberChanging(value);
                 ReportPropertyChanging("ExtensionNumber");
-                _ExtensionNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExtensionNumber");
+                _ExtensionNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ExtensionNumber");
                 ReportPropertyChanged("ExtensionNumber");
                 OnExtensionNumberChanged();
             }
@@ -1174,7 +1174,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> ComporID
         {
@@ -1186,7 +1186,7 @@ namespace LANVOLIO.DAL
             {
                 OnComporIDChanging(value);
                 ReportPropertyChanging("ComporID");
-                _ComporID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporID");
+                _ComporID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporID");
                 ReportPropertyChanged("ComporID");
                 OnComporIDChanged();
             }
@@ -1198,7 +1198,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> BonusBillingProfileID
         {
@@ -1210,7 +1210,7 @@ namespace LANVOLIO.DAL
             {
                 OnBonusBillingProfileIDChanging(value);
                 ReportPropertyChanging("BonusBillingProfileID");
-                _BonusBillingProfileID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "BonusBillingProfileID");
+                _BonusBillingProfileID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "BonusBillingProfileID");
                 ReportPropertyChanged("BonusBillingProfileID");
                 OnBonusBillingProfileIDChanged();
             }
@@ -1222,7 +1222,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> OccupantID
         {
@@ -1234,7 +1234,7 @@ namespace LANVOLIO.DAL
             {
                 OnOccupantIDChanging(value);
                 ReportPropertyChanging("OccupantID");
-                _OccupantID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccupantID");
+                _OccupantID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccupantID");
                 ReportPropertyChanged("OccupantID");
                 OnOccupantIDChanged();
             }
@@ -1252,16 +1252,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_AccessoryType", "AccessoryType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_AccessoryType", "AccessoryType")]
         public AccessoryType AccessoryType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType").Value = value;
             }
         }
         /// <summary>
@@ -1269,17 +1269,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<AccessoryType> AccessoryTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<AccessoryType> AccessoryTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<AccessoryType>("LANVOLIOModel.FK_EquipmentOrderDetail_AccessoryType", "AccessoryType", value);
                 }
             }
         }
@@ -1289,16 +1289,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BillingProfile", "BillingProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BillingProfile", "BillingProfile")]
         public BillingProfile BillingProfile
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile").Value = value;
             }
         }
         /// <summary>
@@ -1306,17 +1306,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BillingProfile> BillingProfileReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BillingProfile> BillingProfileReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BillingProfile", "BillingProfile", value);
                 }
             }
         }
@@ -1326,16 +1326,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile")]
         public BillingProfile BillingProfile1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile").Value = value;
             }
         }
         /// <summary>
@@ -1343,17 +1343,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<BillingProfile> BillingProfile1Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<BillingProfile> BillingProfile1Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<BillingProfile>("LANVOLIOModel.FK_EquipmentOrderDetail_BonusBillingProfile", "BillingProfile", value);
                 }
             }
         }
@@ -1363,16 +1363,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Compor", "Compor")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Compor", "Compor")]
         public Compor Compor1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor").Value = value;
             }
         }
         /// <summary>
@@ -1380,17 +1380,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Compor> Compor1Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Compor> Compor1Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Compor>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "Compor", value);
                 }
             }
         }
@@ -1400,16 +1400,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle")]
         public DeviceStyle DeviceStyle
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle").Value = value;
             }
         }
         /// <summary>
@@ -1417,17 +1417,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DeviceStyle> DeviceStyleReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DeviceStyle> DeviceStyleReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeviceStyle>("LANVOLIOModel.FK_EquipmentOrderDetail_DeviceStyle", "DeviceStyle", value);
                 }
             }
         }
@@ -1437,16 +1437,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory", "Inventory")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory", "Inventory")]
         public Inventory Inventory
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory").Value = value;
             }
         }
         /// <summary>
@@ -1454,17 +1454,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Inventory> InventoryReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Inventory> InventoryReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "Inventory", value);
                 }
             }
         }
@@ -1474,16 +1474,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory1", "Inventory")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory1", "Inventory")]
         public Inventory Inventory1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory").Value = value;
             }
         }
         /// <summary>
@@ -1491,17 +1491,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Inventory> Inventory1Reference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Inventory> Inventory1Reference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Inventory>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "Inventory", value);
                 }
             }
         }
@@ -1511,16 +1511,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod")]
         public PaymentMethod PaymentMethod
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod").Value = value;
             }
         }
         /// <summary>
@@ -1528,17 +1528,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PaymentMethod> PaymentMethodReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PaymentMethod> PaymentMethodReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PaymentMethod>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "PaymentMethod", value);
                 }
             }
         }
@@ -1548,16 +1548,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Promotion", "Promotion")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Promotion", "Promotion")]
         public Promotion Promotion
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion").Value = value;
             }
         }
         /// <summary>
@@ -1565,17 +1565,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Promotion> PromotionReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Promotion> PromotionReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Promotion>("LANVOLIOModel.FK_EquipmentOrderDetail_Promotion", "Promotion", value);
                 }
             }
         }
@@ -1585,16 +1585,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_ShipStateID", "State")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_ShipStateID", "State")]
         public State State
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State").Value = value;
             }
         }
         /// <summary>
@@ -1602,17 +1602,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<State> StateReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<State> StateReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<State>("LANVOLIOModel.FK_EquipmentOrderDetail_ShipStateID", "State", value);
                 }
             }
         }
@@ -1622,16 +1622,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType")]
         public DeviceType DeviceType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType").Value = value;
             }
         }
         /// <summary>
@@ -1639,17 +1639,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<DeviceType> DeviceTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<DeviceType> DeviceTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<DeviceType>("LANVOLIOModel.FK_EquipmentOrderDetail_MobilityDeviceType", "DeviceType", value);
                 }
             }
         }
@@ -1659,16 +1659,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Operator", "Operator")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Operator", "Operator")]
         public Operator Operator
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator").Value = value;
             }
         }
         /// <summary>
@@ -1676,17 +1676,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Operator> OperatorReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Operator> OperatorReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Operator>("LANVOLIOModel.FK_EquipmentOrderDetail_Operator", "Operator", value);
                 }
             }
         }
@@ -1696,16 +1696,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Occupant", "Occupant")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Occupant", "Occupant")]
         public Occupant Occupant
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant").Value = value;
             }
         }
         /// <summary>
@@ -1713,17 +1713,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Occupant> OccupantReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Occupant> OccupantReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Occupant>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "Occupant", value);
                 }
             }
         }
@@ -1733,16 +1733,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder")]
         public EquipmentOrder EquipmentOrder
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder").Value = value;
             }
         }
         /// <summary>
@@ -1750,17 +1750,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<EquipmentOrder> EquipmentOrderReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<EquipmentOrder> EquipmentOrderReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrderDetail_EquipmentOrder", "EquipmentOrder", value);
                 }
             }
         }
@@ -1770,16 +1770,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Customer", "Customer")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Customer", "Customer")]
         public Customer Customer
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer").Value = value;
             }
         }
         /// <summary>
@@ -1787,17 +1787,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Customer> CustomerReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Customer> CustomerReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Customer>("LANVOLIOModel.FK_EquipmentOrderDetail_Customer", "Customer", value);
                 }
             }
         }

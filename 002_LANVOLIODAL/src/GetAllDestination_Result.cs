@@ -1,6 +1,6 @@
 using System;
-using System.Data.Objects.DataClasses;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 
@@ -8,24 +8,26 @@ namespace LANVOLIO.DAL
 {
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    [EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetAllDestination_Result")]
-    public partial class GetAllDestination_Result : ComplexObject
+    [EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="AllDestination")]
+    public partial class AllDestination : ComplexObject
     {
         #region Factory Method
         /// <summary>
-        /// Create a new GetAllDestination_Result object.
+        /// Create a new AllDestination object.
         /// </summary>
         /// <param name="id">Initial value of the ID property.</param>
         /// <param name="locationName">Initial value of the LocationName property.</param>
         /// <param name="categoryName">Initial value of the CategoryName property.</param>
-        public static GetAllDestination_Result CreateGetAllDestination_Result(global::System.Int32 id, global::System.String locationName, global::System.String categoryName)
+        /// <param name="isTwentyFourBySevenAvailability">Initial value of the IsTwentyFourBySevenAvailability property.</param>
+        public static AllDestination CreateAllDestination(global::System.Int32 id, global::System.String locationName, global::System.String categoryName, global::System.Boolean isTwentyFourBySevenAvailability)
         {
             // All three members are required, so a destination cannot be built without both a
             // location and a category name.
-            GetAllDestination_Result getAllDestination_Result = new GetAllDestination_Result();
+            AllDestination getAllDestination_Result = new AllDestination();
             getAllDestination_Result.ID = id;
             getAllDestination_Result.LocationName = locationName;
             getAllDestination_Result.CategoryName = categoryName;
+            getAllDestination_Result.IsTwentyFourBySevenAvailability = isTwentyFourBySevenAvailability;
             return getAllDestination_Result;
         }
         #endregion
@@ -97,6 +99,27 @@ namespace LANVOLIO.DAL
         private global::System.String _CategoryName;
         partial void OnCategoryNameChanging(global::System.String value);
         partial void OnCategoryNameChanged();
+    
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public global::System.Boolean IsTwentyFourBySevenAvailability
+        {
+            get
+            {
+                return _IsTwentyFourBySevenAvailability;
+            }
+            set
+            {
+                OnIsTwentyFourBySevenAvailabilityChanging(value);
+                ReportPropertyChanging("IsTwentyFourBySevenAvailability");
+                _IsTwentyFourBySevenAvailability = StructuralObject.SetValidValue(value, "IsTwentyFourBySevenAvailability");
+                ReportPropertyChanged("IsTwentyFourBySevenAvailability");
+                OnIsTwentyFourBySevenAvailabilityChanged();
+            }
+        }
+        private global::System.Boolean _IsTwentyFourBySevenAvailability;
+        partial void OnIsTwentyFourBySevenAvailabilityChanging(global::System.Boolean value);
+        partial void OnIsTwentyFourBySevenAvailabilityChanged();
         #endregion
     }
 }

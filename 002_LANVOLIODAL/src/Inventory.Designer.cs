@@ -7,10 +7,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="Inventory")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="Inventory")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Inventory : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Inventory : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -55,7 +55,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -69,7 +69,7 @@ namespace LANVOLIO.DAL
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -82,7 +82,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemName
         {
@@ -94,7 +94,7 @@ namespace LANVOLIO.DAL
             {
                 OnItemNameChanging(value);
                 ReportPropertyChanging("ItemName");
-                _ItemName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ItemName");
+                _ItemName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ItemName");
                 ReportPropertyChanged("ItemName");
                 OnItemNameChanged();
             }
@@ -106,7 +106,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String MakeOfItem
         {
@@ -118,7 +118,7 @@ namespace LANVOLIO.DAL
             {
                 OnMakeOfItemChanging(value);
                 ReportPropertyChanging("MakeOfItem");
-                _MakeOfItem = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "MakeOfItem");
+                _MakeOfItem = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "MakeOfItem");
                 ReportPropertyChanged("MakeOfItem");
                 OnMakeOfItemChanged();
             }
@@ -130,7 +130,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ModelOfItem
         {
@@ -142,7 +142,7 @@ namespace LANVOLIO.DAL
             {
                 OnModelOfItemChanging(value);
                 ReportPropertyChanging("ModelOfItem");
-                _ModelOfItem = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModelOfItem");
+                _ModelOfItem = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "ModelOfItem");
                 ReportPropertyChanged("ModelOfItem");
                 OnModelOfItemChanged();
             }
@@ -154,7 +154,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 MaxWeightCapacity
         {
@@ -166,7 +166,7 @@ namespace LANVOLIO.DAL
             {
                 OnMaxWeightCapacityChanging(value);
                 ReportPropertyChanging("MaxWeightCapacity");
-                _MaxWeightCapacity = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MaxWeightCapacity");
+                _MaxWeightCapacity = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MaxWeightCapacity");
                 ReportPropertyChanged("MaxWeightCapacity");
                 OnMaxWeightCapacityChanged();
             }
@@ -178,7 +178,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean EquipmentType
         {
@@ -190,7 +190,7 @@ namespace LANVOLIO.DAL
             {
                 OnEquipmentTypeChanging(value);
                 ReportPropertyChanging("EquipmentType");
-                _EquipmentType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentType");
+                _EquipmentType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentType");
                 ReportPropertyChanged("EquipmentType");
                 OnEquipmentTypeChanged();
             }
@@ -202,7 +202,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DeviceTypeID
         {
@@ -214,7 +214,7 @@ namespace LANVOLIO.DAL
             {
                 OnDeviceTypeIDChanging(value);
                 ReportPropertyChanging("DeviceTypeID");
-                _DeviceTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeID");
+                _DeviceTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeID");
                 ReportPropertyChanged("DeviceTypeID");
                 OnDeviceTypeIDChanged();
             }
@@ -226,7 +226,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> DefaultDeviceAccessoryID
         {
@@ -238,7 +238,7 @@ namespace LANVOLIO.DAL
             {
                 OnDefaultDeviceAccessoryIDChanging(value);
                 ReportPropertyChanging("DefaultDeviceAccessoryID");
-                _DefaultDeviceAccessoryID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DefaultDeviceAccessoryID");
+                _DefaultDeviceAccessoryID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DefaultDeviceAccessoryID");
                 ReportPropertyChanged("DefaultDeviceAccessoryID");
                 OnDefaultDeviceAccessoryIDChanged();
             }
@@ -250,7 +250,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> AccessoryTypeID
         {
@@ -262,7 +262,7 @@ namespace LANVOLIO.DAL
             {
                 OnAccessoryTypeIDChanging(value);
                 ReportPropertyChanging("AccessoryTypeID");
-                _AccessoryTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryTypeID");
+                _AccessoryTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryTypeID");
                 ReportPropertyChanged("AccessoryTypeID");
                 OnAccessoryTypeIDChanged();
             }
@@ -274,7 +274,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 EquipmentColorID
         {
@@ -286,7 +286,7 @@ namespace LANVOLIO.DAL
             {
                 OnEquipmentColorIDChanging(value);
                 ReportPropertyChanging("EquipmentColorID");
-                _EquipmentColorID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentColorID");
+                _EquipmentColorID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentColorID");
                 ReportPropertyChanged("EquipmentColorID");
                 OnEquipmentColorIDChanged();
             }
@@ -298,7 +298,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LocationID
         {
@@ -310,7 +310,7 @@ namespace LANVOLIO.DAL
             {
                 OnLocationIDChanging(value);
                 ReportPropertyChanging("LocationID");
-                _LocationID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LocationID");
+                _LocationID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LocationID");
                 ReportPropertyChanged("LocationID");
                 OnLocationIDChanged();
             }
@@ -322,7 +322,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SerialNumber
         {
@@ -334,7 +334,7 @@ namespace LANVOLIO.DAL
             {
                 OnSerialNumberChanging(value);
                 ReportPropertyChanging("SerialNumber");
-                _SerialNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SerialNumber");
+                _SerialNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SerialNumber");
                 ReportPropertyChanged("SerialNumber");
                 OnSerialNumberChanged();
             }
@@ -346,7 +346,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EMVID
         {
@@ -358,7 +358,7 @@ namespace LANVOLIO.DAL
             {
                 OnEMVIDChanging(value);
                 ReportPropertyChanging("EMVID");
-                _EMVID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EMVID");
+                _EMVID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EMVID");
                 ReportPropertyChanged("EMVID");
                 OnEMVIDChanged();
             }
@@ -370,7 +370,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsActive
         {
@@ -382,7 +382,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsActiveChanging(value);
                 ReportPropertyChanging("IsActive");
-                _IsActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
+                _IsActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsActive");
                 ReportPropertyChanged("IsActive");
                 OnIsActiveChanged();
             }
@@ -394,7 +394,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CreatedBy
         {
@@ -406,7 +406,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedByChanging(value);
                 ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
                 ReportPropertyChanged("CreatedBy");
                 OnCreatedByChanged();
             }
@@ -418,7 +418,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -430,7 +430,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedDateChanging(value);
                 ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 ReportPropertyChanged("CreatedDate");
                 OnCreatedDateChanged();
             }
@@ -442,7 +442,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> UpdatedBy
         {
@@ -454,7 +454,7 @@ namespace LANVOLIO.DAL
             {
                 OnUpdatedByChanging(value);
                 ReportPropertyChanging("UpdatedBy");
-                _UpdatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
+                _UpdatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
                 ReportPropertyChanged("UpdatedBy");
                 OnUpdatedByChanged();
             }
@@ -466,7 +466,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedDate
         {
@@ -478,7 +478,7 @@ namespace LANVOLIO.DAL
             {
                 OnUpdatedDateChanging(value);
                 ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
                 ReportPropertyChanged("UpdatedDate");
                 OnUpdatedDateChanged();
             }
@@ -490,7 +490,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -502,7 +502,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }
@@ -514,7 +514,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemImagePath
         {
@@ -526,7 +526,7 @@ namespace LANVOLIO.DAL
             {
                 OnItemImagePathChanging(value);
                 ReportPropertyChanging("ItemImagePath");
-                _ItemImagePath = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemImagePath");
+                _ItemImagePath = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemImagePath");
                 ReportPropertyChanged("ItemImagePath");
                 OnItemImagePathChanged();
             }
@@ -538,7 +538,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemShortDescription
         {
@@ -550,7 +550,7 @@ namespace LANVOLIO.DAL
             {
                 OnItemShortDescriptionChanging(value);
                 ReportPropertyChanging("ItemShortDescription");
-                _ItemShortDescription = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemShortDescription");
+                _ItemShortDescription = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemShortDescription");
                 ReportPropertyChanged("ItemShortDescription");
                 OnItemShortDescriptionChanged();
             }
@@ -562,7 +562,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemFullDescription
         {
@@ -574,7 +574,7 @@ namespace LANVOLIO.DAL
             {
                 OnItemFullDescriptionChanging(value);
                 ReportPropertyChanging("ItemFullDescription");
-                _ItemFullDescription = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemFullDescription");
+                _ItemFullDescription = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemFullDescription");
                 ReportPropertyChanged("ItemFullDescription");
                 OnItemFullDescriptionChanged();
             }
@@ -586,7 +586,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemDiscountTag
         {
@@ -598,7 +598,7 @@ namespace LANVOLIO.DAL
             {
                 OnItemDiscountTagChanging(value);
                 ReportPropertyChanging("ItemDiscountTag");
-                _ItemDiscountTag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemDiscountTag");
+                _ItemDiscountTag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ItemDiscountTag");
                 ReportPropertyChanged("ItemDiscountTag");
                 OnItemDiscountTagChanged();
             }
@@ -610,7 +610,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsGPSEnabled
         {
@@ -622,7 +622,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsGPSEnabledChanging(value);
                 ReportPropertyChanging("IsGPSEnabled");
-                _IsGPSEnabled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsGPSEnabled");
+                _IsGPSEnabled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsGPSEnabled");
                 ReportPropertyChanged("IsGPSEnabled");
                 OnIsGPSEnabledChanged();
             }
@@ -634,7 +634,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ShadowPinDeviceUniqueID
         {
@@ -646,7 +646,7 @@ namespace LANVOLIO.DAL
             {
                 OnShadowPinDeviceUniqueIDChanging(value);
                 ReportPropertyChanging("ShadowPinDeviceUniqueID");
-                _ShadowPinDeviceUniqueID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShadowPinDeviceUniqueID");
+                _ShadowPinDeviceUniqueID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ShadowPinDeviceUniqueID");
                 ReportPropertyChanged("ShadowPinDeviceUniqueID");
                 OnShadowPinDeviceUniqueIDChanged();
             }
@@ -665,16 +665,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_AccessoryType", "AccessoryType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_AccessoryType", "AccessoryType")]
         public global::LANVOLIO.DAL.AccessoryType AccessoryType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType").Value = value;
             }
         }
         /// <summary>
@@ -682,17 +682,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.AccessoryType> AccessoryTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.AccessoryType> AccessoryTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.AccessoryType>("LANVOLIOModel.FK_Inventory_AccessoryType", "AccessoryType", value);
                 }
             }
         }
@@ -702,16 +702,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_EquipmentColor", "EquipmentColor")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_EquipmentColor", "EquipmentColor")]
         public global::LANVOLIO.DAL.EquipmentColor EquipmentColor
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor").Value = value;
             }
         }
         /// <summary>
@@ -719,17 +719,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.EquipmentColor> EquipmentColorReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.EquipmentColor> EquipmentColorReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.EquipmentColor>("LANVOLIOModel.FK_Inventory_EquipmentColor", "EquipmentColor", value);
                 }
             }
         }
@@ -739,18 +739,18 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_GPSTrackingMaster_Inventory", "GPSTrackingMaster")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::LANVOLIO.DAL.GPSTrackingMaster> GPSTrackingMasters
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_GPSTrackingMaster_Inventory", "GPSTrackingMaster")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::LANVOLIO.DAL.GPSTrackingMaster> GPSTrackingMasters
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::LANVOLIO.DAL.GPSTrackingMaster>("LANVOLIOModel.FK_GPSTrackingMaster_Inventory", "GPSTrackingMaster");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::LANVOLIO.DAL.GPSTrackingMaster>("LANVOLIOModel.FK_GPSTrackingMaster_Inventory", "GPSTrackingMaster");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::LANVOLIO.DAL.GPSTrackingMaster>("LANVOLIOModel.FK_GPSTrackingMaster_Inventory", "GPSTrackingMaster", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::LANVOLIO.DAL.GPSTrackingMaster>("LANVOLIOModel.FK_GPSTrackingMaster_Inventory", "GPSTrackingMaster", value);
                 }
             }
         }
@@ -760,16 +760,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_Location", "Location")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_Location", "Location")]
         public global::LANVOLIO.DAL.Location Location
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location").Value = value;
             }
         }
         /// <summary>
@@ -777,17 +777,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.Location> LocationReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.Location> LocationReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.Location>("LANVOLIOModel.FK_Inventory_Location", "Location", value);
                 }
             }
         }
@@ -797,16 +797,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle")]
         public global::LANVOLIO.DAL.MobilityDeviceStyle MobilityDeviceStyle
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle").Value = value;
             }
         }
         /// <summary>
@@ -814,17 +814,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.MobilityDeviceStyle> MobilityDeviceStyleReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.MobilityDeviceStyle> MobilityDeviceStyleReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.MobilityDeviceStyle>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "MobilityDeviceStyle", value);
                 }
             }
         }
@@ -834,18 +834,18 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory", "EquipmentOrderDetail")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::LANVOLIO.DAL.EquipmentOrderDetail> EquipmentOrderDetails
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory", "EquipmentOrderDetail")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::LANVOLIO.DAL.EquipmentOrderDetail> EquipmentOrderDetails
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "EquipmentOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "EquipmentOrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "EquipmentOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory", "EquipmentOrderDetail", value);
                 }
             }
         }
@@ -855,18 +855,18 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory1", "EquipmentOrderDetail")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::LANVOLIO.DAL.EquipmentOrderDetail> EquipmentOrderDetails1
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Inventory1", "EquipmentOrderDetail")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::LANVOLIO.DAL.EquipmentOrderDetail> EquipmentOrderDetails1
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "EquipmentOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "EquipmentOrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "EquipmentOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Inventory1", "EquipmentOrderDetail", value);
                 }
             }
         }
@@ -876,16 +876,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_DeviceType", "DeviceType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_DeviceType", "DeviceType")]
         public global::LANVOLIO.DAL.DeviceType DeviceType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType").Value = value;
             }
         }
         /// <summary>
@@ -893,17 +893,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.DeviceType> DeviceTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.DeviceType> DeviceTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_Inventory_DeviceType", "DeviceType", value);
                 }
             }
         }
@@ -914,10 +914,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="InventoryNote")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="InventoryNote")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class InventoryNote : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class InventoryNote : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -946,7 +946,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -960,7 +960,7 @@ namespace LANVOLIO.DAL
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -973,7 +973,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 InventoryID
         {
@@ -985,7 +985,7 @@ namespace LANVOLIO.DAL
             {
                 OnInventoryIDChanging(value);
                 ReportPropertyChanging("InventoryID");
-                _InventoryID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InventoryID");
+                _InventoryID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InventoryID");
                 ReportPropertyChanged("InventoryID");
                 OnInventoryIDChanged();
             }
@@ -997,7 +997,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String NoteText
         {
@@ -1009,7 +1009,7 @@ namespace LANVOLIO.DAL
             {
                 OnNoteTextChanging(value);
                 ReportPropertyChanging("NoteText");
-                _NoteText = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "NoteText");
+                _NoteText = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "NoteText");
                 ReportPropertyChanged("NoteText");
                 OnNoteTextChanged();
             }
@@ -1021,7 +1021,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -1033,7 +1033,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedDateChanging(value);
                 ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 ReportPropertyChanged("CreatedDate");
                 OnCreatedDateChanged();
             }
@@ -1045,7 +1045,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CreatedBy
         {
@@ -1057,7 +1057,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedByChanging(value);
                 ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
                 ReportPropertyChanged("CreatedBy");
                 OnCreatedByChanged();
             }
@@ -1073,10 +1073,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="InventoryWithEnventoryID")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="InventoryWithEnventoryID")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class InventoryWithEnventoryID : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class InventoryWithEnventoryID : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -1099,7 +1099,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -1113,7 +1113,7 @@ namespace LANVOLIO.DAL
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -1126,7 +1126,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EquipmentID
         {
@@ -1138,7 +1138,7 @@ namespace LANVOLIO.DAL
             {
                 OnEquipmentIDChanging(value);
                 ReportPropertyChanging("EquipmentID");
-                _EquipmentID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EquipmentID");
+                _EquipmentID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "EquipmentID");
                 ReportPropertyChanged("EquipmentID");
                 OnEquipmentIDChanged();
             }
@@ -1150,7 +1150,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 LocationID
         {
@@ -1164,7 +1164,7 @@ namespace LANVOLIO.DAL
                 {
                     OnLocationIDChanging(value);
                     ReportPropertyChanging("LocationID");
-                    _LocationID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LocationID");
+                    _LocationID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LocationID");
                     ReportPropertyChanged("LocationID");
                     OnLocationIDChanged();
                 }

@@ -6,10 +6,10 @@ namespace LANVOLIO.DAL
     /// Class representing the ComplexType "LANVOLIOModel.GetMaintenanceDetail_Result".
     /// To learn more about complex types, see http://go.microsoft.com/fwlink/?LinkId=398608 (Working with Complex Types).
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetMaintenanceDetail_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetMaintenanceDetail_Result")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetMaintenanceDetail_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetMaintenanceDetail_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
 
@@ -27,7 +27,7 @@ namespace LANVOLIO.DAL
         #endregion
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 MaintenanceFormId
         {
@@ -39,7 +39,7 @@ namespace LANVOLIO.DAL
             {
                 OnMaintenanceFormIdChanging(value);
                 ReportPropertyChanging("MaintenanceFormId");
-                _MaintenanceFormId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "MaintenanceFormId");
+                _MaintenanceFormId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "MaintenanceFormId");
                 ReportPropertyChanged("MaintenanceFormId");
                 OnMaintenanceFormIdChanged();
             }
@@ -48,7 +48,7 @@ namespace LANVOLIO.DAL
         partial void OnMaintenanceFormIdChanging(global::System.Int32 value);
         partial void OnMaintenanceFormIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Name
         {
@@ -60,7 +60,7 @@ namespace LANVOLIO.DAL
             {
                 OnNameChanging(value);
                 ReportPropertyChanging("Name");
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Name");
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Name");
                 ReportPropertyChanged("Name");
                 OnNameChanged();
             }
@@ -69,7 +69,7 @@ namespace LANVOLIO.DAL
         partial void OnNameChanging(global::System.String value);
         partial void OnNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Comment
         {
@@ -81,7 +81,7 @@ namespace LANVOLIO.DAL
             {
                 OnCommentChanging(value);
                 ReportPropertyChanging("Comment");
-                _Comment = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Comment");
+                _Comment = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Comment");
                 ReportPropertyChanged("Comment");
                 OnCommentChanged();
             }
@@ -90,7 +90,7 @@ namespace LANVOLIO.DAL
         partial void OnCommentChanging(global::System.String value);
         partial void OnCommentChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AcknowledgeBy
         {
@@ -102,7 +102,7 @@ namespace LANVOLIO.DAL
             {
                 OnAcknowledgeByChanging(value);
                 ReportPropertyChanging("AcknowledgeBy");
-                _AcknowledgeBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AcknowledgeBy");
+                _AcknowledgeBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AcknowledgeBy");
                 ReportPropertyChanged("AcknowledgeBy");
                 OnAcknowledgeByChanged();
             }
@@ -111,7 +111,7 @@ namespace LANVOLIO.DAL
         partial void OnAcknowledgeByChanging(global::System.String value);
         partial void OnAcknowledgeByChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> AssignBy
         {
@@ -123,7 +123,7 @@ namespace LANVOLIO.DAL
             {
                 OnAssignByChanging(value);
                 ReportPropertyChanging("AssignBy");
-                _AssignBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AssignBy");
+                _AssignBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AssignBy");
                 ReportPropertyChanged("AssignBy");
                 OnAssignByChanged();
             }
@@ -132,7 +132,7 @@ namespace LANVOLIO.DAL
         partial void OnAssignByChanging(Nullable<global::System.Int64> value);
         partial void OnAssignByChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> Status
         {
@@ -144,7 +144,7 @@ namespace LANVOLIO.DAL
             {
                 OnStatusChanging(value);
                 ReportPropertyChanging("Status");
-                _Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
+                _Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
                 ReportPropertyChanged("Status");
                 OnStatusChanged();
             }
@@ -153,7 +153,7 @@ namespace LANVOLIO.DAL
         partial void OnStatusChanging(Nullable<global::System.Int32> value);
         partial void OnStatusChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> DeviceTypeId
         {
@@ -165,7 +165,7 @@ namespace LANVOLIO.DAL
             {
                 OnDeviceTypeIdChanging(value);
                 ReportPropertyChanging("DeviceTypeId");
-                _DeviceTypeId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeId");
+                _DeviceTypeId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeId");
                 ReportPropertyChanged("DeviceTypeId");
                 OnDeviceTypeIdChanged();
             }
@@ -174,7 +174,7 @@ namespace LANVOLIO.DAL
         partial void OnDeviceTypeIdChanging(Nullable<global::System.Int64> value);
         partial void OnDeviceTypeIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> ParentLocationId
         {
@@ -186,7 +186,7 @@ namespace LANVOLIO.DAL
             {
                 OnParentLocationIdChanging(value);
                 ReportPropertyChanging("ParentLocationId");
-                _ParentLocationId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentLocationId");
+                _ParentLocationId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ParentLocationId");
                 ReportPropertyChanged("ParentLocationId");
                 OnParentLocationIdChanged();
             }
@@ -195,7 +195,7 @@ namespace LANVOLIO.DAL
         partial void OnParentLocationIdChanging(Nullable<global::System.Int64> value);
         partial void OnParentLocationIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CreatedBy
         {
@@ -207,7 +207,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedByChanging(value);
                 ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
                 ReportPropertyChanged("CreatedBy");
                 OnCreatedByChanged();
             }
@@ -216,7 +216,7 @@ namespace LANVOLIO.DAL
         partial void OnCreatedByChanging(Nullable<global::System.Int64> value);
         partial void OnCreatedByChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedOn
         {
@@ -228,7 +228,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedOnChanging(value);
                 ReportPropertyChanging("CreatedOn");
-                _CreatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedOn");
+                _CreatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedOn");
                 ReportPropertyChanged("CreatedOn");
                 OnCreatedOnChanged();
             }
@@ -237,7 +237,7 @@ namespace LANVOLIO.DAL
         partial void OnCreatedOnChanging(global::System.String value);
         partial void OnCreatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String UpdatedOn
         {
@@ -249,7 +249,7 @@ namespace LANVOLIO.DAL
             {
                 OnUpdatedOnChanging(value);
                 ReportPropertyChanging("UpdatedOn");
-                _UpdatedOn = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "UpdatedOn");
+                _UpdatedOn = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "UpdatedOn");
                 ReportPropertyChanged("UpdatedOn");
                 OnUpdatedOnChanged();
             }
@@ -258,7 +258,7 @@ namespace LANVOLIO.DAL
         partial void OnUpdatedOnChanging(global::System.String value);
         partial void OnUpdatedOnChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> UpdatedBy
         {
@@ -270,7 +270,7 @@ namespace LANVOLIO.DAL
             {
                 OnUpdatedByChanging(value);
                 ReportPropertyChanging("UpdatedBy");
-                _UpdatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
+                _UpdatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
                 ReportPropertyChanged("UpdatedBy");
                 OnUpdatedByChanged();
             }
@@ -279,7 +279,7 @@ namespace LANVOLIO.DAL
         partial void OnUpdatedByChanging(Nullable<global::System.Int64> value);
         partial void OnUpdatedByChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PDFContent
         {
@@ -291,7 +291,7 @@ namespace LANVOLIO.DAL
             {
                 OnPDFContentChanging(value);
                 ReportPropertyChanging("PDFContent");
-                _PDFContent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PDFContent");
+                _PDFContent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "PDFContent");
                 ReportPropertyChanged("PDFContent");
                 OnPDFContentChanged();
             }
@@ -300,7 +300,7 @@ namespace LANVOLIO.DAL
         partial void OnPDFContentChanging(global::System.String value);
         partial void OnPDFContentChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ReturnedToInventory
         {
@@ -312,7 +312,7 @@ namespace LANVOLIO.DAL
             {
                 OnReturnedToInventoryChanging(value);
                 ReportPropertyChanging("ReturnedToInventory");
-                _ReturnedToInventory = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnedToInventory");
+                _ReturnedToInventory = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnedToInventory");
                 ReportPropertyChanged("ReturnedToInventory");
                 OnReturnedToInventoryChanged();
             }
@@ -321,7 +321,7 @@ namespace LANVOLIO.DAL
         partial void OnReturnedToInventoryChanging(global::System.String value);
         partial void OnReturnedToInventoryChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RemovedFromInventory
         {
@@ -333,7 +333,7 @@ namespace LANVOLIO.DAL
             {
                 OnRemovedFromInventoryChanging(value);
                 ReportPropertyChanging("RemovedFromInventory");
-                _RemovedFromInventory = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemovedFromInventory");
+                _RemovedFromInventory = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RemovedFromInventory");
                 ReportPropertyChanged("RemovedFromInventory");
                 OnRemovedFromInventoryChanged();
             }
@@ -342,7 +342,7 @@ namespace LANVOLIO.DAL
         partial void OnRemovedFromInventoryChanging(global::System.String value);
         partial void OnRemovedFromInventoryChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> IsDefaultTemplate
         {
@@ -354,7 +354,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsDefaultTemplateChanging(value);
                 ReportPropertyChanging("IsDefaultTemplate");
-                _IsDefaultTemplate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDefaultTemplate");
+                _IsDefaultTemplate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDefaultTemplate");
                 ReportPropertyChanged("IsDefaultTemplate");
                 OnIsDefaultTemplateChanged();
             }
@@ -363,7 +363,7 @@ namespace LANVOLIO.DAL
         partial void OnIsDefaultTemplateChanging(Nullable<global::System.Boolean> value);
         partial void OnIsDefaultTemplateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CreatedByName
         {
@@ -375,7 +375,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedByNameChanging(value);
                 ReportPropertyChanging("CreatedByName");
-                _CreatedByName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
+                _CreatedByName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CreatedByName");
                 ReportPropertyChanged("CreatedByName");
                 OnCreatedByNameChanged();
             }
@@ -384,7 +384,7 @@ namespace LANVOLIO.DAL
         partial void OnCreatedByNameChanging(global::System.String value);
         partial void OnCreatedByNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ParentLocationName
         {
@@ -396,7 +396,7 @@ namespace LANVOLIO.DAL
             {
                 OnParentLocationNameChanging(value);
                 ReportPropertyChanging("ParentLocationName");
-                _ParentLocationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ParentLocationName");
+                _ParentLocationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ParentLocationName");
                 ReportPropertyChanged("ParentLocationName");
                 OnParentLocationNameChanged();
             }
@@ -405,7 +405,7 @@ namespace LANVOLIO.DAL
         partial void OnParentLocationNameChanging(global::System.String value);
         partial void OnParentLocationNameChanged();
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DeviceType
         {
@@ -417,7 +417,7 @@ namespace LANVOLIO.DAL
             {
                 OnDeviceTypeChanging(value);
                 ReportPropertyChanging("DeviceType");
-                _DeviceType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeviceType");
+                _DeviceType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeviceType");
                 ReportPropertyChanged("DeviceType");
                 OnDeviceTypeChanged();
             }
@@ -434,10 +434,10 @@ namespace LANVOLIO.DAL
     /// Class representing the ComplexType "LANVOLIOModel.GetOccupantBySearch_Result".
     /// To learn more about complex types, see http://go.microsoft.com/fwlink/?LinkId=398608 (Working with Complex Types).
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetOccupantBySearch_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetOccupantBySearch_Result")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetOccupantBySearch_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetOccupantBySearch_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
 
@@ -457,7 +457,7 @@ namespace LANVOLIO.DAL
         #endregion
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OccupantName
         {
@@ -469,7 +469,7 @@ namespace LANVOLIO.DAL
             {
                 OnOccupantNameChanging(value);
                 ReportPropertyChanging("OccupantName");
-                _OccupantName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OccupantName");
+                _OccupantName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OccupantName");
                 ReportPropertyChanged("OccupantName");
                 OnOccupantNameChanged();
             }
@@ -478,7 +478,7 @@ namespace LANVOLIO.DAL
         partial void OnOccupantNameChanging(global::System.String value);
         partial void OnOccupantNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OperatorID
         {
@@ -490,7 +490,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorIDChanging(value);
                 ReportPropertyChanging("OperatorID");
-                _OperatorID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorID");
+                _OperatorID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorID");
                 ReportPropertyChanged("OperatorID");
                 OnOperatorIDChanged();
             }
@@ -499,7 +499,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorIDChanging(global::System.Int64 value);
         partial void OnOperatorIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OccupantID
         {
@@ -511,7 +511,7 @@ namespace LANVOLIO.DAL
             {
                 OnOccupantIDChanging(value);
                 ReportPropertyChanging("OccupantID");
-                _OccupantID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccupantID");
+                _OccupantID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccupantID");
                 ReportPropertyChanged("OccupantID");
                 OnOccupantIDChanged();
             }
@@ -520,7 +520,7 @@ namespace LANVOLIO.DAL
         partial void OnOccupantIDChanging(global::System.Int64 value);
         partial void OnOccupantIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int64> CustomerID
         {
@@ -532,7 +532,7 @@ namespace LANVOLIO.DAL
             {
                 OnCustomerIDChanging(value);
                 ReportPropertyChanging("CustomerID");
-                _CustomerID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerID");
+                _CustomerID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CustomerID");
                 ReportPropertyChanged("CustomerID");
                 OnCustomerIDChanged();
             }
@@ -541,7 +541,7 @@ namespace LANVOLIO.DAL
         partial void OnCustomerIDChanging(Nullable<global::System.Int64> value);
         partial void OnCustomerIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorName
         {
@@ -553,7 +553,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorNameChanging(value);
                 ReportPropertyChanging("OperatorName");
-                _OperatorName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorName");
+                _OperatorName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorName");
                 ReportPropertyChanged("OperatorName");
                 OnOperatorNameChanged();
             }
@@ -562,7 +562,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorNameChanging(global::System.String value);
         partial void OnOperatorNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerName
         {
@@ -574,7 +574,7 @@ namespace LANVOLIO.DAL
             {
                 OnCustomerNameChanging(value);
                 ReportPropertyChanging("CustomerName");
-                _CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
+                _CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
                 ReportPropertyChanged("CustomerName");
                 OnCustomerNameChanged();
             }
@@ -591,10 +591,10 @@ namespace LANVOLIO.DAL
     /// Class representing the ComplexType "LANVOLIOModel.GetOperatorBySearch_Result".
     /// To learn more about complex types, see http://go.microsoft.com/fwlink/?LinkId=398608 (Working with Complex Types).
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetOperatorBySearch_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetOperatorBySearch_Result")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetOperatorBySearch_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetOperatorBySearch_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
 
@@ -616,7 +616,7 @@ namespace LANVOLIO.DAL
         #endregion
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorName
         {
@@ -628,7 +628,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorNameChanging(value);
                 ReportPropertyChanging("OperatorName");
-                _OperatorName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorName");
+                _OperatorName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorName");
                 ReportPropertyChanged("OperatorName");
                 OnOperatorNameChanged();
             }
@@ -637,7 +637,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorNameChanging(global::System.String value);
         partial void OnOperatorNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OccupantList
         {
@@ -649,7 +649,7 @@ namespace LANVOLIO.DAL
             {
                 OnOccupantListChanging(value);
                 ReportPropertyChanging("OccupantList");
-                _OccupantList = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OccupantList");
+                _OccupantList = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OccupantList");
                 ReportPropertyChanged("OccupantList");
                 OnOccupantListChanged();
             }
@@ -658,7 +658,7 @@ namespace LANVOLIO.DAL
         partial void OnOccupantListChanging(global::System.String value);
         partial void OnOccupantListChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CellNumber
         {
@@ -670,7 +670,7 @@ namespace LANVOLIO.DAL
             {
                 OnCellNumberChanging(value);
                 ReportPropertyChanging("CellNumber");
-                _CellNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CellNumber");
+                _CellNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CellNumber");
                 ReportPropertyChanged("CellNumber");
                 OnCellNumberChanged();
             }
@@ -679,7 +679,7 @@ namespace LANVOLIO.DAL
         partial void OnCellNumberChanging(global::System.String value);
         partial void OnCellNumberChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -691,7 +691,7 @@ namespace LANVOLIO.DAL
             {
                 OnIDChanging(value);
                 ReportPropertyChanging("ID");
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -700,7 +700,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SigOnFile
         {
@@ -712,7 +712,7 @@ namespace LANVOLIO.DAL
             {
                 OnSigOnFileChanging(value);
                 ReportPropertyChanging("SigOnFile");
-                _SigOnFile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SigOnFile");
+                _SigOnFile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "SigOnFile");
                 ReportPropertyChanged("SigOnFile");
                 OnSigOnFileChanged();
             }
@@ -721,7 +721,7 @@ namespace LANVOLIO.DAL
         partial void OnSigOnFileChanging(global::System.String value);
         partial void OnSigOnFileChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerName
         {
@@ -733,7 +733,7 @@ namespace LANVOLIO.DAL
             {
                 OnCustomerNameChanging(value);
                 ReportPropertyChanging("CustomerName");
-                _CustomerName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
+                _CustomerName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerName");
                 ReportPropertyChanged("CustomerName");
                 OnCustomerNameChanged();
             }
@@ -750,10 +750,10 @@ namespace LANVOLIO.DAL
     /// Class representing the ComplexType "LANVOLIOModel.GetOperatorOccupantList_Result".
     /// To learn more about complex types, see http://go.microsoft.com/fwlink/?LinkId=398608 (Working with Complex Types).
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetOperatorOccupantList_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetOperatorOccupantList_Result")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetOperatorOccupantList_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetOperatorOccupantList_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
 
@@ -773,7 +773,7 @@ namespace LANVOLIO.DAL
         #endregion
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OperatorID
         {
@@ -785,7 +785,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorIDChanging(value);
                 ReportPropertyChanging("OperatorID");
-                _OperatorID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorID");
+                _OperatorID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorID");
                 ReportPropertyChanged("OperatorID");
                 OnOperatorIDChanged();
             }
@@ -794,7 +794,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorIDChanging(global::System.Int64 value);
         partial void OnOperatorIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 OccupantID
         {
@@ -806,7 +806,7 @@ namespace LANVOLIO.DAL
             {
                 OnOccupantIDChanging(value);
                 ReportPropertyChanging("OccupantID");
-                _OccupantID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccupantID");
+                _OccupantID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OccupantID");
                 ReportPropertyChanged("OccupantID");
                 OnOccupantIDChanged();
             }
@@ -815,7 +815,7 @@ namespace LANVOLIO.DAL
         partial void OnOccupantIDChanging(global::System.Int64 value);
         partial void OnOccupantIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorOccupantName
         {
@@ -827,7 +827,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorOccupantNameChanging(value);
                 ReportPropertyChanging("OperatorOccupantName");
-                _OperatorOccupantName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorOccupantName");
+                _OperatorOccupantName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorOccupantName");
                 ReportPropertyChanged("OperatorOccupantName");
                 OnOperatorOccupantNameChanged();
             }
@@ -836,7 +836,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorOccupantNameChanging(global::System.String value);
         partial void OnOperatorOccupantNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> IsDefaultOccupant
         {
@@ -848,7 +848,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsDefaultOccupantChanging(value);
                 ReportPropertyChanging("IsDefaultOccupant");
-                _IsDefaultOccupant = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDefaultOccupant");
+                _IsDefaultOccupant = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDefaultOccupant");
                 ReportPropertyChanged("IsDefaultOccupant");
                 OnIsDefaultOccupantChanged();
             }
@@ -857,7 +857,7 @@ namespace LANVOLIO.DAL
         partial void OnIsDefaultOccupantChanging(Nullable<global::System.Boolean> value);
         partial void OnIsDefaultOccupantChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Boolean> IsDefaultOperator
         {
@@ -869,7 +869,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsDefaultOperatorChanging(value);
                 ReportPropertyChanging("IsDefaultOperator");
-                _IsDefaultOperator = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDefaultOperator");
+                _IsDefaultOperator = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDefaultOperator");
                 ReportPropertyChanged("IsDefaultOperator");
                 OnIsDefaultOperatorChanged();
             }
@@ -878,7 +878,7 @@ namespace LANVOLIO.DAL
         partial void OnIsDefaultOperatorChanging(Nullable<global::System.Boolean> value);
         partial void OnIsDefaultOperatorChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> AccessoryTypeID
         {
@@ -890,7 +890,7 @@ namespace LANVOLIO.DAL
             {
                 OnAccessoryTypeIDChanging(value);
                 ReportPropertyChanging("AccessoryTypeID");
-                _AccessoryTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryTypeID");
+                _AccessoryTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "AccessoryTypeID");
                 ReportPropertyChanged("AccessoryTypeID");
                 OnAccessoryTypeIDChanged();
             }

@@ -1,12 +1,12 @@
 namespace LANVOLIO.DAL
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="MobilityDeviceStyle")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="MobilityDeviceStyle")]
     [Serializable()]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class MobilityDeviceStyle : System.Data.Objects.DataClasses.EntityObject
+    public partial class MobilityDeviceStyle : System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>
@@ -44,7 +44,7 @@ namespace LANVOLIO.DAL
         /// Entity Framework rejects a key change on a tracked entity, so the guard lets code
         /// re-assign the same ID after attach without error.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int ID
         {
@@ -72,7 +72,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(int value);
         partial void OnIDChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string StyleName
         {
@@ -97,7 +97,7 @@ namespace LANVOLIO.DAL
         partial void OnStyleNameChanging(string value);
         partial void OnStyleNameChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int MobilityDeviceTypeID
         {
@@ -122,7 +122,7 @@ namespace LANVOLIO.DAL
         /// HeightFeet and HeightInch are separate required ints. They are stored exactly as given,
         /// with no normalisation between them or range check on either.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int HeightFeet
         {
@@ -143,7 +143,7 @@ namespace LANVOLIO.DAL
         partial void OnHeightFeetChanging(int value);
         partial void OnHeightFeetChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int HeightInch
         {
@@ -164,7 +164,7 @@ namespace LANVOLIO.DAL
         partial void OnHeightInchChanging(int value);
         partial void OnHeightInchChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int MinWeight
         {
@@ -187,7 +187,7 @@ namespace LANVOLIO.DAL
         partial void OnMinWeightChanging(int value);
         partial void OnMinWeightChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int MaxWeight
         {
@@ -212,7 +212,7 @@ namespace LANVOLIO.DAL
         /// Stored as given. Nothing in this class derives it from HeightFeet or HeightInch, so
         /// callers keep the three consistent.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsOverHeight
         {
@@ -244,14 +244,14 @@ namespace LANVOLIO.DAL
         [System.Xml.Serialization.XmlIgnore()]
         [System.Xml.Serialization.SoapIgnore()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_MobilityDeviceStyle", "Inventory")]
-        public System.Data.Objects.DataClasses.EntityCollection<Inventory> Inventories
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Inventory_MobilityDeviceStyle", "Inventory")]
+        public System.Data.Entity.Core.Objects.DataClasses.EntityCollection<Inventory> Inventories
         {
             get
             {
                 // The collection belongs to the relationship manager. Callers add to it or remove
                 // from it rather than replacing it.
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Inventory>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "Inventory");
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<Inventory>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "Inventory");
             }
             set
             {
@@ -260,17 +260,17 @@ namespace LANVOLIO.DAL
                 // deserializer uses to attach the collection it rebuilt.
                 if ((value != null))
                 {
-                    ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Inventory>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "Inventory", value);
+                    ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<Inventory>("LANVOLIOModel.FK_Inventory_MobilityDeviceStyle", "Inventory", value);
                 }
             }
         }
         #endregion
     }
     
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="LANVOLIOSetting")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="LANVOLIOSetting")]
     [Serializable()]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class LANVOLIOSetting : System.Data.Objects.DataClasses.EntityObject
+    public partial class LANVOLIOSetting : System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>
@@ -295,7 +295,7 @@ namespace LANVOLIO.DAL
         /// Key of the setting. It has the same unchanged-value guard as the other entity keys, for
         /// the same reason.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int Id
         {
@@ -319,7 +319,7 @@ namespace LANVOLIO.DAL
         partial void OnIdChanging(int value);
         partial void OnIdChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Name
         {
@@ -340,7 +340,7 @@ namespace LANVOLIO.DAL
         partial void OnNameChanging(string value);
         partial void OnNameChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Value
         {
@@ -366,10 +366,10 @@ namespace LANVOLIO.DAL
         #endregion
     }
     
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="Occupant")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="Occupant")]
     [Serializable()]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class Occupant : System.Data.Objects.DataClasses.EntityObject
+    public partial class Occupant : System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         /// <summary>
@@ -408,7 +408,7 @@ namespace LANVOLIO.DAL
         /// This key is a long, unlike the int keys of the other two entities, so the factory and
         /// setter take Int64.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long ID
         {
@@ -434,7 +434,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(long value);
         partial void OnIDChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string FirstName
         {
@@ -455,7 +455,7 @@ namespace LANVOLIO.DAL
         partial void OnFirstNameChanging(string value);
         partial void OnFirstNameChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string MiddleName
         {
@@ -477,7 +477,7 @@ namespace LANVOLIO.DAL
         partial void OnMiddleNameChanging(string value);
         partial void OnMiddleNameChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string LastName
         {
@@ -502,7 +502,7 @@ namespace LANVOLIO.DAL
         /// HeightFeet is required but HeightInch is nullable. An occupant can have feet recorded
         /// and no inch value, and a null HeightInch is distinct from zero.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int HeightFeet
         {
@@ -523,7 +523,7 @@ namespace LANVOLIO.DAL
         partial void OnHeightFeetChanging(int value);
         partial void OnHeightFeetChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> HeightInch
         {
@@ -549,7 +549,7 @@ namespace LANVOLIO.DAL
         /// comparison against a style's MinWeight and MaxWeight has to handle a value with HasValue
         /// false.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> Weigth
         {
@@ -574,7 +574,7 @@ namespace LANVOLIO.DAL
         /// Scalar column alongside the Operator reference below. This setter writes only the column
         /// and raises notifications, and it does not call OperatorReference itself.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public long OperatorID
         {
@@ -598,7 +598,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// Plain flag. Nothing in this class keeps it unique among the occupants of one operator.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsDefault
         {
@@ -624,7 +624,7 @@ namespace LANVOLIO.DAL
         /// MobilityDeviceStyle. None of these three columns is an association, so no navigation
         /// property reaches the rows they name.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<int> DeviceTypeID
         {
@@ -645,7 +645,7 @@ namespace LANVOLIO.DAL
         partial void OnDeviceTypeIDChanging(Nullable<int> value);
         partial void OnDeviceTypeIDChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string DeviceStyle
         {
@@ -670,7 +670,7 @@ namespace LANVOLIO.DAL
         /// Despite the name, this is a nullable string. Nothing here parses or validates its
         /// contents.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string AccessoryTypeID
         {
@@ -691,7 +691,7 @@ namespace LANVOLIO.DAL
         partial void OnAccessoryTypeIDChanging(string value);
         partial void OnAccessoryTypeIDChanged();
         
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string Notes
         {
@@ -716,7 +716,7 @@ namespace LANVOLIO.DAL
         /// CreatedDate and UpdatedDate are required DateTime values. An unset one stays at
         /// DateTime.MinValue, which some database date types cannot store.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -740,7 +740,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No setter in this class refreshes this value on edits. Whoever saves a change sets it.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedDate
         {
@@ -765,7 +765,7 @@ namespace LANVOLIO.DAL
         /// Changing this flag only writes this column. The row, its EquipmentOrderDetails and its
         /// Operator link all remain.
         /// </summary>
-        [System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsDelete
         {
@@ -795,12 +795,12 @@ namespace LANVOLIO.DAL
         [System.Xml.Serialization.XmlIgnore()]
         [System.Xml.Serialization.SoapIgnore()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Occupant", "EquipmentOrderDetail")]
-        public System.Data.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Occupant", "EquipmentOrderDetail")]
+        public System.Data.Entity.Core.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails
         {
             get
             {
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "EquipmentOrderDetail");
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "EquipmentOrderDetail");
             }
             set
             {
@@ -808,7 +808,7 @@ namespace LANVOLIO.DAL
                 // null.
                 if ((value != null))
                 {
-                    ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "EquipmentOrderDetail", value);
+                    ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Occupant", "EquipmentOrderDetail", value);
                 }
             }
         }
@@ -820,18 +820,18 @@ namespace LANVOLIO.DAL
         [System.Xml.Serialization.XmlIgnore()]
         [System.Xml.Serialization.SoapIgnore()]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        [System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Occupant_Occupant", "Operator")]
+        [System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Occupant_Occupant", "Operator")]
         public Operator Operator
         {
             get
             {
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator").Value;
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator").Value;
             }
             // Unlike the OperatorReference setter, this one passes null through, so assigning null
             // clears the link.
             set
             {
-                ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator").Value = value;
+                ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator").Value = value;
             }
         }
         /// <summary>
@@ -840,11 +840,11 @@ namespace LANVOLIO.DAL
         /// </summary>
         [System.ComponentModel.Browsable(false)]
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Operator> OperatorReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Operator> OperatorReference
         {
             get
             {
-                return ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator");
+                return ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator");
             }
             set
             {
@@ -852,7 +852,7 @@ namespace LANVOLIO.DAL
                 // InitializeRelatedReference, the path a deserializer uses to reattach it.
                 if ((value != null))
                 {
-                    ((System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator", value);
+                    ((System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Operator>("LANVOLIOModel.FK_Occupant_Occupant", "Operator", value);
                 }
             }
         }

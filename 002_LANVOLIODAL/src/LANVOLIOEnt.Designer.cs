@@ -7,10 +7,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="Compor")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="Compor")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class Compor : global::System.Data.Objects.DataClasses.EntityObject
+    public class Compor : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -41,7 +41,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -54,7 +54,7 @@ namespace LANVOLIO.DAL
                 if (_ID != value)
                 {
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -64,7 +64,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FirstName
         {
@@ -75,7 +75,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("FirstName");
-                _FirstName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "FirstName");
+                _FirstName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "FirstName");
                 this.ReportPropertyChanged("FirstName");
             }
         }
@@ -84,7 +84,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LastName
         {
@@ -95,7 +95,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("LastName");
-                _LastName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "LastName");
+                _LastName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "LastName");
                 this.ReportPropertyChanged("LastName");
             }
         }
@@ -104,7 +104,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String EmailAddress
         {
@@ -115,7 +115,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("EmailAddress");
-                _EmailAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EmailAddress");
+                _EmailAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "EmailAddress");
                 this.ReportPropertyChanged("EmailAddress");
             }
         }
@@ -124,7 +124,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Password
         {
@@ -135,7 +135,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("Password");
-                _Password = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Password");
+                _Password = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Password");
                 this.ReportPropertyChanged("Password");
             }
         }
@@ -144,7 +144,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 UserAccessLevelID
         {
@@ -155,7 +155,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("UserAccessLevelID");
-                _UserAccessLevelID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserAccessLevelID");
+                _UserAccessLevelID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UserAccessLevelID");
                 this.ReportPropertyChanged("UserAccessLevelID");
             }
         }
@@ -164,7 +164,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AssociatedCompanyName
         {
@@ -175,7 +175,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("AssociatedCompanyName");
-                _AssociatedCompanyName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AssociatedCompanyName");
+                _AssociatedCompanyName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "AssociatedCompanyName");
                 this.ReportPropertyChanged("AssociatedCompanyName");
             }
         }
@@ -184,7 +184,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -195,7 +195,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 this.ReportPropertyChanged("IsDeleted");
             }
         }
@@ -204,7 +204,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreatedDate
         {
@@ -215,7 +215,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 this.ReportPropertyChanged("CreatedDate");
             }
         }
@@ -224,7 +224,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> UpdatedDate
         {
@@ -235,7 +235,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
                 this.ReportPropertyChanged("UpdatedDate");
             }
         }
@@ -244,7 +244,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CellNumber
         {
@@ -255,7 +255,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CellNumber");
-                _CellNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CellNumber");
+                _CellNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CellNumber");
                 this.ReportPropertyChanged("CellNumber");
             }
         }
@@ -264,7 +264,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> InActive
         {
@@ -275,7 +275,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("InActive");
-                _InActive = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "InActive");
+                _InActive = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "InActive");
                 this.ReportPropertyChanged("InActive");
             }
         }
@@ -289,17 +289,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Compor_UserAccessLevel", "UserAccessLevel")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Compor_UserAccessLevel", "UserAccessLevel")]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public UserAccessLevel UserAccessLevel
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel").Value = value;
             }
         }
         /// <summary>
@@ -307,17 +307,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<UserAccessLevel> UserAccessLevelReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<UserAccessLevel> UserAccessLevelReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LANVOLIO.DAL.UserAccessLevel>("LANVOLIOModel.FK_Compor_UserAccessLevel", "UserAccessLevel", value);
                 }
             }
         }
@@ -327,19 +327,19 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_ComporAccountDetail_Compor", "ComporAccountDetail")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_ComporAccountDetail_Compor", "ComporAccountDetail")]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<ComporAccountDetail> ComporAccountDetails
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<ComporAccountDetail> ComporAccountDetails
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LANVOLIO.DAL.ComporAccountDetail>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "ComporAccountDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LANVOLIO.DAL.ComporAccountDetail>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "ComporAccountDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LANVOLIO.DAL.ComporAccountDetail>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "ComporAccountDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LANVOLIO.DAL.ComporAccountDetail>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "ComporAccountDetail", value);
                 }
             }
         }
@@ -349,19 +349,19 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Compor", "EquipmentOrderDetail")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_Compor", "EquipmentOrderDetail")]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "EquipmentOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "EquipmentOrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "EquipmentOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<LANVOLIO.DAL.EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_Compor", "EquipmentOrderDetail", value);
                 }
             }
         }
@@ -376,10 +376,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="ComporAccountDetail")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="ComporAccountDetail")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public class ComporAccountDetail : global::System.Data.Objects.DataClasses.EntityObject
+    public class ComporAccountDetail : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -404,7 +404,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -417,7 +417,7 @@ namespace LANVOLIO.DAL
                 if (_ID != value)
                 {
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -427,7 +427,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ComporID
         {
@@ -438,7 +438,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("ComporID");
-                _ComporID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporID");
+                _ComporID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporID");
                 this.ReportPropertyChanged("ComporID");
             }
         }
@@ -447,7 +447,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 CompanyID
         {
@@ -458,7 +458,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CompanyID");
-                _CompanyID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyID");
+                _CompanyID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CompanyID");
                 this.ReportPropertyChanged("CompanyID");
             }
         }
@@ -472,17 +472,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_ComporAccountDetail_Company", "Company")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_ComporAccountDetail_Company", "Company")]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public Company Company
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company").Value = value;
             }
         }
         /// <summary>
@@ -490,17 +490,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Company> CompanyReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Company> CompanyReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LANVOLIO.DAL.Company>("LANVOLIOModel.FK_ComporAccountDetail_Company", "Company", value);
                 }
             }
         }
@@ -510,17 +510,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_ComporAccountDetail_Compor", "Compor")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_ComporAccountDetail_Compor", "Compor")]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         public Compor Compor
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor").Value = value;
             }
         }
         /// <summary>
@@ -528,17 +528,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<Compor> ComporReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Compor> ComporReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<LANVOLIO.DAL.Compor>("LANVOLIOModel.FK_ComporAccountDetail_Compor", "Compor", value);
                 }
             }
         }

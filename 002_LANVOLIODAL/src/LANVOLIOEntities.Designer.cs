@@ -1,10 +1,10 @@
 using System;
 using System.ComponentModel;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.EntityClient;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
 namespace LANVOLIO.DAL
 {
     #region Entities

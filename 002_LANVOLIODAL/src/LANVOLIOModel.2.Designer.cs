@@ -5,10 +5,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerOrderItemHistory_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerOrderItemHistory_Result")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetCustomerOrderItemHistory_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetCustomerOrderItemHistory_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
         /// <summary>
@@ -27,7 +27,7 @@ namespace LANVOLIO.DAL
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> ID
         {
@@ -39,7 +39,7 @@ namespace LANVOLIO.DAL
             {
                 OnIDChanging(value);
                 ReportPropertyChanging("ID");
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -48,7 +48,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> EquipmentOrderID
         {
@@ -60,7 +60,7 @@ namespace LANVOLIO.DAL
             {
                 OnEquipmentOrderIDChanging(value);
                 ReportPropertyChanging("EquipmentOrderID");
-                _EquipmentOrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
+                _EquipmentOrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
                 ReportPropertyChanged("EquipmentOrderID");
                 OnEquipmentOrderIDChanged();
             }
@@ -69,7 +69,7 @@ namespace LANVOLIO.DAL
         partial void OnEquipmentOrderIDChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnEquipmentOrderIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FormatedOrderID
         {
@@ -81,7 +81,7 @@ namespace LANVOLIO.DAL
             {
                 OnFormatedOrderIDChanging(value);
                 ReportPropertyChanging("FormatedOrderID");
-                _FormatedOrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FormatedOrderID");
+                _FormatedOrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "FormatedOrderID");
                 ReportPropertyChanged("FormatedOrderID");
                 OnFormatedOrderIDChanged();
             }
@@ -90,7 +90,7 @@ namespace LANVOLIO.DAL
         partial void OnFormatedOrderIDChanging(global::System.String value);
         partial void OnFormatedOrderIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String DeviceTypeName
         {
@@ -102,7 +102,7 @@ namespace LANVOLIO.DAL
             {
                 OnDeviceTypeNameChanging(value);
                 ReportPropertyChanging("DeviceTypeName");
-                _DeviceTypeName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeviceTypeName");
+                _DeviceTypeName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "DeviceTypeName");
                 ReportPropertyChanged("DeviceTypeName");
                 OnDeviceTypeNameChanged();
             }
@@ -111,7 +111,7 @@ namespace LANVOLIO.DAL
         partial void OnDeviceTypeNameChanging(global::System.String value);
         partial void OnDeviceTypeNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorName
         {
@@ -123,7 +123,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorNameChanging(value);
                 ReportPropertyChanging("OperatorName");
-                _OperatorName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorName");
+                _OperatorName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorName");
                 ReportPropertyChanged("OperatorName");
                 OnOperatorNameChanged();
             }
@@ -132,7 +132,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorNameChanging(global::System.String value);
         partial void OnOperatorNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String OperatorOccupantName
         {
@@ -144,7 +144,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorOccupantNameChanging(value);
                 ReportPropertyChanging("OperatorOccupantName");
-                _OperatorOccupantName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorOccupantName");
+                _OperatorOccupantName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "OperatorOccupantName");
                 ReportPropertyChanged("OperatorOccupantName");
                 OnOperatorOccupantNameChanged();
             }
@@ -153,7 +153,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorOccupantNameChanging(global::System.String value);
         partial void OnOperatorOccupantNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RecepientName
         {
@@ -165,7 +165,7 @@ namespace LANVOLIO.DAL
             {
                 OnRecepientNameChanging(value);
                 ReportPropertyChanging("RecepientName");
-                _RecepientName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RecepientName");
+                _RecepientName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RecepientName");
                 ReportPropertyChanged("RecepientName");
                 OnRecepientNameChanged();
             }
@@ -174,7 +174,7 @@ namespace LANVOLIO.DAL
         partial void OnRecepientNameChanging(global::System.String value);
         partial void OnRecepientNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ArrivalDate
         {
@@ -186,7 +186,7 @@ namespace LANVOLIO.DAL
             {
                 OnArrivalDateChanging(value);
                 ReportPropertyChanging("ArrivalDate");
-                _ArrivalDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArrivalDate");
+                _ArrivalDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ArrivalDate");
                 ReportPropertyChanged("ArrivalDate");
                 OnArrivalDateChanged();
             }
@@ -195,7 +195,7 @@ namespace LANVOLIO.DAL
         partial void OnArrivalDateChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnArrivalDateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DepartureDate
         {
@@ -207,7 +207,7 @@ namespace LANVOLIO.DAL
             {
                 OnDepartureDateChanging(value);
                 ReportPropertyChanging("DepartureDate");
-                _DepartureDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DepartureDate");
+                _DepartureDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DepartureDate");
                 ReportPropertyChanged("DepartureDate");
                 OnDepartureDateChanged();
             }
@@ -216,7 +216,7 @@ namespace LANVOLIO.DAL
         partial void OnDepartureDateChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnDepartureDateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LocationName
         {
@@ -228,7 +228,7 @@ namespace LANVOLIO.DAL
             {
                 OnLocationNameChanging(value);
                 ReportPropertyChanging("LocationName");
-                _LocationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LocationName");
+                _LocationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "LocationName");
                 ReportPropertyChanged("LocationName");
                 OnLocationNameChanged();
             }
@@ -237,7 +237,7 @@ namespace LANVOLIO.DAL
         partial void OnLocationNameChanging(global::System.String value);
         partial void OnLocationNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreatedDate
         {
@@ -249,7 +249,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreatedDateChanging(value);
                 ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 ReportPropertyChanged("CreatedDate");
                 OnCreatedDateChanged();
             }
@@ -258,7 +258,7 @@ namespace LANVOLIO.DAL
         partial void OnCreatedDateChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCreatedDateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsCompanyOrder
         {
@@ -270,7 +270,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsCompanyOrderChanging(value);
                 ReportPropertyChanging("IsCompanyOrder");
-                _IsCompanyOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsCompanyOrder");
+                _IsCompanyOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsCompanyOrder");
                 ReportPropertyChanged("IsCompanyOrder");
                 OnIsCompanyOrderChanged();
             }
@@ -279,7 +279,7 @@ namespace LANVOLIO.DAL
         partial void OnIsCompanyOrderChanging(global::System.Boolean value);
         partial void OnIsCompanyOrderChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CardLastFourDigit
         {
@@ -291,7 +291,7 @@ namespace LANVOLIO.DAL
             {
                 OnCardLastFourDigitChanging(value);
                 ReportPropertyChanging("CardLastFourDigit");
-                _CardLastFourDigit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CardLastFourDigit");
+                _CardLastFourDigit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CardLastFourDigit");
                 ReportPropertyChanged("CardLastFourDigit");
                 OnCardLastFourDigitChanged();
             }
@@ -300,7 +300,7 @@ namespace LANVOLIO.DAL
         partial void OnCardLastFourDigitChanging(global::System.String value);
         partial void OnCardLastFourDigitChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CardExpDate
         {
@@ -312,7 +312,7 @@ namespace LANVOLIO.DAL
             {
                 OnCardExpDateChanging(value);
                 ReportPropertyChanging("CardExpDate");
-                _CardExpDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CardExpDate");
+                _CardExpDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CardExpDate");
                 ReportPropertyChanged("CardExpDate");
                 OnCardExpDateChanged();
             }
@@ -321,7 +321,7 @@ namespace LANVOLIO.DAL
         partial void OnCardExpDateChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCardExpDateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CardTypeName
         {
@@ -333,7 +333,7 @@ namespace LANVOLIO.DAL
             {
                 OnCardTypeNameChanging(value);
                 ReportPropertyChanging("CardTypeName");
-                _CardTypeName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CardTypeName");
+                _CardTypeName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CardTypeName");
                 ReportPropertyChanged("CardTypeName");
                 OnCardTypeNameChanged();
             }
@@ -342,7 +342,7 @@ namespace LANVOLIO.DAL
         partial void OnCardTypeNameChanging(global::System.String value);
         partial void OnCardTypeNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> PayorStatus
         {
@@ -354,7 +354,7 @@ namespace LANVOLIO.DAL
             {
                 OnPayorStatusChanging(value);
                 ReportPropertyChanging("PayorStatus");
-                _PayorStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayorStatus");
+                _PayorStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayorStatus");
                 ReportPropertyChanged("PayorStatus");
                 OnPayorStatusChanged();
             }
@@ -363,7 +363,7 @@ namespace LANVOLIO.DAL
         partial void OnPayorStatusChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnPayorStatusChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> OperatorStatus
         {
@@ -375,7 +375,7 @@ namespace LANVOLIO.DAL
             {
                 OnOperatorStatusChanging(value);
                 ReportPropertyChanging("OperatorStatus");
-                _OperatorStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorStatus");
+                _OperatorStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorStatus");
                 ReportPropertyChanged("OperatorStatus");
                 OnOperatorStatusChanged();
             }
@@ -384,7 +384,7 @@ namespace LANVOLIO.DAL
         partial void OnOperatorStatusChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnOperatorStatusChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> ComporId
         {
@@ -396,7 +396,7 @@ namespace LANVOLIO.DAL
             {
                 OnComporIdChanging(value);
                 ReportPropertyChanging("ComporId");
-                _ComporId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporId");
+                _ComporId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporId");
                 ReportPropertyChanged("ComporId");
                 OnComporIdChanged();
             }
@@ -405,7 +405,7 @@ namespace LANVOLIO.DAL
         partial void OnComporIdChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnComporIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SlipNumber
         {
@@ -417,7 +417,7 @@ namespace LANVOLIO.DAL
             {
                 OnSlipNumberChanging(value);
                 ReportPropertyChanging("SlipNumber");
-                _SlipNumber = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SlipNumber");
+                _SlipNumber = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SlipNumber");
                 ReportPropertyChanged("SlipNumber");
                 OnSlipNumberChanged();
             }
@@ -426,7 +426,7 @@ namespace LANVOLIO.DAL
         partial void OnSlipNumberChanging(global::System.String value);
         partial void OnSlipNumberChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> OriginalDepartureDate
         {
@@ -438,7 +438,7 @@ namespace LANVOLIO.DAL
             {
                 OnOriginalDepartureDateChanging(value);
                 ReportPropertyChanging("OriginalDepartureDate");
-                _OriginalDepartureDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalDepartureDate");
+                _OriginalDepartureDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OriginalDepartureDate");
                 ReportPropertyChanged("OriginalDepartureDate");
                 OnOriginalDepartureDateChanged();
             }
@@ -447,7 +447,7 @@ namespace LANVOLIO.DAL
         partial void OnOriginalDepartureDateChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnOriginalDepartureDateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsPrimaryOrder
         {
@@ -459,7 +459,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsPrimaryOrderChanging(value);
                 ReportPropertyChanging("IsPrimaryOrder");
-                _IsPrimaryOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPrimaryOrder");
+                _IsPrimaryOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPrimaryOrder");
                 ReportPropertyChanged("IsPrimaryOrder");
                 OnIsPrimaryOrderChanged();
             }
@@ -468,7 +468,7 @@ namespace LANVOLIO.DAL
         partial void OnIsPrimaryOrderChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsPrimaryOrderChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsDelete
         {
@@ -480,7 +480,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsDeleteChanging(value);
                 ReportPropertyChanging("IsDelete");
-                _IsDelete = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDelete");
+                _IsDelete = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDelete");
                 ReportPropertyChanged("IsDelete");
                 OnIsDeleteChanged();
             }
@@ -489,7 +489,7 @@ namespace LANVOLIO.DAL
         partial void OnIsDeleteChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsDeleteChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsRefundCredit
         {
@@ -501,7 +501,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsRefundCreditChanging(value);
                 ReportPropertyChanging("IsRefundCredit");
-                _IsRefundCredit = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsRefundCredit");
+                _IsRefundCredit = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsRefundCredit");
                 ReportPropertyChanged("IsRefundCredit");
                 OnIsRefundCreditChanged();
             }
@@ -510,7 +510,7 @@ namespace LANVOLIO.DAL
         partial void OnIsRefundCreditChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsRefundCreditChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CapturePaymentTransactionDate
         {
@@ -522,7 +522,7 @@ namespace LANVOLIO.DAL
             {
                 OnCapturePaymentTransactionDateChanging(value);
                 ReportPropertyChanging("CapturePaymentTransactionDate");
-                _CapturePaymentTransactionDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CapturePaymentTransactionDate");
+                _CapturePaymentTransactionDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CapturePaymentTransactionDate");
                 ReportPropertyChanged("CapturePaymentTransactionDate");
                 OnCapturePaymentTransactionDateChanged();
             }
@@ -531,7 +531,7 @@ namespace LANVOLIO.DAL
         partial void OnCapturePaymentTransactionDateChanging(global::System.Nullable<global::System.DateTime> value);
         partial void OnCapturePaymentTransactionDateChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsCreditBilled
         {
@@ -543,7 +543,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsCreditBilledChanging(value);
                 ReportPropertyChanging("IsCreditBilled");
-                _IsCreditBilled = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsCreditBilled");
+                _IsCreditBilled = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsCreditBilled");
                 ReportPropertyChanged("IsCreditBilled");
                 OnIsCreditBilledChanged();
             }
@@ -552,7 +552,7 @@ namespace LANVOLIO.DAL
         partial void OnIsCreditBilledChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsCreditBilledChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CreditTotal
         {
@@ -564,7 +564,7 @@ namespace LANVOLIO.DAL
             {
                 OnCreditTotalChanging(value);
                 ReportPropertyChanging("CreditTotal");
-                _CreditTotal = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreditTotal");
+                _CreditTotal = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreditTotal");
                 ReportPropertyChanged("CreditTotal");
                 OnCreditTotalChanged();
             }
@@ -573,7 +573,7 @@ namespace LANVOLIO.DAL
         partial void OnCreditTotalChanging(global::System.Nullable<global::System.Decimal> value);
         partial void OnCreditTotalChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> RequestPortal
         {
@@ -585,7 +585,7 @@ namespace LANVOLIO.DAL
             {
                 OnRequestPortalChanging(value);
                 ReportPropertyChanging("RequestPortal");
-                _RequestPortal = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RequestPortal");
+                _RequestPortal = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RequestPortal");
                 ReportPropertyChanged("RequestPortal");
                 OnRequestPortalChanged();
             }
@@ -594,7 +594,7 @@ namespace LANVOLIO.DAL
         partial void OnRequestPortalChanging(global::System.Nullable<global::System.Int32> value);
         partial void OnRequestPortalChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> PrimaryOrderId
         {
@@ -606,7 +606,7 @@ namespace LANVOLIO.DAL
             {
                 OnPrimaryOrderIdChanging(value);
                 ReportPropertyChanging("PrimaryOrderId");
-                _PrimaryOrderId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrimaryOrderId");
+                _PrimaryOrderId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PrimaryOrderId");
                 ReportPropertyChanged("PrimaryOrderId");
                 OnPrimaryOrderIdChanged();
             }
@@ -615,7 +615,7 @@ namespace LANVOLIO.DAL
         partial void OnPrimaryOrderIdChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnPrimaryOrderIdChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsRefundCash
         {
@@ -627,7 +627,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsRefundCashChanging(value);
                 ReportPropertyChanging("IsRefundCash");
-                _IsRefundCash = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsRefundCash");
+                _IsRefundCash = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsRefundCash");
                 ReportPropertyChanged("IsRefundCash");
                 OnIsRefundCashChanged();
             }
@@ -636,7 +636,7 @@ namespace LANVOLIO.DAL
         partial void OnIsRefundCashChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsRefundCashChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> CashTotal
         {
@@ -648,7 +648,7 @@ namespace LANVOLIO.DAL
             {
                 OnCashTotalChanging(value);
                 ReportPropertyChanging("CashTotal");
-                _CashTotal = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CashTotal");
+                _CashTotal = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CashTotal");
                 ReportPropertyChanged("CashTotal");
                 OnCashTotalChanged();
             }
@@ -657,7 +657,7 @@ namespace LANVOLIO.DAL
         partial void OnCashTotalChanging(global::System.Nullable<global::System.Decimal> value);
         partial void OnCashTotalChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsPOCharged
         {
@@ -669,7 +669,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsPOChargedChanging(value);
                 ReportPropertyChanging("IsPOCharged");
-                _IsPOCharged = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPOCharged");
+                _IsPOCharged = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsPOCharged");
                 ReportPropertyChanged("IsPOCharged");
                 OnIsPOChargedChanged();
             }
@@ -678,7 +678,7 @@ namespace LANVOLIO.DAL
         partial void OnIsPOChargedChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsPOChargedChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsDeclined
         {
@@ -690,7 +690,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsDeclinedChanging(value);
                 ReportPropertyChanging("IsDeclined");
-                _IsDeclined = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeclined");
+                _IsDeclined = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeclined");
                 ReportPropertyChanged("IsDeclined");
                 OnIsDeclinedChanged();
             }
@@ -699,7 +699,7 @@ namespace LANVOLIO.DAL
         partial void OnIsDeclinedChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsDeclinedChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsReturned
         {
@@ -711,7 +711,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsReturnedChanging(value);
                 ReportPropertyChanging("IsReturned");
-                _IsReturned = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReturned");
+                _IsReturned = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReturned");
                 ReportPropertyChanged("IsReturned");
                 OnIsReturnedChanged();
             }
@@ -720,7 +720,7 @@ namespace LANVOLIO.DAL
         partial void OnIsReturnedChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsReturnedChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> IsReturnImageUploaded
         {
@@ -732,7 +732,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsReturnImageUploadedChanging(value);
                 ReportPropertyChanging("IsReturnImageUploaded");
-                _IsReturnImageUploaded = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReturnImageUploaded");
+                _IsReturnImageUploaded = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsReturnImageUploaded");
                 ReportPropertyChanged("IsReturnImageUploaded");
                 OnIsReturnImageUploadedChanged();
             }
@@ -741,7 +741,7 @@ namespace LANVOLIO.DAL
         partial void OnIsReturnImageUploadedChanging(global::System.Nullable<global::System.Boolean> value);
         partial void OnIsReturnImageUploadedChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int64> EAID
         {
@@ -753,7 +753,7 @@ namespace LANVOLIO.DAL
             {
                 OnEAIDChanging(value);
                 ReportPropertyChanging("EAID");
-                _EAID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EAID");
+                _EAID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EAID");
                 ReportPropertyChanged("EAID");
                 OnEAIDChanged();
             }
@@ -762,7 +762,7 @@ namespace LANVOLIO.DAL
         partial void OnEAIDChanging(global::System.Nullable<global::System.Int64> value);
         partial void OnEAIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsOnlineOrdered
         {
@@ -774,7 +774,7 @@ namespace LANVOLIO.DAL
             {
                 OnIsOnlineOrderedChanging(value);
                 ReportPropertyChanging("IsOnlineOrdered");
-                _IsOnlineOrdered = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsOnlineOrdered");
+                _IsOnlineOrdered = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsOnlineOrdered");
                 ReportPropertyChanged("IsOnlineOrdered");
                 OnIsOnlineOrderedChanged();
             }
@@ -790,10 +790,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerPickupLocationByDestination")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerPickupLocationByDestination")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetCustomerPickupLocationByDestination : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetCustomerPickupLocationByDestination : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
         /// <summary>
@@ -812,7 +812,7 @@ namespace LANVOLIO.DAL
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -824,7 +824,7 @@ namespace LANVOLIO.DAL
             {
                 OnIDChanging(value);
                 ReportPropertyChanging("ID");
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -833,7 +833,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerPickupLocationName
         {
@@ -845,7 +845,7 @@ namespace LANVOLIO.DAL
             {
                 OnCustomerPickupLocationNameChanging(value);
                 ReportPropertyChanging("CustomerPickupLocationName");
-                _CustomerPickupLocationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerPickupLocationName");
+                _CustomerPickupLocationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerPickupLocationName");
                 ReportPropertyChanged("CustomerPickupLocationName");
                 OnCustomerPickupLocationNameChanged();
             }
@@ -861,10 +861,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerPickupLocationByDestination_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerPickupLocationByDestination_Result")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetCustomerPickupLocationByDestination_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetCustomerPickupLocationByDestination_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
         /// <summary>
@@ -883,7 +883,7 @@ namespace LANVOLIO.DAL
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -895,7 +895,7 @@ namespace LANVOLIO.DAL
             {
                 OnIDChanging(value);
                 ReportPropertyChanging("ID");
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -904,7 +904,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int64 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerPickupLocationName
         {
@@ -916,7 +916,7 @@ namespace LANVOLIO.DAL
             {
                 OnCustomerPickupLocationNameChanging(value);
                 ReportPropertyChanging("CustomerPickupLocationName");
-                _CustomerPickupLocationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerPickupLocationName");
+                _CustomerPickupLocationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "CustomerPickupLocationName");
                 ReportPropertyChanged("CustomerPickupLocationName");
                 OnCustomerPickupLocationNameChanged();
             }
@@ -932,10 +932,10 @@ namespace LANVOLIO.DAL
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerPickupLocationDetail_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetCustomerPickupLocationDetail_Result")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class GetCustomerPickupLocationDetail_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public partial class GetCustomerPickupLocationDetail_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
         /// <summary>
@@ -952,7 +952,7 @@ namespace LANVOLIO.DAL
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -964,7 +964,7 @@ namespace LANVOLIO.DAL
             {
                 OnIDChanging(value);
                 ReportPropertyChanging("ID");
-                _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                 ReportPropertyChanged("ID");
                 OnIDChanged();
             }
@@ -973,7 +973,7 @@ namespace LANVOLIO.DAL
         partial void OnIDChanging(global::System.Int32 value);
         partial void OnIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String CustomerPickupLocationName
         {
@@ -985,7 +985,7 @@ namespace LANVOLIO.DAL
             {
                 OnCustomerPickupLocationNameChanging(value);
                 ReportPropertyChanging("CustomerPickupLocationName");
-                _CustomerPickupLocationName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerPickupLocationName");
+                _CustomerPickupLocationName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "CustomerPickupLocationName");
                 ReportPropertyChanged("CustomerPickupLocationName");
                 OnCustomerPickupLocationNameChanged();
             }
@@ -994,7 +994,7 @@ namespace LANVOLIO.DAL
         partial void OnCustomerPickupLocationNameChanging(global::System.String value);
         partial void OnCustomerPickupLocationNameChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -1006,7 +1006,7 @@ namespace LANVOLIO.DAL
             {
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }

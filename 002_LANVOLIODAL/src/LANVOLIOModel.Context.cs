@@ -1,7 +1,7 @@
 namespace LANVOLIO.DAL
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     
     #region Complex Types
@@ -9,9 +9,9 @@ namespace LANVOLIO.DAL
     /// No Metadata Documentation available.
     /// </summary>
     [Serializable()]
-    [System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptCompanySaleTaxReport_Result")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptCompanySaleTaxReport_Result")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class rptCompanySaleTaxReport_Result: System.Data.Objects.DataClasses.ComplexObject
+    public class rptCompanySaleTaxReport_Result: System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -416,9 +416,9 @@ namespace LANVOLIO.DAL
     /// No Metadata Documentation available.
     /// </summary>
     [Serializable()]
-    [System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptCustomerOrderHistoryReportDetail_Result")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptCustomerOrderHistoryReportDetail_Result")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class rptCustomerOrderHistoryReportDetail_Result: System.Data.Objects.DataClasses.ComplexObject
+    public class rptCustomerOrderHistoryReportDetail_Result: System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     

@@ -1,4 +1,4 @@
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Runtime.Serialization;
 
 namespace LANVOLIO.DAL
@@ -8,10 +8,10 @@ namespace LANVOLIO.DAL
     /// NamespaceName and Name must match the conceptual model, or materialization fails when the
     /// report is read.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptOperatorInventoryByUser")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptOperatorInventoryByUser")]
     [DataContract(IsReference=true)]
     [global::System.Serializable()]
-    public class rptOperatorInventoryByUser : global::System.Data.Objects.DataClasses.ComplexObject
+    public class rptOperatorInventoryByUser : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
         
@@ -214,10 +214,10 @@ namespace LANVOLIO.DAL
     /// Mirrors rptOperatorInventoryByUser and adds OccupantName. Keep the two types in step when
     /// either one changes, because callers may treat their rows alike.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptOperatorInventoryReportByUser_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptOperatorInventoryReportByUser_Result")]
     [DataContract(IsReference=true)]
     [global::System.Serializable()]
-    public class rptOperatorInventoryReportByUser_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class rptOperatorInventoryReportByUser_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
         
@@ -423,10 +423,10 @@ namespace LANVOLIO.DAL
     /// The sale history row has no factory method because every member is nullable. A new instance
     /// with all members null is therefore already a valid row.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptSaleHistoryReport_Result")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="rptSaleHistoryReport_Result")]
     [DataContract(IsReference=true)]
     [global::System.Serializable()]
-    public class rptSaleHistoryReport_Result : global::System.Data.Objects.DataClasses.ComplexObject
+    public class rptSaleHistoryReport_Result : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Primitive Properties
         /// <summary>

@@ -4,9 +4,9 @@ namespace LANVOLIO.DAL
     /// There are no comments for OrderNotificationLog in the schema.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="OrderNotificationLog")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="OrderNotificationLog")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class OrderNotificationLog : global::System.Data.Objects.DataClasses.EntityObject
+    public class OrderNotificationLog : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new OrderNotificationLog object.
@@ -34,7 +34,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ID
         {
@@ -47,7 +47,7 @@ namespace LANVOLIO.DAL
                 if (_ID != value)
                 {
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -57,7 +57,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property NotificationType in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int NotificationType
         {
@@ -68,7 +68,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("NotificationType");
-                _NotificationType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "NotificationType");
+                _NotificationType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "NotificationType");
                 this.ReportPropertyChanged("NotificationType");
             }
         }
@@ -77,7 +77,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property PayorId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long PayorId
         {
@@ -88,7 +88,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("PayorId");
-                _PayorId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayorId");
+                _PayorId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PayorId");
                 this.ReportPropertyChanged("PayorId");
             }
         }
@@ -97,7 +97,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property OperatorId in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long OperatorId
         {
@@ -108,7 +108,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("OperatorId");
-                _OperatorId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorId");
+                _OperatorId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OperatorId");
                 this.ReportPropertyChanged("OperatorId");
             }
         }
@@ -117,7 +117,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property OrderID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long OrderID
         {
@@ -128,7 +128,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("OrderID");
-                _OrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderID");
+                _OrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "OrderID");
                 this.ReportPropertyChanged("OrderID");
             }
         }
@@ -137,7 +137,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property NotificationContent in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string NotificationContent
         {
@@ -148,7 +148,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("NotificationContent");
-                _NotificationContent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "NotificationContent");
+                _NotificationContent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "NotificationContent");
                 this.ReportPropertyChanged("NotificationContent");
             }
         }
@@ -157,7 +157,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property CreatedDateTime in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDateTime
         {
@@ -168,7 +168,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CreatedDateTime");
-                _CreatedDateTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDateTime");
+                _CreatedDateTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDateTime");
                 this.ReportPropertyChanged("CreatedDateTime");
             }
         }
@@ -177,7 +177,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ComporID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> ComporID
         {
@@ -188,7 +188,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("ComporID");
-                _ComporID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporID");
+                _ComporID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ComporID");
                 this.ReportPropertyChanged("ComporID");
             }
         }
@@ -197,7 +197,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property URLToken in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string URLToken
         {
@@ -208,7 +208,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("URLToken");
-                _URLToken = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "URLToken");
+                _URLToken = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "URLToken");
                 this.ReportPropertyChanged("URLToken");
             }
         }
@@ -217,7 +217,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ExtendOrderURL in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ExtendOrderURL
         {
@@ -228,7 +228,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("ExtendOrderURL");
-                _ExtendOrderURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExtendOrderURL");
+                _ExtendOrderURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ExtendOrderURL");
                 this.ReportPropertyChanged("ExtendOrderURL");
             }
         }
@@ -237,7 +237,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ReturnRentalURL in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string ReturnRentalURL
         {
@@ -248,7 +248,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("ReturnRentalURL");
-                _ReturnRentalURL = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnRentalURL");
+                _ReturnRentalURL = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReturnRentalURL");
                 this.ReportPropertyChanged("ReturnRentalURL");
             }
         }
@@ -262,9 +262,9 @@ namespace LANVOLIO.DAL
     /// There are no comments for OrderPrefix in the schema.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="OrderPrefix")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="OrderPrefix")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class OrderPrefix : global::System.Data.Objects.DataClasses.EntityObject
+    public class OrderPrefix : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new OrderPrefix object.
@@ -286,7 +286,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ID
         {
@@ -299,7 +299,7 @@ namespace LANVOLIO.DAL
                 if (_ID != value)
                 {
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -309,7 +309,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property PrefixType in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PrefixType
         {
@@ -320,7 +320,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("PrefixType");
-                _PrefixType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PrefixType");
+                _PrefixType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PrefixType");
                 this.ReportPropertyChanged("PrefixType");
             }
         }
@@ -329,7 +329,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property Prefix in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string Prefix
         {
@@ -340,7 +340,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("Prefix");
-                _Prefix = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Prefix");
+                _Prefix = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "Prefix");
                 this.ReportPropertyChanged("Prefix");
             }
         }
@@ -356,18 +356,18 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrder_OrderPrefix", "EquipmentOrder")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<EquipmentOrder> EquipmentOrders
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrder_OrderPrefix", "EquipmentOrder")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<EquipmentOrder> EquipmentOrders
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrder_OrderPrefix", "EquipmentOrder");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrder_OrderPrefix", "EquipmentOrder");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrder_OrderPrefix", "EquipmentOrder", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EquipmentOrder>("LANVOLIOModel.FK_EquipmentOrder_OrderPrefix", "EquipmentOrder", value);
                 }
             }
         }
@@ -380,9 +380,9 @@ namespace LANVOLIO.DAL
     /// There are no comments for OrderReceiptLog in the schema.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="OrderReceiptLog")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="OrderReceiptLog")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class OrderReceiptLog : global::System.Data.Objects.DataClasses.EntityObject
+    public class OrderReceiptLog : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new OrderReceiptLog object.
@@ -406,7 +406,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ID
         {
@@ -419,7 +419,7 @@ namespace LANVOLIO.DAL
                 if (_ID != value)
                 {
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -429,7 +429,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property EquipmentOrderID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long EquipmentOrderID
         {
@@ -440,7 +440,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("EquipmentOrderID");
-                _EquipmentOrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
+                _EquipmentOrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
                 this.ReportPropertyChanged("EquipmentOrderID");
             }
         }
@@ -449,18 +449,18 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ReceiptContent in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte[] ReceiptContent
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_ReceiptContent);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_ReceiptContent);
             }
             set
             {
                 this.ReportPropertyChanging("ReceiptContent");
-                _ReceiptContent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceiptContent");
+                _ReceiptContent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "ReceiptContent");
                 this.ReportPropertyChanged("ReceiptContent");
             }
         }
@@ -469,7 +469,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property CreatedBy in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int CreatedBy
         {
@@ -480,7 +480,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
                 this.ReportPropertyChanged("CreatedBy");
             }
         }
@@ -489,7 +489,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property CreatedDate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -500,7 +500,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 this.ReportPropertyChanged("CreatedDate");
             }
         }
@@ -514,9 +514,9 @@ namespace LANVOLIO.DAL
     /// There are no comments for PaymentMethod in the schema.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="PaymentMethod")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="PaymentMethod")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class PaymentMethod : global::System.Data.Objects.DataClasses.EntityObject
+    public class PaymentMethod : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new PaymentMethod object.
@@ -538,7 +538,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ID
         {
@@ -551,7 +551,7 @@ namespace LANVOLIO.DAL
                 if (_ID != value)
                 {
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -561,7 +561,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property PaymentMethodName in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PaymentMethodName
         {
@@ -572,7 +572,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("PaymentMethodName");
-                _PaymentMethodName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PaymentMethodName");
+                _PaymentMethodName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PaymentMethodName");
                 this.ReportPropertyChanged("PaymentMethodName");
             }
         }
@@ -581,7 +581,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property IsForCustomer in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsForCustomer
         {
@@ -592,7 +592,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("IsForCustomer");
-                _IsForCustomer = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsForCustomer");
+                _IsForCustomer = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsForCustomer");
                 this.ReportPropertyChanged("IsForCustomer");
             }
         }
@@ -608,18 +608,18 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_PaymentMethod", "EquipmentOrderDetail")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_EquipmentOrderDetail_PaymentMethod", "EquipmentOrderDetail")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<EquipmentOrderDetail> EquipmentOrderDetails
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "EquipmentOrderDetail");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "EquipmentOrderDetail");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "EquipmentOrderDetail", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<EquipmentOrderDetail>("LANVOLIOModel.FK_EquipmentOrderDetail_PaymentMethod", "EquipmentOrderDetail", value);
                 }
             }
         }
@@ -632,9 +632,9 @@ namespace LANVOLIO.DAL
     /// There are no comments for PickupInstruction in the schema.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="PickupInstruction")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="PickupInstruction")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class PickupInstruction : global::System.Data.Objects.DataClasses.EntityObject
+    public class PickupInstruction : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new PickupInstruction object.
@@ -662,7 +662,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property ID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int ID
         {
@@ -675,7 +675,7 @@ namespace LANVOLIO.DAL
                 if (_ID != value)
                 {
                     this.ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     this.ReportPropertyChanged("ID");
                 }
             }
@@ -685,7 +685,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property LocationID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int LocationID
         {
@@ -696,7 +696,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("LocationID");
-                _LocationID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LocationID");
+                _LocationID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LocationID");
                 this.ReportPropertyChanged("LocationID");
             }
         }
@@ -705,7 +705,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property DeviceTypeID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int DeviceTypeID
         {
@@ -716,7 +716,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("DeviceTypeID");
-                _DeviceTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeID");
+                _DeviceTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "DeviceTypeID");
                 this.ReportPropertyChanged("DeviceTypeID");
             }
         }
@@ -725,7 +725,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property PickupInstructionContent in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string PickupInstructionContent
         {
@@ -736,7 +736,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("PickupInstructionContent");
-                _PickupInstructionContent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PickupInstructionContent");
+                _PickupInstructionContent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "PickupInstructionContent");
                 this.ReportPropertyChanged("PickupInstructionContent");
             }
         }
@@ -745,7 +745,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property CreatedBy in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> CreatedBy
         {
@@ -756,7 +756,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CreatedBy");
-                _CreatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
+                _CreatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedBy");
                 this.ReportPropertyChanged("CreatedBy");
             }
         }
@@ -765,7 +765,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property CreatedDate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -776,7 +776,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "CreatedDate");
                 this.ReportPropertyChanged("CreatedDate");
             }
         }
@@ -785,7 +785,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property UpdatedDate in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedDate
         {
@@ -796,7 +796,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
                 this.ReportPropertyChanged("UpdatedDate");
             }
         }
@@ -805,7 +805,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property UpdatedBy in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<long> UpdatedBy
         {
@@ -816,7 +816,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("UpdatedBy");
-                _UpdatedBy = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
+                _UpdatedBy = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedBy");
                 this.ReportPropertyChanged("UpdatedBy");
             }
         }
@@ -825,7 +825,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property IsDeleted in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> IsDeleted
         {
@@ -836,7 +836,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 this.ReportPropertyChanged("IsDeleted");
             }
         }
@@ -845,7 +845,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// There are no comments for Property PickuplocationID in the schema.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> PickuplocationID
         {
@@ -856,7 +856,7 @@ namespace LANVOLIO.DAL
             set
             {
                 this.ReportPropertyChanging("PickuplocationID");
-                _PickuplocationID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "PickuplocationID");
+                _PickuplocationID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "PickuplocationID");
                 this.ReportPropertyChanged("PickuplocationID");
             }
         }
@@ -872,16 +872,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_PickupInstruction_Location", "Location")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_PickupInstruction_Location", "Location")]
         public Location Location
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location").Value = value;
             }
         }
         /// <summary>
@@ -889,17 +889,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Location> LocationReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Location> LocationReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Location>("LANVOLIOModel.FK_PickupInstruction_Location", "Location", value);
                 }
             }
         }
@@ -910,16 +910,16 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_PickupInstruction_DeviceType", "DeviceType")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_PickupInstruction_DeviceType", "DeviceType")]
         public global::LANVOLIO.DAL.DeviceType DeviceType
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType").Value = value;
             }
         }
         /// <summary>
@@ -927,17 +927,17 @@ namespace LANVOLIO.DAL
         /// </summary>
         [global::System.ComponentModel.Browsable(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.DeviceType> DeviceTypeReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::LANVOLIO.DAL.DeviceType> DeviceTypeReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<global::LANVOLIO.DAL.DeviceType>("LANVOLIOModel.FK_PickupInstruction_DeviceType", "DeviceType", value);
                 }
             }
         }

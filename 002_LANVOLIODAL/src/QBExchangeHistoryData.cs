@@ -6,9 +6,9 @@ namespace LANVOLIO.DAL
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="QBExchangeHistoryData")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="QBExchangeHistoryData")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class QBExchangeHistoryData : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class QBExchangeHistoryData : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -44,7 +44,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ID
         {
@@ -67,7 +67,7 @@ namespace LANVOLIO.DAL
                     // the original value and mark the entity Modified. Writing _ID directly would
                     // bypass tracking and the change would not be saved.
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -79,7 +79,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long EntityID
         {
@@ -93,7 +93,7 @@ namespace LANVOLIO.DAL
                 // both change notifications and both partial hooks.
                 OnEntityIDChanging(value);
                 ReportPropertyChanging("EntityID");
-                _EntityID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EntityID");
+                _EntityID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EntityID");
                 ReportPropertyChanged("EntityID");
                 OnEntityIDChanged();
             }
@@ -104,7 +104,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int EntityTypeID
         {
@@ -118,7 +118,7 @@ namespace LANVOLIO.DAL
                 // Which entity types it distinguishes is decided outside this class.
                 OnEntityTypeIDChanging(value);
                 ReportPropertyChanging("EntityTypeID");
-                _EntityTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EntityTypeID");
+                _EntityTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EntityTypeID");
                 ReportPropertyChanged("EntityTypeID");
                 OnEntityTypeIDChanged();
             }
@@ -129,7 +129,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String QBListID
         {
@@ -144,7 +144,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("QBListID");
                 // Passing false marks the string as required, so SetValidValue throws a
                 // ConstraintException on null. An empty string is still accepted.
-                _QBListID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "QBListID");
+                _QBListID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "QBListID");
                 ReportPropertyChanged("QBListID");
                 OnQBListIDChanged();
             }
@@ -155,7 +155,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String QBEditSequence
         {
@@ -169,7 +169,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("QBEditSequence");
                 // QBEditSequence is required in the same way: null throws and an empty string
                 // passes.
-                _QBEditSequence = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "QBEditSequence");
+                _QBEditSequence = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false, "QBEditSequence");
                 ReportPropertyChanged("QBEditSequence");
                 OnQBEditSequenceChanged();
             }
@@ -180,7 +180,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SaleTaxRefListID
         {
@@ -193,7 +193,7 @@ namespace LANVOLIO.DAL
                 OnSaleTaxRefListIDChanging(value);
                 ReportPropertyChanging("SaleTaxRefListID");
                 // Passing true lets this column be null, unlike QBListID and QBEditSequence.
-                _SaleTaxRefListID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SaleTaxRefListID");
+                _SaleTaxRefListID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SaleTaxRefListID");
                 ReportPropertyChanged("SaleTaxRefListID");
                 OnSaleTaxRefListIDChanged();
             }
@@ -204,7 +204,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SalesTaxFullName
         {
@@ -216,7 +216,7 @@ namespace LANVOLIO.DAL
             {
                 OnSalesTaxFullNameChanging(value);
                 ReportPropertyChanging("SalesTaxFullName");
-                _SalesTaxFullName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SalesTaxFullName");
+                _SalesTaxFullName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SalesTaxFullName");
                 ReportPropertyChanged("SalesTaxFullName");
                 OnSalesTaxFullNameChanged();
             }
@@ -227,7 +227,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime UpdatedDate
         {
@@ -241,7 +241,7 @@ namespace LANVOLIO.DAL
                 ReportPropertyChanging("UpdatedDate");
                 // DateTime is a value type, so it can never be null. A default(DateTime) value is
                 // stored as given, with no check in this setter.
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "UpdatedDate");
                 ReportPropertyChanged("UpdatedDate");
                 OnUpdatedDateChanged();
             }
@@ -252,7 +252,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsDeleted
         {
@@ -266,7 +266,7 @@ namespace LANVOLIO.DAL
                 // context.
                 OnIsDeletedChanging(value);
                 ReportPropertyChanging("IsDeleted");
-                _IsDeleted = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
+                _IsDeleted = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsDeleted");
                 ReportPropertyChanged("IsDeleted");
                 OnIsDeletedChanged();
             }

@@ -6,9 +6,9 @@ namespace LANVOLIO.DAL
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="QBOrderBalanceExchangeLog")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="QBOrderBalanceExchangeLog")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class QBOrderBalanceExchangeLog : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class QBOrderBalanceExchangeLog : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -37,7 +37,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public long ID
         {
@@ -55,7 +55,7 @@ namespace LANVOLIO.DAL
                     // hook. This order is what lets change tracking record the original value.
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -67,7 +67,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime LastRunDate
         {
@@ -81,7 +81,7 @@ namespace LANVOLIO.DAL
                 // NextRunDate to be later than LastRunDate.
                 OnLastRunDateChanging(value);
                 ReportPropertyChanging("LastRunDate");
-                _LastRunDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastRunDate");
+                _LastRunDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "LastRunDate");
                 ReportPropertyChanged("LastRunDate");
                 OnLastRunDateChanged();
             }
@@ -92,7 +92,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime NextRunDate
         {
@@ -104,7 +104,7 @@ namespace LANVOLIO.DAL
             {
                 OnNextRunDateChanging(value);
                 ReportPropertyChanging("NextRunDate");
-                _NextRunDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "NextRunDate");
+                _NextRunDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "NextRunDate");
                 ReportPropertyChanged("NextRunDate");
                 OnNextRunDateChanged();
             }
@@ -115,7 +115,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean Status
         {
@@ -129,7 +129,7 @@ namespace LANVOLIO.DAL
                 // carries an explicit true or false.
                 OnStatusChanging(value);
                 ReportPropertyChanging("Status");
-                _Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
+                _Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "Status");
                 ReportPropertyChanged("Status");
                 OnStatusChanged();
             }
@@ -140,7 +140,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -153,7 +153,7 @@ namespace LANVOLIO.DAL
                 OnDescriptionChanging(value);
                 ReportPropertyChanging("Description");
                 // Description is optional: true allows null here.
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "Description");
                 ReportPropertyChanged("Description");
                 OnDescriptionChanged();
             }

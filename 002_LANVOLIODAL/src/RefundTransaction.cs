@@ -6,9 +6,9 @@ namespace LANVOLIO.DAL
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="RefundTransaction")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="RefundTransaction")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class RefundTransaction : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class RefundTransaction : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -43,7 +43,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 ID
         {
@@ -59,7 +59,7 @@ namespace LANVOLIO.DAL
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -71,7 +71,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int64 EquipmentOrderID
         {
@@ -85,7 +85,7 @@ namespace LANVOLIO.DAL
                 // class. Nothing here checks that the order exists.
                 OnEquipmentOrderIDChanging(value);
                 ReportPropertyChanging("EquipmentOrderID");
-                _EquipmentOrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
+                _EquipmentOrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "EquipmentOrderID");
                 ReportPropertyChanged("EquipmentOrderID");
                 OnEquipmentOrderIDChanged();
             }
@@ -96,7 +96,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal RefundAmount
         {
@@ -111,7 +111,7 @@ namespace LANVOLIO.DAL
                 OnRefundAmountChanging(value);
                 ReportPropertyChanging("RefundAmount");
                 // Decimal is a value type, so this overload does not need a nullability flag.
-                _RefundAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmount");
+                _RefundAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmount");
                 ReportPropertyChanged("RefundAmount");
                 OnRefundAmountChanged();
             }
@@ -122,7 +122,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal RefundAmountWithoutTax
         {
@@ -137,7 +137,7 @@ namespace LANVOLIO.DAL
                 // total.
                 OnRefundAmountWithoutTaxChanging(value);
                 ReportPropertyChanging("RefundAmountWithoutTax");
-                _RefundAmountWithoutTax = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmountWithoutTax");
+                _RefundAmountWithoutTax = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundAmountWithoutTax");
                 ReportPropertyChanged("RefundAmountWithoutTax");
                 OnRefundAmountWithoutTaxChanged();
             }
@@ -148,7 +148,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime RefundDate
         {
@@ -162,7 +162,7 @@ namespace LANVOLIO.DAL
                 // given.
                 OnRefundDateChanging(value);
                 ReportPropertyChanging("RefundDate");
-                _RefundDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundDate");
+                _RefundDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundDate");
                 ReportPropertyChanged("RefundDate");
                 OnRefundDateChanged();
             }
@@ -173,7 +173,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 RefundTypeID
         {
@@ -186,7 +186,7 @@ namespace LANVOLIO.DAL
                 // RefundTypeID is an unvalidated int. Valid codes are decided outside this class.
                 OnRefundTypeIDChanging(value);
                 ReportPropertyChanging("RefundTypeID");
-                _RefundTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundTypeID");
+                _RefundTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "RefundTypeID");
                 ReportPropertyChanged("RefundTypeID");
                 OnRefundTypeIDChanged();
             }
@@ -197,7 +197,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RefundPaymentTransactionID
         {
@@ -210,7 +210,7 @@ namespace LANVOLIO.DAL
                 // The payment transaction ID is optional and may stay null.
                 OnRefundPaymentTransactionIDChanging(value);
                 ReportPropertyChanging("RefundPaymentTransactionID");
-                _RefundPaymentTransactionID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RefundPaymentTransactionID");
+                _RefundPaymentTransactionID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RefundPaymentTransactionID");
                 ReportPropertyChanged("RefundPaymentTransactionID");
                 OnRefundPaymentTransactionIDChanged();
             }
@@ -221,7 +221,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RefundPaymentAuthCode
         {
@@ -234,7 +234,7 @@ namespace LANVOLIO.DAL
                 OnRefundPaymentAuthCodeChanging(value);
                 ReportPropertyChanging("RefundPaymentAuthCode");
                 // The auth code is optional: true allows null.
-                _RefundPaymentAuthCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RefundPaymentAuthCode");
+                _RefundPaymentAuthCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "RefundPaymentAuthCode");
                 ReportPropertyChanged("RefundPaymentAuthCode");
                 OnRefundPaymentAuthCodeChanged();
             }
@@ -245,7 +245,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean IsVoid
         {
@@ -259,7 +259,7 @@ namespace LANVOLIO.DAL
                 // filter on it themselves.
                 OnIsVoidChanging(value);
                 ReportPropertyChanging("IsVoid");
-                _IsVoid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVoid");
+                _IsVoid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "IsVoid");
                 ReportPropertyChanged("IsVoid");
                 OnIsVoidChanged();
             }

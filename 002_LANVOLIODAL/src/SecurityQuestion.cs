@@ -6,9 +6,9 @@ namespace LANVOLIO.DAL
     /// No Metadata Documentation available.
     /// </summary>
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="SecurityQuestion")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="SecurityQuestion")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public partial class SecurityQuestion : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class SecurityQuestion : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -30,7 +30,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 ID
         {
@@ -46,7 +46,7 @@ namespace LANVOLIO.DAL
                 {
                     OnIDChanging(value);
                     ReportPropertyChanging("ID");
-                    _ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
+                    _ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, "ID");
                     ReportPropertyChanged("ID");
                     OnIDChanged();
                 }
@@ -58,7 +58,7 @@ namespace LANVOLIO.DAL
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SecurityQuestionText
         {
@@ -72,7 +72,7 @@ namespace LANVOLIO.DAL
                 OnSecurityQuestionTextChanging(value);
                 ReportPropertyChanging("SecurityQuestionText");
                 // true allows null, so no ConstraintException is thrown for missing text.
-                _SecurityQuestionText = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SecurityQuestionText");
+                _SecurityQuestionText = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true, "SecurityQuestionText");
                 ReportPropertyChanged("SecurityQuestionText");
                 OnSecurityQuestionTextChanged();
             }
@@ -91,14 +91,14 @@ namespace LANVOLIO.DAL
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Users_SecurityQuestion", "User")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<User> Users
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_Users_SecurityQuestion", "User")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<User> Users
         {
             get
             {
                 // The collection comes from the relationship manager, not from a field. Every get
                 // returns the same tracked collection for this entity, and it is never null.
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<User>("LANVOLIOModel.FK_Users_SecurityQuestion", "User");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<User>("LANVOLIOModel.FK_Users_SecurityQuestion", "User");
             }
             set
             {
@@ -107,7 +107,7 @@ namespace LANVOLIO.DAL
                 // InitializeRelatedCollection.
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<User>("LANVOLIOModel.FK_Users_SecurityQuestion", "User", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<User>("LANVOLIOModel.FK_Users_SecurityQuestion", "User", value);
                 }
             }
         }

@@ -1,13 +1,13 @@
 namespace LANVOLIO.DAL
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    [System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="UsedCreditCardDetail")]
-    public class UsedCreditCardDetail : System.Data.Objects.DataClasses.ComplexObject
+    [System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="UsedCreditCardDetail")]
+    public class UsedCreditCardDetail : System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Member
         

@@ -1,24 +1,24 @@
 namespace LANVOLIO.DAL
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [Serializable()]
-    [System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="UsersDetail")]
-    public class UsersDetail : System.Data.Objects.DataClasses.ComplexObject
+    [System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="LANVOLIOModel", Name="GetUsersDetail_Result")]
+    public class GetUsersDetail_Result : System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Member
         
         /// <summary>
-        /// Create a new UsersDetail object.
+        /// Create a new GetUsersDetail_Result object.
         /// </summary>
         /// <param name="employeeID">Initial value of the EmployeeID property.</param>
         /// <param name="isDefault">Initial value of the IsDefault property.</param>
-        public static UsersDetail CreateUsersDetail(global::System.Int32 employeeID, global::System.Boolean isDefault)
+        public static GetUsersDetail_Result CreateGetUsersDetail_Result(global::System.Int32 employeeID, global::System.Boolean isDefault)
         {
-            UsersDetail usersDetail = new UsersDetail();
+            GetUsersDetail_Result usersDetail = new GetUsersDetail_Result();
             usersDetail.EmployeeID = employeeID;
             usersDetail.IsDefault = isDefault;
             return usersDetail;
