@@ -5,7 +5,6 @@ using LANVOLIO.DAL;
 using System.Data;
 using System.Data.Entity.Core.Objects;
 
-using LANVOLIO.ExceptionHandler;
 
 namespace LANVOLIO.BAL
 {

@@ -6,12 +6,10 @@ using System.Net;
 using System.Net.Mail;
 using System.Text;
 using LANVOLIO.BAL.ServiceClass;
-using LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
+using static LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using AccessoryType = LANVOLIO.DAL.AccessoryType;
-using Constants = LANVOLIO.BAL.ServiceClass.Constants;
-using CustomerService = LANVOLIO.DAL.CustomerService;
 
 namespace LANVOLIO.BAL
 {

@@ -1,6 +1,5 @@
 using log4net;
 using LANVOLIO.DAL;
-using LANVOLIO.DAL.DataRepository;
 using LANVOLIO.Utility;
 using System;
 using System.IO;

@@ -9,14 +9,12 @@ using System.Net.Mail;
 using AuthorizeNet.Api.Contracts.V1;
 using System.Text.RegularExpressions;
 using System.Text;
-using LANVOLIO.BAL.Mapper;
 using System.Data;
 using System.Web.UI;
 using System.Net.Mime;
 using System.Web.UI.WebControls;
 using HiQPdf;
 using System.Data.SqlClient;
-using LANVOLIO.BAL.Model.Bundle;
 
 namespace LANVOLIO.BAL
 {

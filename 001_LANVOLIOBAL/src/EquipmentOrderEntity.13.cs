@@ -6,7 +6,6 @@
   using System.Runtime.InteropServices.WindowsRuntime;
   using System.Text;
   using LANVOLIO.BAL.ServiceClass;
-  using LANVOLIO.Utility.PagingSorting;
   using LANVOLIO.DAL;
   using LANVOLIO.Utility;
   using System.Net.NetworkInformation;
@@ -16,7 +15,6 @@
   using System.Security.Policy;
   using Newtonsoft.Json;
   using AuthorizeNet.Api.Controllers.Bases;
-  using LANVOLIO.BAL.ServiceClass.FacilityADT;
   using System.ServiceModel.Web;
 
   namespace LANVOLIO.BAL

@@ -6,7 +6,7 @@ using System.Net;
 using System.Net.Mail;
 using LANVOLIO.Utility;
 using LANVOLIO.DAL;
-using LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
+using static LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
 
 namespace LANVOLIO.BAL
 {

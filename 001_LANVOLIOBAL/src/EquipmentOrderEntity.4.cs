@@ -14,7 +14,6 @@ namespace LANVOLIO.BAL
     using System.Text;
     using System.IO;
     using System.Data.SqlTypes;
-    using LANVOLIO.BAL.ViewAndServiceModels;
     using LANVOLIO.BAL.ServiceClass;
     using LANVOLIO.Utility;
     using System.Net.Http;

@@ -1,17 +1,13 @@
 using LANVOLIO.DAL;
-using LANVOLIO.Models;
 using LANVOLIO.Utility;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.ServiceModel;
-using LANVOLIO.Validation;
-using LANVOLIO.Provider;
 using log4net;
 using System.Web.UI.WebControls;
 using System.Net.Mail;
-using LANVOLIO.Models.CustomModel;
 using System.Transactions;
 using System.Net.Http;
 using HiQPdf;

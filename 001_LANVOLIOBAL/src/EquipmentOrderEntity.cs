@@ -7,7 +7,6 @@ using System.Web;
 using System.Web.Configuration;
 using LANVOLIO.Utility;
 using DAL = LANVOLIO.DAL;
-using LookUps = LANVOLIO.Utility.Lookups;
 using System.Net.Mail;
 using LANVOLIO.BAL.ServiceClass;
 

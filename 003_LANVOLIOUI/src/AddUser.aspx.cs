@@ -8,7 +8,6 @@ using System.Web.UI.WebControls;
 using LANVOLIO.Utility;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
-using LANVOLIO.Utility.LogWriter;
 using log4net.Config;
 using log4net;
 using LANVOLIO.UI.Helper;

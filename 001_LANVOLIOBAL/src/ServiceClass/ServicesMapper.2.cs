@@ -1,8 +1,6 @@
-using ClickatelCore;
 using log4net;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
-using LANVOLIO.Utility.OnGo.DTO;
 using System;
 using System.Linq;
 using System.Net.Mail;

@@ -11,9 +11,6 @@ using System.Data.Entity.Validation;
 using System.Data.Entity.Infrastructure;
 using System.Diagnostics;
 using AuthorizeNet.Api.Contracts.V1;
-using AuthorizeNet.PayPal;
-using LANVOLIO.DAL.PayPalConfig;
-using static LANVOLIO.Utility.AppEnum;
 
 namespace LANVOLIO.BAL.ServiceClass
 {

@@ -1,4 +1,3 @@
-using LANVOLIO.BAL.FedEx.ServiceClass;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using System;

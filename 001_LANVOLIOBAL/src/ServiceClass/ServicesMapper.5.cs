@@ -4,7 +4,6 @@ using System;
 using System.Web;
 using System.Linq;
 using System.Collections.Generic;
-using LANVOLIO.BAL.OrderBooking;
 
 namespace LANVOLIO.BAL.ServiceClass
 {

@@ -1,7 +1,6 @@
 using AuthorizeNet;
 using AuthorizeNet.Api.Controllers.Bases;
 using log4net;
-using LANVOLIO.BAL.Helpers;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using Newtonsoft.Json;
