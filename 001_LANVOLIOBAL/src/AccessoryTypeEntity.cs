@@ -76,7 +76,7 @@ namespace LANVOLIO.BAL
         {
             // A detached object is treated as new and gets both timestamps; an attached one only
             // has its UpdatedDate refreshed.
-            if (accessoryType.EntityState == System.Data.EntityState.Detached)
+            if (accessoryType.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 accessoryType.CreatedDate = DateTime.Now;
                 accessoryType.UpdatedDate = DateTime.Now;

@@ -66,7 +66,7 @@ namespace LANVOLIO.BAL
         {
             // A detached object is not yet tracked by the context, so it is added with both dates
             // set; tracked objects only get UpdatedDate.
-            if (authorizedPaymentProfile.EntityState == System.Data.EntityState.Detached)
+            if (authorizedPaymentProfile.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 authorizedPaymentProfile.CreatedDate = System.DateTime.Now;
                 authorizedPaymentProfile.UpdatedDate = System.DateTime.Now;

@@ -40,7 +40,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public void Save(DAL.BillingProfileDetails billingprofiledetail)
         {
-            if (billingprofiledetail.EntityState == System.Data.EntityState.Detached)
+            if (billingprofiledetail.EntityState == System.Data.Entity.EntityState.Detached)
                 db.AddToBillingProfileDetails(billingprofiledetail);
             else
                 billingprofiledetail.UpdatedDate = DateTime.Now;

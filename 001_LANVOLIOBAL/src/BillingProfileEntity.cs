@@ -105,7 +105,7 @@ namespace LANVOLIO.BAL
         {
             // A detached profile is treated as new, so it gets both timestamps and is added to the
             // context. An attached one only has UpdatedDate refreshed. Both paths commit at once.
-            if (billingprofile.EntityState == System.Data.EntityState.Detached)
+            if (billingprofile.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 billingprofile.CreatedDate = DateTime.Now;
                 billingprofile.UpdatedDate = DateTime.Now;
@@ -263,6 +263,53 @@ namespace LANVOLIO.BAL
                                .Join(db.BillingProfileDetails, bp => bp.ID, bpd => bpd.BillingProfileID, (bp, bpd) => new { bp, bpd })
                                .Where(h => h.bpd.DeviceTypeID == deviceTypeId && h.bp.FromHour == 0 && h.bpd.LocationID == locationId && rentalHours == h.bp.ToHour && (h.bp.IsForPartialRefund == false || h.bp.IsForPartialRefund == null) && h.bp.IsDeleted == false && h.bpd.BillingProfileType == (int)BILLING_PROFILE_TYPE.HOURLY_RATE && h.bpd.IsEnable == true && h.bpd.IsDispalyOnReservationPortal == true).OrderBy(h => h.bp.ToHour).Select(h => h.bpd).FirstOrDefault();
             return billingProfile;
+        }
+
+        /// <summary>
+        /// Get Bonus Day Rental Price for given deviceType Id, rentalHours, LocationId
+        /// </summary>
+        /// <param name="deviceTypeId">DeviceTypeId</param>
+        /// <param name="rentalHours">Rental Hours</param>
+        /// <param name="locationId">LocationId</param>
+        /// <returns>Bonus day rental price whose ToHour equals the rental hours</returns>
+        public BillingProfileDetails GetBonusDayBillingProfileInfo(int deviceTypeId, int rentalHours, int locationId)
+        {
+            // Same match as GetRentalPrice, on bonus day details.
+            return db.BillingProfiles
+                     .Join(db.BillingProfileDetails, bp => bp.ID, bpd => bpd.BillingProfileID, (bp, bpd) => new { bp, bpd })
+                     .Where(h => h.bpd.DeviceTypeID == deviceTypeId && h.bp.FromHour == 0 && h.bpd.LocationID == locationId && rentalHours == h.bp.ToHour && (h.bp.IsForPartialRefund == false || h.bp.IsForPartialRefund == null) && h.bp.IsDeleted == false && h.bpd.BillingProfileType == (int)BILLING_PROFILE_TYPE.BONUS_DAY && h.bpd.IsEnable == true && h.bpd.IsDispalyOnReservationPortal == true).OrderBy(h => h.bp.ToHour).Select(h => h.bpd).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Get Bonus Day Rental Price List for given deviceType Id, LocationId
+        /// </summary>
+        /// <param name="deviceTypeId">DeviceTypeId</param>
+        /// <param name="rentalHours">Rental Hours</param>
+        /// <param name="locationId">LocationId</param>
+        /// <returns>Bonus day rental prices, smallest ToHour first</returns>
+        public List<BillingProfileDetails> GetBonusDayBillingProfileInfoList(int deviceTypeId, int rentalHours, int locationId)
+        {
+            // Every bonus day tier is returned; the caller picks the first one covering the
+            // rental hours.
+            return db.BillingProfiles
+                     .Join(db.BillingProfileDetails, bp => bp.ID, bpd => bpd.BillingProfileID, (bp, bpd) => new { bp, bpd })
+                     .Where(h => h.bpd.DeviceTypeID == deviceTypeId && h.bp.FromHour == 0 && h.bpd.LocationID == locationId && (h.bp.IsForPartialRefund == false || h.bp.IsForPartialRefund == null) && h.bp.IsDeleted == false && h.bpd.BillingProfileType == (int)BILLING_PROFILE_TYPE.BONUS_DAY && h.bpd.IsEnable == true && h.bpd.IsDispalyOnReservationPortal == true).OrderBy(h => h.bp.ToHour).Select(h => h.bpd).ToList();
+        }
+
+        /// <summary>
+        /// Get Extension Rental Price for given deviceType Id, from and to hours, LocationId
+        /// </summary>
+        /// <param name="deviceTypeId">DeviceTypeId</param>
+        /// <param name="fromhours">First hour of the extension</param>
+        /// <param name="tohours">Last hour of the extension</param>
+        /// <param name="locationId">LocationId</param>
+        /// <returns>The tightest PER_HOUR_RATE tier, as in GetRentalPriceList</returns>
+        public BillingProfileDetails GetExtensionDayBillingProfileInfo(int deviceTypeId, int fromhours, int tohours, int locationId)
+        {
+            return db.BillingProfiles
+                     .Join(db.BillingProfileDetails, bp => bp.ID, bpd => bpd.BillingProfileID, (bp, bpd) => new { bp, bpd })
+                     .Where(h => h.bpd.DeviceTypeID == deviceTypeId && h.bpd.LocationID == locationId && h.bp.FromHour == fromhours && tohours <= h.bp.ToHour
+                     && (h.bp.IsForPartialRefund == false || h.bp.IsForPartialRefund == null) && h.bp.IsDeleted == false && h.bpd.BillingProfileType == (int)BILLING_PROFILE_TYPE.PER_HOUR_RATE && h.bpd.IsEnable == true && h.bpd.IsDispalyOnReservationPortal == true).OrderBy(h => h.bp.ToHour).Select(h => h.bpd).FirstOrDefault();
         }
         /// <summary>
         /// Get Rental rates by device Id

@@ -18,7 +18,7 @@ namespace LANVOLIO.BAL
         }
         public void Save(BillingProfilePriceDescription billingprofilepricedescription)
         {
-            if (billingprofilepricedescription.EntityState == System.Data.EntityState.Detached)
+            if (billingprofilepricedescription.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.AddToBillingProfilePriceDescriptions(billingprofilepricedescription);
             }

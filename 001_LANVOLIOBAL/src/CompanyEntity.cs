@@ -80,7 +80,7 @@ namespace LANVOLIO.BAL
 
         public void Save(Company company)
         {
-            if (company.EntityState == System.Data.EntityState.Detached)
+            if (company.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 company.CreatedDate = System.DateTime.Now;
                 company.UpdatedDate = System.DateTime.Now;

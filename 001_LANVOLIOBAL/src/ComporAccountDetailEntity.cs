@@ -21,7 +21,7 @@ namespace LANVOLIO.BAL
 
         public void Save(ComporAccountDetail comporAccountDetail)
         {
-            if (comporAccountDetail.EntityState == System.Data.EntityState.Detached)
+            if (comporAccountDetail.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.AddToComporAccountDetails(comporAccountDetail);
             }

@@ -66,7 +66,7 @@ namespace LANVOLIO.BAL
         /// <param name="compor">compor</param>
         public void Save(Compor compor)
         {
-            if (compor.EntityState == System.Data.EntityState.Detached)
+            if (compor.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 compor.CreatedDate = DateTime.Now; compor.UpdatedDate = DateTime.Now;
                 db.AddToCompors(compor);
@@ -97,7 +97,7 @@ namespace LANVOLIO.BAL
         public void SaveUserWithComporUserAssignment(Compor compor, List<long> AccountIds, string emailpath)
         {
             bool IsNew = false;
-            if (compor.EntityState == System.Data.EntityState.Detached)
+            if (compor.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 IsNew = true;
             }

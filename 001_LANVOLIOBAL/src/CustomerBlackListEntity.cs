@@ -10,7 +10,7 @@ namespace LANVOLIO.BAL
         {
             // A new log row gets only CreatedDate; UpdatedDate is set on a later save, which
             // closes the entry.
-            if (customerBlackListLog.EntityState == System.Data.EntityState.Detached)
+            if (customerBlackListLog.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 customerBlackListLog.CreatedDate = DateTime.Now;
                 db.CustomerBlackListLogs.AddObject(customerBlackListLog);

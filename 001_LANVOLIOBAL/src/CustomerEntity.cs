@@ -242,7 +242,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public long Save(Customer customer)
         {
-            if (customer.EntityState == EntityState.Detached)
+            if (customer.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 customer.CreatedDate = DateTime.Now;
                 customer.UpdatedDate = DateTime.Now;

@@ -105,7 +105,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public void Save(DeviceType deviceType)
         {            
-            if (deviceType.EntityState == System.Data.EntityState.Detached)
+            if (deviceType.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 deviceType.CreatedDate = System.DateTime.Now;
                 deviceType.UpdatedDate = System.DateTime.Now;

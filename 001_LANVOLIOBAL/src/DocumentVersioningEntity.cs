@@ -1,6 +1,8 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using LANVOLIO.DAL;
+using static LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
 
 namespace LANVOLIO.BAL
 {
@@ -110,6 +112,59 @@ namespace LANVOLIO.BAL
                 objDocumentVersioning.StartDate = DateTime.Now;
                 Save(objDocumentVersioning);
             }
+        }
+
+        /// <summary>
+        /// Training video text, rental agreement and terms and conditions of a device type as they
+        /// stood at the sign date, with the training video and the company of the location.
+        /// </summary>
+        /// <param name="deviceTypeID"></param>
+        /// <param name="signDate">DateTime.MinValue (not signed yet) takes the current texts</param>
+        /// <param name="token">payor or operator token of the attestation, or empty</param>
+        /// <param name="locationID"></param>
+        /// <returns></returns>
+        public DeviceTrainingAndVideoResponse GetTemplateDataByOrderId(long deviceTypeID, DateTime signDate, string token, long locationID)
+        {
+            DeviceTrainingAndVideoResponse deviceTrainingAndVideoResponse = new DeviceTrainingAndVideoResponse();
+            DeviceType device = new DeviceTypeEntity().GetDeviceTypeByID(deviceTypeID);
+            ReceiptTemplateEntity receiptTemplateEntity = new ReceiptTemplateEntity();
+
+            // Template 19 is the training video text, 20 the rental agreement and 16 the terms and
+            // conditions; without a version the device text, then the default template, is used.
+            deviceTrainingAndVideoResponse.TraningVideoText = GetTextAtDate(19, deviceTypeID, signDate) ?? device?.VideoText ?? receiptTemplateEntity.GetReceiptTemplateByID(19).TemplateContent;
+            deviceTrainingAndVideoResponse.RentalAgreementText = GetTextAtDate(20, deviceTypeID, signDate) ?? device?.RentalAgreementText ?? receiptTemplateEntity.GetReceiptTemplateByID(20).TemplateContent;
+            deviceTrainingAndVideoResponse.TermsAndConditionText = GetTextAtDate(16, deviceTypeID, signDate) ?? device?.TermsAndConditionText ?? receiptTemplateEntity.GetReceiptTemplateByID(16).TemplateContent;
+            deviceTrainingAndVideoResponse.ModifiedTermsAndConditionText = deviceTrainingAndVideoResponse.TermsAndConditionText;
+
+            string videoname = new DeviceVideoMappingEntity().GetVideoNameByLocation(locationID, deviceTypeID);
+            if (videoname != string.Empty)
+            {
+                deviceTrainingAndVideoResponse.TrainingVideoURL = ConfigurationManager.AppSettings["AWSS3BucketURL"] + "/" + ConfigurationManager.AppSettings["AWSS3DeviceTrainingVideoFolder"] + "/" + videoname;
+            }
+
+            Location location = new LocationEntity().GetByLocationID(Convert.ToInt32(locationID));
+            deviceTrainingAndVideoResponse.CompanyName = location?.CompanyName;
+            deviceTrainingAndVideoResponse.RentalCompanyName = location?.CompanyName;
+            deviceTrainingAndVideoResponse.DeviceTypeID = deviceTypeID;
+            deviceTrainingAndVideoResponse.LocationID = locationID;
+            if (!string.IsNullOrEmpty(token))
+            {
+                deviceTrainingAndVideoResponse.AttestationID = db.ElectronicAttestations.Where(x => x.OperatorToken == token || x.PayorToken == token).Select(x => x.EAID).FirstOrDefault();
+            }
+            return deviceTrainingAndVideoResponse;
+        }
+
+        /// <summary>
+        /// The version of a template in force at the date: the device type's own version first,
+        /// then the default one. Null when neither has a version.
+        /// </summary>
+        private string GetTextAtDate(long templateID, long deviceTypeID, DateTime date)
+        {
+            var versions = db.DocumentVersionings.Where(x => x.TemplateID == templateID && ((x.IsDefaultTemplate == false && x.DeviceTypeID == deviceTypeID) || x.IsDefaultTemplate == true));
+            versions = date == DateTime.MinValue
+                ? versions.Where(x => x.EndDate == null)
+                : versions.Where(x => x.StartDate <= date && (x.EndDate == null || x.EndDate > date));
+            return versions.OrderBy(x => x.IsDefaultTemplate).ThenByDescending(x => x.StartDate).Select(x => x.Text).FirstOrDefault();
         }
     }
 }

@@ -252,7 +252,7 @@ namespace LANVOLIO.BAL
         {
             // An item is inserted only when it is detached and still has ID 0. Any other item only
             // gets its UpdatedDate refreshed and is saved as it is tracked.
-            if (equipmentOrderDetail.EntityState == EntityState.Detached && equipmentOrderDetail.ID == 0)
+            if (equipmentOrderDetail.EntityState == System.Data.Entity.EntityState.Detached && equipmentOrderDetail.ID == 0)
             {
                 equipmentOrderDetail.CreatedDate = DateTime.Now;
                 equipmentOrderDetail.UpdatedDate = DateTime.Now;

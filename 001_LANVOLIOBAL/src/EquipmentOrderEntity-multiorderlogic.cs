@@ -40,7 +40,7 @@ namespace LANVOLIO.BAL
                     EquipmentOrderDetail eqpOrderdetail =
                         new EquipmentOrderEntity().GetEquipmentOrderDetailByOrderID(equipmentOrderList[0].ID);
                     //Available Location Receipt Template Query as per Location Name and Template Code
-                    strHTMLText = _locationReceiptTemplateEntity.GetLocationTemplateContent(equipmentOrderList[0].Location.LocationName, (int)TemplateCode.MultipleOrderInformationEmail);
+                    strHTMLText = _locationReceiptTemplateEntity.GetLocationTemplateContent(equipmentOrderList[0].Location.LocationName, TemplateCode.MultipleOrderInformationEmail);
 
                     // For these five device types the multi-order template is replaced by the
                     // less-than-50-miles template. The names are compared in lower case, and only
@@ -53,7 +53,7 @@ namespace LANVOLIO.BAL
                     {
                         strHTMLText = _locationReceiptTemplateEntity.GetLocationTemplateContent(
                             equipmentOrderList[0].Location.LocationName,
-                            (int)TemplateCode.OrderInformationEmaillessthan50miles);
+                            TemplateCode.OrderInformationEmaillessthan50miles);
                     }
 
                     // Falls back to the global receipt template when the location has none. If

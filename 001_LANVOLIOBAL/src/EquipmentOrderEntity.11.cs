@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net.Mail;
 using System.Text;
 using System.Transactions;
-using static LANVOLIO.BAL.AttestationEntity;
 using static LANVOLIO.BAL.EquipmentOrderEntity;
 using static LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
 using static System.Collections.Specialized.BitVector32;
@@ -272,7 +271,7 @@ namespace LANVOLIO.BAL
         {
             // A detached entity is treated as new: it gets both timestamps and is added to the
             // context. An attached one only gets its UpdatedDate refreshed.
-            if (equipmentOrder.EntityState == System.Data.EntityState.Detached)
+            if (equipmentOrder.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 equipmentOrder.CreatedDate = DateTime.Now;
                 equipmentOrder.UpdatedDate = DateTime.Now;
@@ -289,7 +288,7 @@ namespace LANVOLIO.BAL
         {
             // Same rule as Save: detached means a new order line, otherwise only UpdatedDate is
             // touched.
-            if (equipmentOrderDetail.EntityState == System.Data.EntityState.Detached)
+            if (equipmentOrderDetail.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 equipmentOrderDetail.CreatedDate = DateTime.Now;
                 equipmentOrderDetail.UpdatedDate = DateTime.Now;
@@ -319,6 +318,29 @@ namespace LANVOLIO.BAL
             // " followed by the year. The month name follows the current culture.
             string strDate = string.Format("{0:MMMM} ", dtnow);
             return (strDate + " " + dtnow.Day.ToString() + ", " + dtnow.Year.ToString());
+        }
+
+        /// <summary>
+        /// Mail body sent with the copy of the agreement: the order number and the rental of the
+        /// attestation the token belongs to.
+        /// </summary>
+        public string OrderDetails(long OrderID, string Token)
+        {
+            ElectronicAttestation electronicAttestation = db.ElectronicAttestations.Where(x => x.OrderID == OrderID && (x.PayorToken == Token || x.OperatorToken == Token)).FirstOrDefault();
+            long subOrderID = electronicAttestation != null && electronicAttestation.SubOrderID != null ? Convert.ToInt64(electronicAttestation.SubOrderID) : 0;
+            EquipmentOrderDetail equipmentOrderDetail = db.EquipmentOrderDetails.Where(x => x.EquipmentOrderID == OrderID && (subOrderID == 0 || x.ID == subOrderID)).FirstOrDefault();
+
+            StringBuilder sbBody = new StringBuilder();
+            sbBody.Append("Hello,<br /><br />");
+            sbBody.Append("Please find attached a copy of your signed agreement for order " + GetOrderIDWithPrefix(OrderID) + ".<br />");
+            if (equipmentOrderDetail != null)
+            {
+                sbBody.Append("Device: " + equipmentOrderDetail.DeviceType.DeviceTypeName + "<br />");
+                sbBody.Append("Arrival: " + equipmentOrderDetail.ArrivalDate.ToString("MM/dd/yyyy hh:mm tt") + "<br />");
+                sbBody.Append("Departure: " + equipmentOrderDetail.DepartureDate.ToString("MM/dd/yyyy hh:mm tt") + "<br />");
+            }
+            sbBody.Append("<br />Thank you,<br />" + CommonLogic.GetConfigValue("LANVOLIOMailMerchant"));
+            return sbBody.ToString();
         }
 
     }

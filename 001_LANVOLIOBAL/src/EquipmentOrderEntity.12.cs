@@ -6,7 +6,6 @@ using LANVOLIO.BAL.ServiceClass;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using System.Net.Mail;
-using AuthorizeNet.Api.Contracts.V1;
 using System.Text.RegularExpressions;
 using System.Text;
 using System.Data;
@@ -423,7 +422,7 @@ namespace LANVOLIO.BAL
                 // PaymentMethodID 1 is handled as a separate branch; a null ID goes with every
                 // other ID into the first branch. In this first branch the combined label still
                 // says "Credit Card".
-                if (!equipmentOrderDetail.PaymentMethodID.HasValue || equipmentOrderDetail.PaymentMethodID != 1)
+                if (equipmentOrderDetail.PaymentMethodID != 1)
                 {
                     // This branch is checked before plain "Bonus Day", so a bonus-day order with
                     // no promotion and money still owing gets the combined label. The bare "Bonus

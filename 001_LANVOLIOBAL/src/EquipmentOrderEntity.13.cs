@@ -9,12 +9,9 @@
   using LANVOLIO.DAL;
   using LANVOLIO.Utility;
   using System.Net.NetworkInformation;
-  using AuthorizeNet;
   using System.Data.SqlClient;
-  using AuthorizeNet.APICore;
   using System.Security.Policy;
   using Newtonsoft.Json;
-  using AuthorizeNet.Api.Controllers.Bases;
   using System.ServiceModel.Web;
 
   namespace LANVOLIO.BAL

@@ -210,7 +210,7 @@ namespace LANVOLIO.BAL
                                 PayorId = customer.ID,
                                 OperatorId = 0,
                                 OrderID = OrderId,
-                                NotificationType = (int?)NotificationPortalType.ElectronicAttestationPayorPortal,
+                                NotificationType = (int)NotificationPortalType.ElectronicAttestationPayorPortal,
                                 NotificationContent = body.ToString(),
                             };
                             new OrderNotificationLogEntity().Save(mailLogPayor);

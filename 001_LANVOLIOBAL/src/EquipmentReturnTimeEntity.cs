@@ -27,7 +27,7 @@ namespace LANVOLIO.BAL
         {
             // A detached object is one the context does not track yet, so it is added with
             // CreatedDate; tracked ones only get ModifyDate.
-            if (equipmentreturntime.EntityState == EntityState.Detached)
+            if (equipmentreturntime.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 equipmentreturntime.CreatedDate = System.DateTime.Now;
                 db.AddToEquipmentReturnTimes(equipmentreturntime);

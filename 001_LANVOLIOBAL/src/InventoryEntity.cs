@@ -167,7 +167,7 @@ namespace LANVOLIO.BAL
         {
             // A detached entity is treated as new, so it gets both timestamps and is added; an
             // attached one only has UpdatedDate refreshed and is saved through change tracking.
-            if (inventory.EntityState == System.Data.EntityState.Detached)
+            if (inventory.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 inventory.CreatedDate = DateTime.Now;
                 inventory.UpdatedDate = DateTime.Now;

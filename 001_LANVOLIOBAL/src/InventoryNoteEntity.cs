@@ -37,7 +37,7 @@ namespace LANVOLIO.BAL
         {
             // Notes are stamped only when first added; saving an attached note leaves CreatedDate
             // untouched and sets no update time.
-            if (inventoryNote.EntityState == System.Data.EntityState.Detached)
+            if (inventoryNote.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 inventoryNote.CreatedDate = DateTime.Now;
                 db.InventoryNotes.AddObject(inventoryNote);

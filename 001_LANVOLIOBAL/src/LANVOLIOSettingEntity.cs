@@ -15,7 +15,7 @@ namespace LANVOLIO.BAL
 
         public void Save(LANVOLIOSetting lanvolioSetting)
         {
-            if (lanvolioSetting.EntityState == System.Data.EntityState.Detached)
+            if (lanvolioSetting.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.AddToLANVOLIOSettings(lanvolioSetting);
             }

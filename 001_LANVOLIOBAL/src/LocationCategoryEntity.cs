@@ -62,7 +62,7 @@ namespace LANVOLIO.BAL
         {
             // A Detached entity has not been added to the context yet, so it is added and gets
             // both dates; an attached entity only gets a new UpdatedDate.
-            if (locationCategory.EntityState == System.Data.EntityState.Detached)
+            if (locationCategory.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 locationCategory.CreatedDate = DateTime.Now;
                 locationCategory.UpdatedDate = DateTime.Now;

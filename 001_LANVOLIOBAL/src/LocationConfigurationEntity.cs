@@ -101,7 +101,7 @@ namespace LANVOLIO.BAL
         {
             // Only Detached rows are added; a row already tracked by the context is just saved
             // with SaveChanges.
-            if (locationConfiguration.EntityState == System.Data.EntityState.Detached)
+            if (locationConfiguration.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.AddToLocationConfigurations(locationConfiguration);
             }

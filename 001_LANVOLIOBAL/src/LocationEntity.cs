@@ -218,7 +218,7 @@ namespace LANVOLIO.BAL
             // A detached object has not been added to this context yet, so it is stamped with both
             // dates and added. An attached one only gets a new UpdatedDate. Both branches then
             // save in a single SaveChanges.
-            if (location.EntityState == EntityState.Detached)
+            if (location.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 //Set Created date.
                 location.CreatedDate = DateTime.Now;
@@ -350,6 +350,98 @@ namespace LANVOLIO.BAL
             // Only undeleted sites count, so a category used only by deleted sites reports no
             // mapping.
             return db.Locations.Where(x => x.LocationCategoryID == locationCategoryID && x.IsDeleted == false).Any();
+        }
+
+        /// <summary>
+        /// Gets the rental locations the user can work with.
+        /// </summary>
+        /// <param name="userID">The user id.</param>
+        /// <returns>Returns the rental locations of the user.</returns>
+        public List<Location> GetAllAccessibleRentalLocationByUserID(long userID)
+        {
+            // Super administrators get every rental site. Admins and users (levels 2 and 3) get
+            // the sites assigned to them; everyone else the sites of their parent sites.
+            if (IsSuperAdministrator(userID))
+            {
+                return GetAllRentalLocation();
+            }
+            int userAccessLevelID = new UsersEntity().GetUserByID(userID).UserAccessLevelID;
+            if (userAccessLevelID == (int)UserAccessType.ADMIN || userAccessLevelID == (int)UserAccessType.USER)
+            {
+                List<int> assignedIDs = db.UserRentalSiteAssignments.Where(x => x.UserID == userID).Select(x => x.RentalSiteLocationID).ToList();
+                return GetRentalLocationByIDs(assignedIDs);
+            }
+            List<int> parentIDs = GetParentLocationByUserID(userID).Select(x => x.ID).ToList();
+            return GetRentalLocationByIDs(db.LocationConfigurations.Where(x => parentIDs.Contains(x.ParentLocationID)).Select(x => x.RentalSiteLocationID).ToList());
+        }
+
+        /// <summary>
+        /// Gets the rental locations of a parent location assigned to the user.
+        /// </summary>
+        /// <param name="userID">The user id.</param>
+        /// <param name="parentLocationID">The parent location id.</param>
+        /// <returns>Returns the assigned rental locations.</returns>
+        public List<Location> GetAllAssigedRentalLocationByUserID(long userID, int parentLocationID)
+        {
+            List<int> rentalSiteIDs = db.LocationConfigurations.Where(x => x.ParentLocationID == parentLocationID).Select(x => x.RentalSiteLocationID).ToList();
+            return GetRentalLocationByIDs(db.UserRentalSiteAssignments.Where(x => x.UserID == userID && rentalSiteIDs.Contains(x.RentalSiteLocationID)).Select(x => x.RentalSiteLocationID).ToList());
+        }
+
+        /// <summary>
+        /// Gets the rental locations configured under a parent location.
+        /// </summary>
+        /// <param name="parentLocationID">The parent location id.</param>
+        /// <returns>Returns the rental locations of the parent.</returns>
+        public List<Location> GetAllRentalLocationByParentID(int parentLocationID)
+        {
+            return GetRentalLocationByIDs(db.LocationConfigurations.Where(x => x.ParentLocationID == parentLocationID).Select(x => x.RentalSiteLocationID).ToList());
+        }
+
+        /// <summary>
+        /// Gets the rental locations that share a parent location with the given one, itself
+        /// included.
+        /// </summary>
+        /// <param name="locationID">The location id.</param>
+        /// <returns>Returns the sibling rental locations.</returns>
+        public List<Location> GetSiblingRentalLocationByLocationID(int locationID)
+        {
+            return GetRentalLocationByIDs(GetSiblingRentalLocationIDs(locationID));
+        }
+
+        /// <summary>
+        /// Gets the IDs of the sibling rental locations and of their parent locations.
+        /// </summary>
+        /// <param name="locationID">The location id.</param>
+        /// <returns>Returns the location IDs.</returns>
+        public List<int> GetSiblingRentalLocationIDWithParentByLocationID(int locationID)
+        {
+            List<int> parentIDs = db.LocationConfigurations.Where(x => x.RentalSiteLocationID == locationID).Select(x => x.ParentLocationID).ToList();
+            return GetSiblingRentalLocationIDs(locationID).Union(parentIDs).ToList();
+        }
+
+        /// <summary>
+        /// Gets the IDs of the user's parent locations and of the rental locations under them.
+        /// </summary>
+        /// <param name="userID">The user id.</param>
+        /// <returns>Returns the location IDs.</returns>
+        public List<int> GetSiblingRentalLocationIDWithParentByUserID(long userID)
+        {
+            List<int> parentIDs = GetParentLocationByUserID(userID).Select(x => x.ID).ToList();
+            return db.LocationConfigurations.Where(x => parentIDs.Contains(x.ParentLocationID)).Select(x => x.RentalSiteLocationID).ToList().Union(parentIDs).ToList();
+        }
+
+        private List<int> GetSiblingRentalLocationIDs(int locationID)
+        {
+            List<int> parentIDs = db.LocationConfigurations.Where(x => x.RentalSiteLocationID == locationID).Select(x => x.ParentLocationID).ToList();
+            List<int> rentalSiteIDs = db.LocationConfigurations.Where(x => parentIDs.Contains(x.ParentLocationID)).Select(x => x.RentalSiteLocationID).ToList();
+            rentalSiteIDs.Add(locationID);
+            return rentalSiteIDs.Distinct().ToList();
+        }
+
+        private List<Location> GetRentalLocationByIDs(List<int> locationIDs)
+        {
+            // Only undeleted rental sites (type 1), sorted by name.
+            return db.Locations.Where(x => locationIDs.Contains(x.ID) && x.LocationTypeID == 1 && x.IsDeleted == false).OrderBy(x => x.LocationName).ToList();
         }
     }
 }

@@ -28,7 +28,7 @@ namespace LANVOLIO.BAL
         {
             // This follows the same rule as site saving: a detached template gets both dates and
             // is added, while an attached one only has UpdatedDate refreshed before the save.
-            if (locationReceiptTemplate.EntityState == EntityState.Detached)
+            if (locationReceiptTemplate.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 //Set Created date.
                 locationReceiptTemplate.CreatedDate = DateTime.Now;

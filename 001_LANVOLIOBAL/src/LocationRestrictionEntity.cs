@@ -16,7 +16,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public void Save(LocationRestriction locationRestriction)
         {
-            if (locationRestriction.EntityState == System.Data.EntityState.Detached)
+            if (locationRestriction.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.AddToLocationRestrictions(locationRestriction);
             }

@@ -68,7 +68,7 @@ namespace LANVOLIO.BAL
         {
             // New rows get CreatedDate overwritten here, so any value set by the caller is
             // replaced.
-            if (lockOrderProcess.EntityState == System.Data.EntityState.Detached)
+            if (lockOrderProcess.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 lockOrderProcess.CreatedDate = DateTime.Now;
                 db.AddToLockOrderProcesses(lockOrderProcess);

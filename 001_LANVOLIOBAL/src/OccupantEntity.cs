@@ -214,7 +214,7 @@ namespace LANVOLIO.BAL
 
         public long Save(Occupant occupant)
         {
-            if (occupant.ID == 0 && occupant.EntityState == System.Data.EntityState.Detached)
+            if (occupant.ID == 0 && occupant.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 occupant.CreatedDate = DateTime.Now;
                 occupant.UpdatedDate = DateTime.Now;
@@ -232,7 +232,7 @@ namespace LANVOLIO.BAL
         public long UpdateOccupant(Occupant occupant)
         {
 
-            if (occupant.ID == 0 && occupant.EntityState == System.Data.EntityState.Detached)
+            if (occupant.ID == 0 && occupant.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 occupant.CreatedDate = DateTime.Now;
                 occupant.UpdatedDate = DateTime.Now;

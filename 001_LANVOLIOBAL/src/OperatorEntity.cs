@@ -169,7 +169,7 @@ namespace LANVOLIO.BAL
             {
                 // Only a detached object with ID 0 is inserted directly; everything else is copied
                 // onto the stored row.
-                if (operators.EntityState == System.Data.EntityState.Detached && operators.ID == 0)
+                if (operators.EntityState == System.Data.Entity.EntityState.Detached && operators.ID == 0)
                 {
                     operators.CreatedDate = System.DateTime.Now;
                     operators.UpdatedDate = System.DateTime.Now;

@@ -30,7 +30,7 @@ namespace LANVOLIO.BAL
         {
             // A detached object is new and gets only CreatedDate; a tracked one gets only
             // UpdatedDate, so a new row has no update date.
-            if (operatorSignOnFile.EntityState == System.Data.EntityState.Detached)
+            if (operatorSignOnFile.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 //set Created date
                 operatorSignOnFile.CreatedDate = System.DateTime.Now;

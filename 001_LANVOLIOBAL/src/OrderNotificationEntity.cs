@@ -21,7 +21,7 @@ namespace LANVOLIO.BAL
         {
             // A detached entity is treated as new and added. An already tracked one is saved with
             // its pending changes.
-            if (orderNotificationConfiguration.EntityState == EntityState.Detached)
+            if (orderNotificationConfiguration.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.AddToSMSNotificationConfigurations(orderNotificationConfiguration);
             }

@@ -15,7 +15,7 @@ namespace LANVOLIO.BAL
         {
             // A detached object is new, so it gets both timestamps and is added to the context; an
             // attached one only has UpdatedDate refreshed.
-            if (pickupInstruction.EntityState == System.Data.EntityState.Detached)
+            if (pickupInstruction.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 pickupInstruction.CreatedDate = System.DateTime.Now;
                 pickupInstruction.UpdatedDate = System.DateTime.Now;

@@ -39,7 +39,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         public void Save(Promotion promotion)
         {
-            if (promotion.EntityState == System.Data.EntityState.Detached)
+            if (promotion.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 promotion.CreatedDate = System.DateTime.Now;
                 promotion.UpdatedDate = System.DateTime.Now;

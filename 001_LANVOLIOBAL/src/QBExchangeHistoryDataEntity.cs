@@ -51,7 +51,7 @@ namespace LANVOLIO.BAL
         {
             // Only detached objects are added; attached ones are already tracked, so SaveChanges
             // alone writes their edits.
-            if (qbExchangeHistoryData.EntityState == System.Data.EntityState.Detached)
+            if (qbExchangeHistoryData.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.QBExchangeHistoryDatas.AddObject(qbExchangeHistoryData);
             }

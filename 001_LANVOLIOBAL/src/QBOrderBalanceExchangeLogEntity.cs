@@ -27,7 +27,7 @@ namespace LANVOLIO.BAL
         public void Save(QBOrderBalanceExchangeLog qbOrderBalanceExchangeLog)
         {
             // Detached objects are added before saving; tracked ones are saved as they stand.
-            if (qbOrderBalanceExchangeLog.EntityState == System.Data.EntityState.Detached)
+            if (qbOrderBalanceExchangeLog.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.QBOrderBalanceExchangeLogs.AddObject(qbOrderBalanceExchangeLog);
             }

@@ -49,7 +49,7 @@ namespace LANVOLIO.BAL
         /// <param name="receiptTemplate"></param>
         public void Save(ReceiptTemplate receiptTemplate)
         {
-            if (receiptTemplate.EntityState == System.Data.EntityState.Detached)
+            if (receiptTemplate.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 // UpdatedDate is stamped on insert as well as update, so a new template never has
                 // an empty date.

@@ -21,12 +21,12 @@ namespace LANVOLIO.BAL
         /// </summary>
         public decimal GetTotalRefundTransactionByOrderIdAndPaymentType(long equipementOrderId, int paymentMethodId)
         {
-            return db.RefundTransactions.Where(x => x.EquipmentOrderID == equipementOrderId && x.RefundTypeID == paymentMethodId).Sum(x => x.RefundAmount) ?? 0;
+            return db.RefundTransactions.Where(x => x.EquipmentOrderID == equipementOrderId && x.RefundTypeID == paymentMethodId).Sum(x => (decimal?)x.RefundAmount) ?? 0;
         }
 
         public decimal GetTotalRefundTransactionByOrderIdAndPaymentTypeWithOutTax(long equipementOrderId, int paymentMethodId)
         {
-            return db.RefundTransactions.Where(x => x.EquipmentOrderID == equipementOrderId && x.RefundTypeID == paymentMethodId).Sum(x => x.RefundAmountWithoutTax) ?? 0;
+            return db.RefundTransactions.Where(x => x.EquipmentOrderID == equipementOrderId && x.RefundTypeID == paymentMethodId).Sum(x => (decimal?)x.RefundAmountWithoutTax) ?? 0;
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace LANVOLIO.BAL
         /// <param name="refundTransaction"></param>
         public void Save(RefundTransaction refundTransaction)
         {
-            if (refundTransaction.EntityState == System.Data.EntityState.Detached)
+            if (refundTransaction.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 // RefundDate is set only on the first save, so later saves keep the original
                 // refund time.

@@ -24,7 +24,7 @@ namespace LANVOLIO.BAL
         /// <param name="samedayreservation"></param>
         public void Save(SameDayReservation samedayreservation)
         {
-            if (samedayreservation.EntityState == System.Data.EntityState.Detached)
+            if (samedayreservation.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 // CreatedDate is set on insert and ModifyDate on update, so a new row's ModifyDate
                 // stays unset until its first edit.

@@ -76,7 +76,7 @@ namespace LANVOLIO.BAL
         public void Save(UserRentalSiteAssignment userRentalSiteAssignment)
         {
 
-            if (userRentalSiteAssignment.EntityState == System.Data.EntityState.Detached)
+            if (userRentalSiteAssignment.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 db.AddToUserRentalSiteAssignments(userRentalSiteAssignment);
             }

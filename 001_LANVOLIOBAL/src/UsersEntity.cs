@@ -171,7 +171,7 @@ namespace LANVOLIO.BAL
         {
            
             bool isNewUserCreation = false;
-            if (user.EntityState == System.Data.EntityState.Detached)
+            if (user.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 isNewUserCreation = true;
             }
@@ -278,7 +278,7 @@ namespace LANVOLIO.BAL
         public void Save(User user)
         {
 
-            if (user.EntityState == System.Data.EntityState.Detached)
+            if (user.EntityState == System.Data.Entity.EntityState.Detached)
             {
                 user.CreatedDate = DateTime.Now;
                 user.UpdatedDate = DateTime.Now;

@@ -516,7 +516,7 @@ namespace LANVOLIO.DAL
     [global::System.Serializable()]
     [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="LANVOLIOModel", Name="PaymentMethod")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class PaymentMethod : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
+    public partial class PaymentMethod : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         /// <summary>
         /// Create a new PaymentMethod object.

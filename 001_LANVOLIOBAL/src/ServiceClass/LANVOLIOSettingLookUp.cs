@@ -4,7 +4,7 @@ namespace LANVOLIO.BAL.ServiceClass
 {
     public enum LANVOLIOSettingLookUp
     {
-        StateIssuedIDAndDriverLicenseMandatoryForCash,
-        StateIssuedIDAndDriverLicenseMandatoryForComp
+        StateIssuedIDAndDriverLicenseMandatoryForCashRentalKey,
+        StateIssuedIDAndDriverLicenseMandatoryForComplementaryKey
     }
 }

@@ -9,7 +9,7 @@ using static LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
 
 namespace LANVOLIO.BAL.ServiceClass
 {
-    public class ServicesMapper
+    public partial class ServicesMapper
     {
         public static readonly ILog Logger = LogManager.GetLogger(Environment.MachineName);
         public GPSTrackMapper.GPSTrackingAUTHResponse CheckDeviceTrackAUTH(GPSTrackMapper.GPSTrackingAUTHRequest gPSTrackingAUTHRequest)

@@ -10,7 +10,6 @@ using HiQPdf;
 using System.Data.Entity.Validation;
 using System.Data.Entity.Infrastructure;
 using System.Diagnostics;
-using AuthorizeNet.Api.Contracts.V1;
 
 namespace LANVOLIO.BAL.ServiceClass
 {

@@ -722,7 +722,7 @@ namespace LANVOLIO.BAL.ServiceClass
         /// </summary>
         /// <param name="cancelOrderModel"></param>
         /// <returns></returns>
-        public string CancelOrderByOrderId(LANVOLIO.DAL.CancelOrderModel cancelOrderModel)
+        public string CancelOrderByOrderId(CancelOrderModel cancelOrderModel)
         {
             OrderHistoryEntity orderHistoryEntity = new OrderHistoryEntity();
             return orderHistoryEntity.CancelOrderByOrderId(cancelOrderModel);

@@ -1,6 +1,5 @@
 namespace LANVOLIO.BAL.ServiceClass
 {
-    using AuthorizeNet;
     using log4net;
     using LANVOLIO.DAL;
     using LANVOLIO.Utility;

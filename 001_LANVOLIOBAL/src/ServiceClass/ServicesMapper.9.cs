@@ -1,5 +1,3 @@
-using AuthorizeNet;
-using AuthorizeNet.Api.Controllers.Bases;
 using log4net;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;

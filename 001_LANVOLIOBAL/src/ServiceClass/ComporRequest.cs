@@ -1,0 +1,28 @@
+namespace LANVOLIO.BAL.ServiceClass
+{
+    /// <summary>
+    /// Represent the compor request class for mapping
+    /// </summary>
+    public class ComporRequest
+    {
+        /// <summary>
+        /// Gets or sets ID property
+        /// </summary>
+        public long ID { get; set; }
+
+        /// <summary>
+        /// Gets or sets FirstName property
+        /// </summary>
+        public string FirstName { get; set; }
+
+        /// <summary>
+        /// Gets or sets LastName property
+        /// </summary>
+        public string LastName { get; set; }
+
+        /// <summary>
+        /// Gets or sets cell number of compor
+        /// </summary>
+        public string ComporCellNumber { get; set; }
+    }
+}
