@@ -17,6 +17,23 @@ namespace LANVOLIO.BAL
             return db.DeviceTypes.Where(x => x.IsDeleted == false).OrderBy(x => x.DeviceTypeName).ToList<DeviceType>();
         }
 
+        /// <summary>
+        /// Device types allowed at the rental sites of a parent location; 0 (no location chosen)
+        /// gives all device types.
+        /// </summary>
+        public List<DeviceType> GetAllDeviceType(int parentLocationID)
+        {
+            if (parentLocationID == 0)
+            {
+                return GetAllDeviceType();
+            }
+            List<int> rentalSiteIDs = db.LocationConfigurations.Where(x => x.ParentLocationID == parentLocationID).Select(x => x.RentalSiteLocationID).ToList();
+            return (from dt in db.DeviceTypes
+                    join lr in db.LocationRestrictions on dt.ID equals lr.RestrictedFor
+                    where dt.IsDeleted == false && lr.RestrictedType.ToLower() == "device" && rentalSiteIDs.Contains(lr.LocationID)
+                    select dt).Distinct().OrderBy(x => x.DeviceTypeName).ToList<DeviceType>();
+        }
+
         public bool IsOperatorOccupantSame(long DeviceID)
         {
             // Ids of zero or below return false without a query.

@@ -290,5 +290,20 @@ namespace LANVOLIO.DAL
                 }
             }
         }
+        [XmlIgnore]
+        [SoapIgnore]
+        [DataMember()]
+        [EdmRelationshipNavigationPropertyAttribute("LANVOLIOModel", "FK_MaintenanceForm_Users", "User")]
+        public User User
+        {
+            get
+            {
+                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("LANVOLIOModel.FK_MaintenanceForm_Users", "User").Value;
+            }
+            set
+            {
+                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<User>("LANVOLIOModel.FK_MaintenanceForm_Users", "User").Value = value;
+            }
+        }
     }
 }

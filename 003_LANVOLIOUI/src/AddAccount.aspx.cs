@@ -9,8 +9,6 @@ using LANVOLIO.DAL;
 using LANVOLIO.BAL;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
-using AuthorizeNet.Api.Contracts.V1;
-using AuthorizeNet.Api.Controllers;
 using System.Data.Entity.Core.Objects;
 using System.IO;
 using System.Xml.Serialization;

@@ -5,15 +5,12 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
+using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using System.Web.Script.Serialization;
 using LANVOLIO.Utility;
 using LANVOLIO.UI.Helper;
 using System.Net.Mail;
-using AuthorizeNet.Api.Contracts.V1;
-using AuthorizeNet.Api.Controllers;
-using AuthorizeNet.Api.Controllers.Bases;
-using static AuthorizeNet.Api.Contracts.V1.ANetApiResponse;
 using log4net;
 using LANVOLIO.BAL.ServiceClass;
 
@@ -36,7 +33,7 @@ namespace LANVOLIO.UI
         {
             if (e.Item.ItemType != ListViewItemType.DataItem) return;
 
-            LANVOLIO.DAL.CustomerOrderItem customerOrderItemList = e.Item.DataItem as LANVOLIO.DAL.CustomerOrderItem;
+            CustomerOrderItem customerOrderItemList = e.Item.DataItem as CustomerOrderItem;
 
             ListViewItem lvItem = e.Item;
 
@@ -313,8 +310,8 @@ namespace LANVOLIO.UI
 
             #region Variable declare
 
-            List<LANVOLIO.DAL.CustomerOrderItem> customerOrderItemList = ViewState["customerOrderEquipmentItemList"] as List<LANVOLIO.DAL.CustomerOrderItem>;
-            LANVOLIO.DAL.CustomerOrderItem customerOrderItem = new LANVOLIO.DAL.CustomerOrderItem();
+            List<CustomerOrderItem> customerOrderItemList = ViewState["customerOrderEquipmentItemList"] as List<CustomerOrderItem>;
+            CustomerOrderItem customerOrderItem = new CustomerOrderItem();
             BillingProfileEntity billingProlile = new BillingProfileEntity();
             BillingProfileDetailEntity billingProlileDetail = new BillingProfileDetailEntity();
             LANVOLIO.DAL.BillingProfileDetails profileDetail = new LANVOLIO.DAL.BillingProfileDetails();

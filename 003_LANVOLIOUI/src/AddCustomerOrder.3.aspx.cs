@@ -1,19 +1,13 @@
 using LANVOLIO.BAL;
 using LANVOLIO.BAL.ServiceClass;
 using LANVOLIO.DAL;
-using AuthorizeNet.Api.Contracts.V1;
-using AuthorizeNet.Api.Controllers;
-using AuthorizeNet.Api.Controllers.Bases;
 using LANVOLIO.UI.Helper;
 using LANVOLIO.Utility;
-using Microsoft.Ajax.Utilities;
-using LANVOLIO.UI.Utils;
 using Newtonsoft.Json;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using opt = iTextSharp.text.pdf;
 using static System.Net.Mime.MediaTypeNames;
-using LANVOLIO.UI.EmailService;
 using Amazon.S3.Model;
 using Amazon.S3.Transfer;
 using Amazon.S3;
@@ -30,10 +24,6 @@ using System.Web;
 using System.Web.UI;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
-using ImageProcessor.Imaging.Formats;
-using LANVOLIO.UI.Model;
-using LANVOLIO.UI.EasyPointOfSale;
-using LANVOLIO.UI.EasyPost;
 
 namespace LANVOLIO.UI
 {

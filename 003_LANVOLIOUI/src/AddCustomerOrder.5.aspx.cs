@@ -9,7 +9,6 @@ using LANVOLIO.BAL;
 using LANVOLIO.UI.Helper;
 using LANVOLIO.Utility;
 using System.Transactions;
-using AuthorizeNet.Api.Contracts.V1;
 
 namespace LANVOLIO.UI
 {

@@ -422,7 +422,7 @@ namespace LANVOLIO.UI
                             num10 = authorizedPaymentProfile.ID;
                         }
                     }
-                    foreach (d<LANVOLIO.DAL.EquipmentOrder, LANVOLIO.DAL.EquipmentOrderDetail> orderPair in equipmentOrders.Zip(equipmentOrderDetails, (LANVOLIO.DAL.EquipmentOrder a, LANVOLIO.DAL.EquipmentOrderDetail b) => new d<LANVOLIO.DAL.EquipmentOrder, LANVOLIO.DAL.EquipmentOrderDetail>(a, b)))
+                    foreach (var orderPair in equipmentOrders.Zip(equipmentOrderDetails, (LANVOLIO.DAL.EquipmentOrder a, LANVOLIO.DAL.EquipmentOrderDetail b) => new { equipment = a, equipmentDetail = b }))
                     {
                         List<LANVOLIO.DAL.EquipmentOrderDetail> equipmentOrderDetails1 = new List<LANVOLIO.DAL.EquipmentOrderDetail>();
                         equipmentOrderDetails1.Add(orderPair.equipmentDetail);

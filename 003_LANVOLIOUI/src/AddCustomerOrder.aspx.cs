@@ -1,5 +1,4 @@
 using LANVOLIO.BAL;
-using LANVOLIO.BAL.API;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using System;

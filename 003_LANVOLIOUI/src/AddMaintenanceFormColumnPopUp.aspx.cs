@@ -1,4 +1,3 @@
-using LANVOLIO.BAL.ADO;
 using LANVOLIO.DAL;
 using LANVOLIO.UI.Helper;
 using LANVOLIO.Utility;

@@ -2,7 +2,6 @@ using LANVOLIO.BAL;
 using LANVOLIO.BAL.ServiceClass;
 using LANVOLIO.DAL;
 using LANVOLIO.UI.Helper;
-using LANVOLIO.UI.Service;
 using LANVOLIO.Utility;
 using System;
 using System.Collections.Generic;

@@ -8,8 +8,6 @@ using LANVOLIO.Utility;
 using LANVOLIO.DAL;
 using LANVOLIO.BAL;
 using LANVOLIO.UI.Helper;
-using LANVOLIO.UI.Exceptions;
-using AuthorizeNet;
 
 namespace LANVOLIO.UI
 {
@@ -481,7 +479,7 @@ namespace LANVOLIO.UI
                 }
             }
 
-            Address billingAddress = new Address();
+            AuthorizeNet.Address billingAddress = new AuthorizeNet.Address();
             billingAddress.First = txtFirstName.Text.Trim();
             billingAddress.Last = txtLastName.Text.Trim();
             // The phone is sent only when all three parts are filled in, formatted as

@@ -1569,7 +1569,7 @@ namespace LANVOLIO.UI
                 PdfPCell blankFotterCell = new PdfPCell(new Phrase("", font1));
                 blankFotterCell.MinimumHeight = 73;
                 blankFotterCell.Border = 0;
-                blankFotterCell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                blankFotterCell.BackgroundColor = iTextSharp.text.BaseColor.White;
                 int itemRow = 0;
 
                 foreach (IndexCardDetail indexCard in indexCardDetailList)
@@ -1582,7 +1582,7 @@ namespace LANVOLIO.UI
                                                         };
                     userCardTable.SetWidths(widths);
                     userCardTable.DefaultCell.Border = 0;
-                    userCardTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                    userCardTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.White;
                     userCardTable.DefaultCell.Padding = 5;
                     userCardTable.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     //Add header and footer to every three index card
@@ -1600,7 +1600,7 @@ namespace LANVOLIO.UI
                         mainTable = new PdfPTable(1);
                         mainTable.WidthPercentage = 100;
                         mainTable.DefaultCell.Border = 1;
-                        mainTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                        mainTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.White;
                         mainTable.DefaultCell.Padding = 5;
                         mainTable.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_LEFT;
                         mainTable.AddCell(blankFotterCell);
@@ -1610,7 +1610,7 @@ namespace LANVOLIO.UI
                     PdfPCell cell = new PdfPCell(new Phrase("", font1));
                     cell.Rowspan = 8;
                     cell.Border = 0;
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.White;
                     userCardTable.AddCell(cell);
 
                     userCardTable.AddCell(AddCellLeftAlignWithMultiFont("Property : ", indexCard.LocationName));
@@ -1621,7 +1621,7 @@ namespace LANVOLIO.UI
                     float[] logoWidths = new float[] { 150f };
                     logoTable.SetWidths(logoWidths);
                     logoTable.DefaultCell.Border = 0;
-                    logoTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                    logoTable.DefaultCell.BorderColor = iTextSharp.text.BaseColor.White;
                     logoTable.DefaultCell.Padding = 5;
                     logoTable.DefaultCell.VerticalAlignment = PdfPCell.ALIGN_LEFT;
 
@@ -1631,7 +1631,7 @@ namespace LANVOLIO.UI
                     cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     cell.HorizontalAlignment = PdfPCell.ALIGN_LEFT;
                     cell.Border = 0;
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.White;
                     logoTable.AddCell(cell);
 
                     cell = new PdfPCell(new Phrase("1-800-555-0199", font1));
@@ -1640,7 +1640,7 @@ namespace LANVOLIO.UI
                     cell.PaddingLeft = 50f;
                     cell.PaddingTop = 5f;
                     cell.Border = 0;
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.White;
                     logoTable.AddCell(cell);
 
                     cell = new PdfPCell(logoTable);
@@ -1649,7 +1649,7 @@ namespace LANVOLIO.UI
                     cell.Padding = 4f;
                     cell.Rowspan = 8;
                     cell.Border = 0;
-                    cell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                    cell.BackgroundColor = iTextSharp.text.BaseColor.White;
                     userCardTable.AddCell(cell);
 
                     userCardTable.AddCell(AddCellLeftAlignWithMultiFont("Guest Name : ", indexCard.OperatorName.Replace("</br>", Environment.NewLine)));
@@ -1663,7 +1663,7 @@ namespace LANVOLIO.UI
                     PdfPCell userCardTableBox = new PdfPCell(userCardTable);
                     userCardTableBox.MinimumHeight = 215;
                     userCardTableBox.Border = 1;
-                    userCardTableBox.BorderColor = iTextSharp.text.BaseColor.WHITE;
+                    userCardTableBox.BorderColor = iTextSharp.text.BaseColor.White;
                     userCardTableBox.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
                     userCardTableBox.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
                     mainTable.AddCell(userCardTableBox);
@@ -1705,14 +1705,14 @@ namespace LANVOLIO.UI
 
         private PdfPCell AddCellLeftAlign(string cellText)
         {
-            var font = iTextSharp.text.FontFactory.GetFont("calibri", 8, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+            var font = iTextSharp.text.FontFactory.GetFont("calibri", 8, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
             return new PdfPCell(new Phrase(cellText, font))
             {
                 VerticalAlignment = PdfPCell.ALIGN_TOP,
                 HorizontalAlignment = 0,
                 Padding = 1f,
                 Border = 0,
-                BackgroundColor = iTextSharp.text.BaseColor.WHITE
+                BackgroundColor = iTextSharp.text.BaseColor.White
             };
         }
 
@@ -1731,21 +1731,21 @@ namespace LANVOLIO.UI
                 HorizontalAlignment = 0,
                 Padding = 2f,
                 Border = 0,
-                BackgroundColor = iTextSharp.text.BaseColor.WHITE
+                BackgroundColor = iTextSharp.text.BaseColor.White
             };
         }
 
         private PdfPCell AddCellRightAlign(string cellText)
         {
             var fontCalibri = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\calibri.ttf", BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
-            var font = iTextSharp.text.FontFactory.GetFont("calibri", 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.BLACK);
+            var font = iTextSharp.text.FontFactory.GetFont("calibri", 8, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
             return new PdfPCell(new Phrase(cellText, font))
             {
                 VerticalAlignment = PdfPCell.ALIGN_TOP,
                 HorizontalAlignment = 0,
                 Padding = 1f,
                 Border = 0,
-                BackgroundColor = iTextSharp.text.BaseColor.WHITE
+                BackgroundColor = iTextSharp.text.BaseColor.White
             };
         }
 

@@ -19,7 +19,6 @@ using System.Data.SqlClient;
 using System.Xml.Serialization;
 using LANVOLIO.BAL.ServiceClass;
 using static LANVOLIO.BAL.ServiceClass.VideoVersioningMapper;
-using LANVOLIO.UI.ServiceClass;
 using Newtonsoft.Json;
 using System.Data.Entity;
 using System.Security.Policy;

@@ -215,7 +215,7 @@ namespace LANVOLIO.UI
         private void BindDeviceType()
         {
             DeviceTypeEntity oDeviceTypeEntity = new DeviceTypeEntity();
-            List<DeviceType> lstDeviceType = oDeviceTypeEntity.GetAllDeviceTypeList();
+            List<DeviceType> lstDeviceType = oDeviceTypeEntity.GetAllDeviceType();
 
             ddlDeviceType.Items.Clear();
 

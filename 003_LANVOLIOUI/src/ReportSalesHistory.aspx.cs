@@ -217,7 +217,7 @@ namespace LANVOLIO.UI
 
             LANVOLIO.BAL.HiQPdfEntity hiQPdfEntity = new LANVOLIO.BAL.HiQPdfEntity();
             // The PDF is generated under the title "Sales History".
-            var pdfBytes = hiQPdfEntity.GeneratePDF(rptResultHtml, "Sales History");
+            hiQPdfEntity.GeneratePDF(rptResultHtml, "Sales History");
 
         }
     }

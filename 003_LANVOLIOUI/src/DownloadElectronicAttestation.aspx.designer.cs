@@ -1,0 +1,6 @@
+namespace LANVOLIO.UI
+{
+    public partial class DownloadElectronicAttestation
+    {
+    }
+}
