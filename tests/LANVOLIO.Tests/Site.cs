@@ -1,0 +1,113 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Text.RegularExpressions;
+
+namespace LANVOLIO.Tests
+{
+    /// <summary>
+    /// A page of the running site (./start) as a browser holds it: its address, its HTML and the
+    /// values its form would post back, keyed by field name.
+    /// </summary>
+    public class SitePage
+    {
+        public Uri Url;
+        public string Html;
+        public Dictionary<string, string> Fields = new Dictionary<string, string>();
+
+        /// <summary>The full name of the field whose name ends with the control's ID.</summary>
+        public string Name(string id)
+        {
+            string name = Fields.Keys.Concat(Regex.Matches(Html, "name=\"([^\"]+)\"").Cast<Match>().Select(m => WebUtility.HtmlDecode(m.Groups[1].Value)))
+                .FirstOrDefault(n => n == id || n.EndsWith("$" + id));
+            if (name == null) throw new ArgumentException("No field " + id + " on " + Url);
+            return name;
+        }
+
+        public bool Has(string text) => Html.Contains(text);
+    }
+
+    /// <summary>
+    /// A browser for the tests: keeps cookies, reads a page's form fields (the hidden state fields among
+    /// them) and posts a button or a link button back, following redirects.
+    /// </summary>
+    public class SiteClient
+    {
+        public static readonly Uri Root = new Uri(Environment.GetEnvironmentVariable("LANVOLIO_URL") ?? "http://127.0.0.1:8080/");
+        public const string MailFolder = "/tmp/lanvolio-run/mail";
+
+        private readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(5) };
+
+        public SitePage Get(string path) => Read(http.GetAsync(new Uri(Root, path)).Result);
+
+        /// <summary>Posts the form back as a click of the button with that ID, with some fields changed (by control ID).</summary>
+        public SitePage Click(SitePage page, string button, IDictionary<string, string> values = null)
+        {
+            Dictionary<string, string> form = Form(page, values);
+            form[page.Name(button)] = Regex.Match(page.Html, "name=\"" + Regex.Escape(page.Name(button)) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value;
+            return Post(page, form);
+        }
+
+        /// <summary>Posts the form back as __doPostBack of the control with that ID (link buttons, auto postback).</summary>
+        public SitePage PostBack(SitePage page, string control, string argument = "", IDictionary<string, string> values = null)
+        {
+            Dictionary<string, string> form = Form(page, values);
+            form["__EVENTTARGET"] = page.Name(control);
+            form["__EVENTARGUMENT"] = argument;
+            return Post(page, form);
+        }
+
+        public SitePage SignIn(string email = "admin@lanvolio.local", string password = "Admin@123")
+        {
+            return Click(Get("Login.aspx"), "btnLogin", new Dictionary<string, string> { { "txtUsername", email }, { "txtPassword", password } });
+        }
+
+        private static Dictionary<string, string> Form(SitePage page, IDictionary<string, string> values)
+        {
+            var form = new Dictionary<string, string>(page.Fields);
+            foreach (var value in values ?? new Dictionary<string, string>())
+            {
+                string name = page.Name(value.Key);
+                if (value.Value == null) form.Remove(name); else form[name] = value.Value;
+            }
+            return form;
+        }
+
+        private SitePage Post(SitePage page, Dictionary<string, string> form)
+        {
+            string action = WebUtility.HtmlDecode(Regex.Match(page.Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
+            return Read(http.PostAsync(new Uri(page.Url, action), new FormUrlEncodedContent(form)).Result);
+        }
+
+        private static SitePage Read(HttpResponseMessage response)
+        {
+            var page = new SitePage { Url = response.RequestMessage.RequestUri, Html = response.Content.ReadAsStringAsync().Result };
+            if (!response.IsSuccessStatusCode) throw new HttpRequestException((int)response.StatusCode + " from " + page.Url + "\n" + page.Html);
+            foreach (Match input in Regex.Matches(page.Html, "<input[^>]*>", RegexOptions.IgnoreCase))
+            {
+                string name = Attribute(input.Value, "name"), type = (Attribute(input.Value, "type") ?? "text").ToLower();
+                if (name == null || type == "submit" || type == "image" || type == "button") continue;
+                if ((type == "checkbox" || type == "radio") && !Regex.IsMatch(input.Value, "\\schecked", RegexOptions.IgnoreCase)) continue;
+                page.Fields[name] = Attribute(input.Value, "value") ?? (type == "checkbox" ? "on" : "");
+            }
+            foreach (Match select in Regex.Matches(page.Html, "<select[^>]*>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+            {
+                Match option = Regex.Match(select.Groups[1].Value, "<option[^>]*selected[^>]*>", RegexOptions.IgnoreCase);
+                if (!option.Success) option = Regex.Match(select.Groups[1].Value, "<option[^>]*>", RegexOptions.IgnoreCase);
+                string name = Attribute(select.Value.Substring(0, select.Value.IndexOf('>') + 1), "name");
+                if (name != null && option.Success) page.Fields[name] = Attribute(option.Value, "value") ?? "";
+            }
+            foreach (Match area in Regex.Matches(page.Html, "<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
+                page.Fields[WebUtility.HtmlDecode(area.Groups[1].Value)] = WebUtility.HtmlDecode(area.Groups[2].Value.TrimStart('\r', '\n'));
+            return page;
+        }
+
+        private static string Attribute(string tag, string name)
+        {
+            Match m = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"", RegexOptions.IgnoreCase);
+            return m.Success ? WebUtility.HtmlDecode(m.Groups[1].Value) : null;
+        }
+    }
+}
