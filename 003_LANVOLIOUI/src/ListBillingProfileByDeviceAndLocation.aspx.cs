@@ -852,11 +852,11 @@ namespace LANVOLIO.UI
             // unchanged.
             if (!string.IsNullOrEmpty(viewChoice))
             {
-                string strURL = "ListBillingProfileByDeviceAndLocation.aspx?searchtype=" + viewChoice;
+                string strURL = "ListBillingProfileByDeviceAndLocation.aspx?searchtype=" + viewChoice + "&deviceTypeID=" + ViewState["deviceTypeID"] + "&locationID=" + ViewState["locationID"];
                 // The return URL is URL-encoded so that its own "?" and "=" survive as a single
                 // returnURL value, for example
                 // "&returnURL=ListBillingProfileByDeviceAndLocation.aspx%3fsearchtype%3d2".
-                queryStringData = "&returnURL=" + HttpUtility.UrlEncode("ListBillingProfileByDeviceAndLocation.aspx?searchtype=" + viewChoice);
+                queryStringData = "&returnURL=" + HttpUtility.UrlEncode(strURL);
                 // The session keeps the unencoded URL of the last filter used, under the key
                 // "LastSearchURL".
                 CommonLogic.SetSessionValue("LastSearchURL", strURL);
