@@ -21,6 +21,7 @@ namespace LANVOLIO.Tests
         public string Name(string id)
         {
             string name = Fields.Keys.Concat(Regex.Matches(Html, "name=\"([^\"]+)\"").Cast<Match>().Select(m => WebUtility.HtmlDecode(m.Groups[1].Value)))
+                .Concat(Regex.Matches(Html, "__doPostBack\\(&#39;([^&]+)&#39;").Cast<Match>().Select(m => m.Groups[1].Value))
                 .FirstOrDefault(n => n == id || n.EndsWith("$" + id));
             if (name == null) throw new ArgumentException("No field " + id + " on " + Url);
             return name;
@@ -78,7 +79,9 @@ namespace LANVOLIO.Tests
         private SitePage Post(SitePage page, Dictionary<string, string> form)
         {
             string action = WebUtility.HtmlDecode(Regex.Match(page.Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
-            return Read(http.PostAsync(new Uri(page.Url, action), new FormUrlEncodedContent(form)).Result);
+            // Mono's FormUrlEncodedContent refuses values over 32k characters (a large __VIEWSTATE).
+            string body = string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)));
+            return Read(http.PostAsync(new Uri(page.Url, action), new StringContent(body, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result);
         }
 
         private static SitePage Read(HttpResponseMessage response)
