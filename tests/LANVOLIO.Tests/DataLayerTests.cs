@@ -44,7 +44,7 @@ namespace LANVOLIO.Tests
             var page = customers.GetAllCustomerBySearch("PayorName", "ASC", lastName, 2, 0);
             Assert.Equal(new[] { "alice " + lastName, "Bert " + lastName }, page.Select(x => x.PayorName));
             Assert.Equal("Carla " + lastName, customers.GetAllCustomerBySearch("PayorName", "ASC", lastName, 2, 1).Single().PayorName);
-            Assert.Contains(ids[1], customers.GetAllCustomerBySearch("ID", "DESC", ids[1].ToString(), 10, 0).Select(x => x.ID));
+            Assert.True(customers.GetAllCustomerBySearch("ID", "DESC", ids[1].ToString(), 10, 0).Any(x => x.ID == ids[1]));
 
             customers = new CustomerEntity();
             Customer edited = customers.GetCustomerByID(ids[0]);
