@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Http;
-using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
@@ -43,18 +39,13 @@ namespace LANVOLIO.Tests
         private static SiteClient SignIn()
         {
             var c = new SiteClient();
-            // Only the sign-in cookie matters here, not the dashboard it then opens.
-            try { c.SignIn(adminEmail.Value, "Billing@123"); } catch (HttpRequestException) { }
+            c.SignIn(adminEmail.Value, "Billing@123");
             return c;
         }
 
-        /// <summary>Posts back a link button (they carry no name attribute), the first one after the text.</summary>
-        private static SitePage Link(SiteClient c, SitePage p, string id, string after = "")
-        {
-            string name = Regex.Match(p.Html.Substring(p.Html.IndexOf(after)), "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Groups[1].Value;
-            p.Html += "<i name=\"" + name + "\"></i>";
-            return c.PostBack(p, name);
-        }
+        /// <summary>The full name of the row's link button with that ID, in the row that shows the text.</summary>
+        private static string InRow(SitePage p, string text, string id) =>
+            Regex.Match(p.Html.Substring(p.Html.IndexOf(text)), "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Groups[1].Value;
 
         /// <summary>A billing profile; an extension gets hours no other test uses.</summary>
         private static BillingProfile NewProfile(bool extension = false, string name = null)
@@ -91,14 +82,14 @@ namespace LANVOLIO.Tests
         {
             BillingProfile regular = NewProfile(name: Newest("Regular")), extension = NewProfile(true, Newest("Extension"));
             var c = SignIn();
-            SitePage p = Link(c, c.Get("ListBillingProfile.aspx"), "lnkSortItemName");
+            SitePage p = c.PostBack(c.Get("ListBillingProfile.aspx"), "lnkSortItemName");
             Assert.True(p.Has("class=\"descending\""));
             Assert.True(p.Has(regular.ItemName) && !p.Has(extension.ItemName));
 
             p = c.Click(p, "btnSubmit", new Dictionary<string, string> { { "rdtBillingProfileStatus", "2" } });
             Assert.True(p.Has(extension.ItemName) && !p.Has(regular.ItemName));
 
-            p = Link(c, p, "lnkDelete", extension.ItemName);
+            p = c.PostBack(p, InRow(p, extension.ItemName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new BillingProfileEntity().GetBillingProfileByID(extension.ID));
         }
@@ -161,30 +152,15 @@ namespace LANVOLIO.Tests
             int deviceTypeID = NewDeviceType();
             var c = SignIn();
             string url = "BillingProfileDetailConfiguration.aspx?dID=" + deviceTypeID + "&lID=" + Location;
-            SitePage p = ClickLarge(c, c.Get(url), "btnSearch", new Dictionary<string, string> { { "txtBillingProfile", "" } });
+            SitePage p = c.Click(c.Get(url), "btnSearch", new Dictionary<string, string> { { "txtBillingProfile", "" } });
             Assert.True(p.Has("Please enter billing profile name."));
 
-            p = ClickLarge(c, c.Get(url), "btnSearch", new Dictionary<string, string> { { "txtBillingProfile", profile.ItemName } });
+            p = c.Click(c.Get(url), "btnSearch", new Dictionary<string, string> { { "txtBillingProfile", profile.ItemName } });
             string hidden = Regex.Match(p.Html, "name=\"([^\"]*)\\$hdnBillingProfileID\"[^>]*value=\"" + profile.ID + "\"").Groups[1].Value;
-            p = ClickLarge(c, p, "btnSave", new Dictionary<string, string> { { hidden + "$chkbillingProfile", "on" } });
+            p = c.Click(p, "btnSave", new Dictionary<string, string> { { hidden + "$chkbillingProfile", "on" } });
             Assert.True(p.Has("closeWindow();"));
             BillingProfileDetails detail = new LANVOLIOEntities().BillingProfileDetails.Single(x => x.DeviceTypeID == deviceTypeID && x.LocationID == Location);
             Assert.Equal(profile.ID, detail.BillingProfileID);
-        }
-
-        /// <summary>
-        /// SiteClient.Click for a form whose view state (here every unassigned profile) is longer than the
-        /// 32K characters Mono's FormUrlEncodedContent escapes; the same post, encoded another way.
-        /// </summary>
-        private static SitePage ClickLarge(SiteClient c, SitePage p, string button, Dictionary<string, string> values)
-        {
-            var form = new Dictionary<string, string>(p.Fields) { [p.Name(button)] = "" };
-            foreach (var value in values) form[p.Name(value.Key)] = value.Value;
-            string body = string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)));
-            string action = WebUtility.HtmlDecode(Regex.Match(p.Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
-            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
-            var response = http.PostAsync(new Uri(p.Url, action), new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded")).Result;
-            return (SitePage)typeof(SiteClient).GetMethod("Read", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { response });
         }
 
         [Fact]
@@ -210,7 +186,7 @@ namespace LANVOLIO.Tests
             Assert.True(p.Has("AddBillingProfileByDeviceTypeandDestinationLocation.aspx?id=" + detail.ID + "&amp;returnURL="));
             Assert.False(c.Click(p, "btnSubmit", new Dictionary<string, string> { { "View", "rdViewEnable" } }).Has(profile.ItemName));
 
-            p = Link(c, p, "lnkDelete", profile.ItemName);
+            p = c.PostBack(p, InRow(p, profile.ItemName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new BillingProfileDetailEntity().GetBillingProfileDetailByID(detail.ID));
         }
@@ -295,9 +271,9 @@ namespace LANVOLIO.Tests
         {
             Promotion promotion = NewPromotion(Newest("Promo"));
             var c = SignIn();
-            SitePage p = Link(c, c.Get("ListPromotions.aspx"), "lnkSortName");
+            SitePage p = c.PostBack(c.Get("ListPromotions.aspx"), "lnkSortName");
             Assert.True(p.Has(promotion.PromotionCode) && p.Has("AddPromotion.aspx?id=" + promotion.ID));
-            p = Link(c, p, "lnkDelete", promotion.PromotionCode);
+            p = c.PostBack(p, InRow(p, promotion.PromotionCode, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new PromotionEntity().GetByPromotionID(promotion.ID));
         }
