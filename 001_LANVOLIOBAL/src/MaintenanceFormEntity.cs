@@ -41,11 +41,11 @@ namespace LANVOLIO.BAL
         }
 
         /// <summary>
-        /// Returns whichever row the database yields first; no order is applied.
+        /// The form with the lowest Id: the one new logs and templates take their columns from.
         /// </summary>
         public MaintenanceForm GetFirstMaintenanceForm()
         {
-            return db.MaintenanceForms.FirstOrDefault();
+            return db.MaintenanceForms.OrderBy(x => x.MaintenanceFormId).FirstOrDefault();
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ INSERT INTO "User" ("ID", "FirstName", "LastName", "EmailAddress", "Password", "
 VALUES (1, 'System', 'Administrator', 'admin@lanvolio.local', '8RodaS63x+EpB8eY8wglMg==', 1, 1, true, true, now(), now(), false, 60, false, false);
 
 INSERT INTO "SMSNotificationConfiguration" ("InitialNotification", "FinalNotification", "NotificationToCharge", "LateNotification", "DashboardHighlight")
-VALUES ('24', 2, '1', 1, '2:00');
+VALUES ('09:00', 2, '18:00', 1, '2:00');
 
 -- Explicit IDs above: move the identity sequences past them.
 DO $$
