@@ -41,11 +41,11 @@ namespace LANVOLIO.BAL
         }
 
         /// <summary>
-        /// The form with the lowest Id: the one new logs and templates take their columns from.
+        /// Returns whichever row the database yields first; no order is applied.
         /// </summary>
         public MaintenanceForm GetFirstMaintenanceForm()
         {
-            return db.MaintenanceForms.OrderBy(x => x.MaintenanceFormId).FirstOrDefault();
+            return db.MaintenanceForms.FirstOrDefault();
         }
 
         /// <summary>

@@ -279,7 +279,7 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
-        public void MaintenanceAddEditHoldsALogReopensItAndDiscardsIt()
+        public void MaintenanceAddEditHoldsALogThenCompletesAndDiscardsIt()
         {
             DeviceType deviceType = NewDeviceType();
             Location parent = NewParent(deviceType, out List<Inventory> devices);
@@ -292,7 +292,12 @@ namespace LANVOLIO.Tests
 
             p = c.Get("MaintenanceAddEdit.aspx?MFid=" + form.MaintenanceFormId);
             Assert.True(p.Has(">Later</textarea>") && p.Has("value = 'Held back'"));
-            p = c.Click(p, "btnDiscard");
+            c.Click(p, "btnSave", new Dictionary<string, string> { { "dynamData", Values(devices[0], "Tires", "Fixed") }, { "MaintenanceComment", "Done" } });
+            var db = new LANVOLIOEntities();
+            form = db.MaintenanceForms.Single(x => x.ParentLocationId == parent.ID);
+            Assert.Equal(new object[] { 2, "Done" }, new object[] { form.Status, form.Comment });
+            Assert.Equal("Fixed", db.MaintenanceFormColumnDatas.Single(x => x.MaintenanceFormColumn.MaintenanceFormId == form.MaintenanceFormId && x.MaintenanceFormColumn.Name == "Comments" && x.Value != "").Value);
+            p = c.Click(c.Get("MaintenanceAddEdit.aspx?MFid=" + form.MaintenanceFormId), "btnDiscard");
             Assert.EndsWith("/ListMaintenance.aspx", p.Url.AbsolutePath);
             Assert.Null(new MaintenanceFormEntity().GetMaintenanceFormUsingId(form.MaintenanceFormId));
         }
