@@ -44,8 +44,7 @@ namespace LANVOLIO.Tests
             user.ParentLocationID = 1;
             users.Save(user);
             var client = new SiteClient();
-            try { client.SignIn(user.EmailAddress, "Pass@123"); }
-            catch (System.Net.Http.HttpRequestException e) when (e.Message.StartsWith("404")) { } // Default.aspx is not here yet
+            client.SignIn(user.EmailAddress, "Pass@123");
             return client;
         }
 
