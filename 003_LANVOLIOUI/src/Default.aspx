@@ -21,8 +21,6 @@
                 + '&guid=' + JSON.parse(request.responseText).d);
         }
         function EmvIDChange(buttonID) { document.getElementById(buttonID).click(); }
-        // The export and index card buttons click their hidden twins (outside the update panel) as jQuery(selector).click().
-        function jQuery(selector) { return { click: function () { document.querySelector(selector).click(); } }; }
     </script>
     <asp:Button ID="btnDownloadIndexCardHidden" runat="server" CssClass="btnDownloadIndexCardHidden" style="display: none" OnClick="btnDownloadIndexCard_Click" CausesValidation="false" />
     <asp:Button ID="btnExportToPDFHidden" runat="server" CssClass="btnExportToPDFHidden" style="display: none" OnClick="btnExportToPDF_Click" CausesValidation="false" />

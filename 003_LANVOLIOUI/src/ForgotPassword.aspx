@@ -4,17 +4,7 @@
 <head runat="server">
     <title>LANVOLIO - Forgot Password</title>
     <link href="Styles/site.css" rel="stylesheet" type="text/css" />
-    <script type="text/javascript">
-        // The page's notification script: jQuery(document).ready(f), jQuery(selector).show() and .fadeOut(ms).
-        function jQuery(target) {
-            var items = function () { return target === document ? [] : Array.prototype.slice.call(document.querySelectorAll(target)); };
-            return {
-                ready: function (f) { document.addEventListener('DOMContentLoaded', f); },
-                show: function () { items().forEach(function (e) { e.style.display = ''; }); },
-                fadeOut: function (ms) { setTimeout(function () { items().forEach(function (e) { e.style.display = 'none'; }); }, ms); }
-            };
-        }
-    </script>
+    <script src="Scripts/jquery.min.js" type="text/javascript"></script>
 </head>
 <body>
     <form id="form1" runat="server">
