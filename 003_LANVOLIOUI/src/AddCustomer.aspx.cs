@@ -806,7 +806,7 @@ namespace LANVOLIO.UI
                     otherDocumnt.IsDelete = item.IsDelete;
                     otherDocumnt.CreatedDate = item.CreatedDate;
                     otherDocumnt.UpdatedDate = Convert.ToDateTime(item.UpdatedDate);
-                    otherDocumnt.FileContent = FileToByteArray(Server.MapPath(ConfigurationManager.AppSettings["DocumentPath"]) + item.FileName);
+                    otherDocumnt.FileContent = FileToByteArray(ConfigurationManager.AppSettings["DocumentPath"] + item.FileName);
                     otherDocument.Add(otherDocumnt);
                 }
                 BindCustomerDocument();
@@ -1405,7 +1405,7 @@ namespace LANVOLIO.UI
                     customerDocument.MimeType = item.MimeType;
                     customerDocument.OrignialFileName = item.OrignialFileName.Replace(",", "");
                     var getFileName = "CustID_" + Convert.ToString(customerDocument.CustomerId) + Path.GetExtension(customerDocument.FileName);
-                    File.WriteAllBytes(Server.MapPath(ConfigurationManager.AppSettings["DocumentPath"]) + getFileName, item.FileContent);
+                    File.WriteAllBytes(ConfigurationManager.AppSettings["DocumentPath"] + getFileName, item.FileContent);
                     customerDocument.FileName = getFileName;
                     customerDocument.OrignialFileName = getFileName;
                     customerDocumentEntity.Save(customerDocument);

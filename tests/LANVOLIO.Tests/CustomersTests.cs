@@ -1,0 +1,497 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net.Http;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using LANVOLIO.BAL;
+using LANVOLIO.DAL;
+using LANVOLIO.Utility;
+using Xunit;
+
+namespace LANVOLIO.Tests
+{
+    /// <summary>
+    /// The payor pages through the running site (issue 8), signed in as a super admin the tests make,
+    /// on payors the tests make.
+    /// </summary>
+    public class CustomersTests : MonoWebConfig
+    {
+        private const string Secret = "LanvolioSharedSecret";
+        private static readonly Lazy<string> AdminEmail = new Lazy<string>(() =>
+        {
+            UsersEntity users = new UsersEntity();
+            User user = users.Create();
+            user.FirstName = "Payor";
+            user.LastName = "Tester";
+            user.EmailAddress = Unique("payors") + "@lanvolio.local";
+            user.Password = Cryptography.EncryptStringAES("Test@123", Secret);
+            user.UserAccessLevelID = (int)UserAccessType.Administrator;
+            user.ParentLocationID = 1;
+            users.Save(user);
+            return user.EmailAddress;
+        });
+
+        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        private static SiteClient SignedIn()
+        {
+            var client = new SiteClient();
+            try
+            {
+                client.SignIn(AdminEmail.Value, "Test@123");
+            }
+            catch (HttpRequestException e) when (e.Message.Contains(" from " + new Uri(SiteClient.Root, "Default.aspx")))
+            {
+                // Signed in; the dashboard it goes on to is another area's page.
+            }
+            return client;
+        }
+
+        private static Customer NewCustomer(string lastName, Action<Customer> set = null)
+        {
+            CustomerEntity customers = new CustomerEntity();
+            Customer customer = customers.Create();
+            customer.FirstName = "Pat";
+            customer.LastName = lastName;
+            set?.Invoke(customer);
+            customers.Save(customer);
+            return customer;
+        }
+
+        private static void Has(string text, string html) => Assert.True(html.Contains(text), "missing: " + text);
+        private static void Hasnt(string text, string html) => Assert.False(html.Contains(text), "present: " + text);
+
+        private static Customer Reload(long id) => new LANVOLIOEntities().Customers.Single(x => x.ID == id);
+
+        /// <summary>__doPostBack of the control whose postback name ends with the ID (link buttons and pager
+        /// links render no name attribute), with extra fields posted as they are.</summary>
+        private static SitePage PostTo(SiteClient client, SitePage page, string id, Dictionary<string, string> extra = null)
+        {
+            var form = new Dictionary<string, string>(page.Fields);
+            if (id != null)
+            {
+                form["__EVENTTARGET"] = Regex.Match(page.Html, "__doPostBack\\(&#39;([^&]*\\$" + Regex.Escape(id) + ")&#39;").Groups[1].Value;
+                form["__EVENTARGUMENT"] = "";
+            }
+            foreach (var field in extra ?? new Dictionary<string, string>()) form[field.Key] = field.Value;
+            return (SitePage)typeof(SiteClient).GetMethod("Post", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(client, new object[] { page, form });
+        }
+
+        /// <summary>Calls a page's [WebMethod] as the page's script would.</summary>
+        private static string PageMethod(SiteClient client, string path, string json)
+        {
+            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            return http.PostAsync(new Uri(SiteClient.Root, path), new StringContent(json, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
+        }
+
+        private static SitePage Search(SiteClient client, string text) =>
+            client.Click(client.Get("ListCustomer.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", text } });
+
+        /// <summary>Posts the form back as a click of the button, with a file in the FileUpload control (multipart).</summary>
+        private static SitePage Upload(SiteClient client, SitePage page, string fileUpload, string fileName, byte[] content, string button)
+        {
+            var form = new MultipartFormDataContent();
+            foreach (var field in page.Fields) form.Add(new StringContent(field.Value), field.Key);
+            form.Add(new StringContent(""), page.Name(button));
+            form.Add(new ByteArrayContent(content), page.Name(fileUpload), fileName);
+            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
+            HttpResponseMessage response = http.PostAsync(page.Url, form).Result;
+            return (SitePage)typeof(SiteClient).GetMethod("Read", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { response });
+        }
+
+        /// <summary>A cell number no other payor has: area code, exchange and line.</summary>
+        private static string[] Phone()
+        {
+            string digits = Math.Abs(Guid.NewGuid().GetHashCode() % 10000000000L).ToString("D10");
+            return new[] { digits.Substring(0, 3), digits.Substring(3, 3), digits.Substring(6) };
+        }
+
+        /// <summary>A payor with a default operator, made through the business layer.</summary>
+        private static Customer NewCustomerWithOperator(string lastName)
+        {
+            Customer customer = NewCustomer(lastName, c => { c.BillCity = "Orlando"; c.Note = "Payor note"; });
+            OperatorEntity operators = new OperatorEntity();
+            Operator op = operators.Create();
+            op.CustomerID = customer.ID;
+            op.FirstName = "Olga";
+            op.LastName = lastName;
+            op.IsDefault = true;
+            op.Note = "Operator note";
+            operators.Save(op);
+            return customer;
+        }
+
+        // ListCustomer
+
+        [Fact]
+        public void ListCustomerSearchFindsThePayorWithItsOperators()
+        {
+            Customer customer = NewCustomerWithOperator(Unique("List"));
+            SitePage page = Search(SignedIn(), customer.LastName);
+            Has("AddCustomer.aspx?id=" + customer.ID + "&amp;returnURL=", page.Html);
+            Has("Olga " + customer.LastName, page.Html);
+            Has("CustomerRewardPoint.aspx?cid=" + customer.ID, page.Html);
+            Has("AddCustomerToBlackList.aspx?cid=" + customer.ID, page.Html);
+        }
+
+        [Fact]
+        public void ListCustomerAutocompleteGivesFullNames()
+        {
+            Customer customer = NewCustomer(Unique("Auto"));
+            string json = PageMethod(SignedIn(), "ListCustomer.aspx/BindAutoComplete", "{\"searchText\":\"" + customer.LastName + "\"}");
+            Has("Pat " + customer.LastName, json);
+        }
+
+        [Fact]
+        public void ListCustomerSortsAndPages()
+        {
+            string lastName = Unique("Page");
+            long[] ids = Enumerable.Range(0, 11).Select(i => NewCustomer(lastName).ID).ToArray();
+            SiteClient client = SignedIn();
+
+            SitePage page = Search(client, lastName);
+            Has(">" + ids[9] + "</a>", page.Html);
+            Hasnt(">" + ids[10] + "</a>", page.Html);
+
+            page = PostTo(client, page, "lnkSortCustomerID");
+            Has(">" + ids[10] + "</a>", page.Html);
+            Hasnt(">" + ids[0] + "</a>", page.Html);
+
+            page = PostTo(client, page, "dpCustomers$ctl00$ctl01");
+            Has(">" + ids[0] + "</a>", page.Html);
+            Hasnt(">" + ids[1] + "</a>", page.Html);
+        }
+
+        [Fact]
+        public void ListCustomerDeletesAPayorAndItsOperators()
+        {
+            Customer customer = NewCustomer(Unique("Delete"));
+            SiteClient client = SignedIn();
+            PostTo(client, Search(client, customer.LastName), "lnkDelete");
+            Assert.True(Reload(customer.ID).IsDeleted);
+        }
+
+        [Fact]
+        public void ListCustomerUnblocksABlacklistedPayor()
+        {
+            Customer customer = NewCustomer(Unique("Unblock"), c => c.IsBlacklisted = true);
+            new CustomerBlackListEntity().Save(new CustomerBlackListLog { CustomerID = customer.ID, CreatedBy = 1, BlackListReason = "test" });
+            SiteClient client = SignedIn();
+            SitePage page = Search(client, customer.LastName);
+            string button = page.Name("UnBlockCustomer");
+            PostTo(client, page, null, new Dictionary<string, string> { { button + ".x", "1" }, { button + ".y", "1" } });
+
+            Assert.False(Reload(customer.ID).IsBlacklisted);
+            Assert.NotNull(new LANVOLIOEntities().CustomerBlackListLogs.Single(x => x.CustomerID == customer.ID).UpdatedDate);
+        }
+
+        [Fact]
+        public void ListCustomerCreatePayorOpensAddCustomerWithTheSearchText()
+        {
+            string lastName = Unique("Create");
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("ListCustomer.aspx"), "btnCreatePayor", new Dictionary<string, string> { { "txtSearchText", lastName } });
+            Assert.EndsWith("/AddCustomer.aspx", page.Url.AbsolutePath);
+            Assert.Equal(lastName, page.Fields[page.Name("txtLastName")]);
+        }
+
+        // AddCustomer
+
+        [Fact]
+        public void AddCustomerAddsAPayorWithAddressesAndASignedOnDefaultOperator()
+        {
+            string lastName = Unique("Add");
+            string[] cell = Phone();
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddCustomer.aspx"), "btnSubmit", new Dictionary<string, string>
+            {
+                { "txtFirstName", "Ann" }, { "txtLastName", lastName }, { "txtEmail", lastName + "@example.com" },
+                { "txtBasicCellAreaCode", cell[0] }, { "txtBasicCellPhone1", cell[1] }, { "txtBasicCellPhone2", cell[2] },
+                { "txtBillingAddress1", "1 Main St" }, { "txtBillingCity", "Orlando" }, { "ddlBillingState", "10" }, { "txtBillingZip", "32801" },
+                { "txtShippingAddress1", "2 Side St" }, { "txtShippingCity", "Miami" }, { "ddlShippingState", "10" },
+                { "payorOperatorSame", "on" }, { "txtOperatorFirstName", "Ann" }, { "txtOperatorLastName", lastName },
+                { "txtOperatorEmail", lastName + "@example.com" }, { "chkSignatureOnFile", "on" }, { "txtSignedDate", "01/15/2024" }
+            });
+            Assert.EndsWith("/ListCustomer.aspx", page.Url.AbsolutePath);
+            Has("Record saved successfully.", page.Html);
+
+            var db = new LANVOLIOEntities();
+            Customer customer = db.Customers.Single(x => x.LastName == lastName);
+            Assert.Equal(new object[] { "1 Main St", 10, "Miami", "(" + cell[0] + ")" + cell[1] + "-" + cell[2], true },
+                new object[] { customer.BillAddress1, customer.BillStateID, customer.ShipCity, customer.CellNumber, customer.IsCompleted });
+            Operator op = db.Operators.Single(x => x.CustomerID == customer.ID);
+            Assert.True(op.IsDefault && op.IsSignOnFile);
+            Assert.Equal(new DateTime(2024, 1, 15), op.SignedDate);
+        }
+
+        [Fact]
+        public void AddCustomerEditsAPayorAndLinksItsAttestationsNotificationsBlacklistAndOccupants()
+        {
+            Customer customer = NewCustomerWithOperator(Unique("Edit"));
+            long operatorID = new OperatorEntity().GetDefaultOperatorByCustomerID(customer.ID).ID;
+            SiteClient client = SignedIn();
+            SitePage page = client.Get("AddCustomer.aspx?id=" + customer.ID);
+            string html = System.Net.WebUtility.HtmlDecode(page.Html);
+            Has("ElectronicAttestationOnFile(0, false, " + customer.ID + ",'Pat','" + customer.LastName + "')", html);
+            Has("OrderNotificationLog(0, false, " + customer.ID + ",'Pat','" + customer.LastName + "')", html);
+            Has("BlackListLog(0, false, " + customer.ID + ",'Pat','" + customer.LastName + "')", html);
+            Has("OpenOccupantBox('ctl00_cphContent_hdfSingOnFileOperatorID','Olga','" + customer.LastName + "' , '" + customer.ID + "')", html);
+            Assert.Equal(operatorID.ToString(), page.Fields[page.Name("hdfSingOnFileOperatorID")]);
+            foreach (string target in new[] { "ElectronicAttestationOnFile.aspx?", "OrderNotificationLog.aspx?", "BlackListLog.aspx?", "AddOccupant.aspx?", "OperatorSignatureByLocation.aspx?" })
+                Has(target, html);
+
+            page = client.Click(page, "btnSubmit", new Dictionary<string, string> { { "txtBillingCity", "Tampa" }, { "txtOperatorEmail", "olga@example.com" } });
+            Has("Record saved successfully.", page.Html);
+            Assert.Equal("Tampa", Reload(customer.ID).BillCity);
+            Assert.Equal("olga@example.com", new LANVOLIOEntities().Operators.Single(x => x.ID == operatorID).EmailId);
+        }
+
+        [Fact]
+        public void AddCustomerAddsAnotherOperator()
+        {
+            Customer customer = NewCustomerWithOperator(Unique("Other"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Get("AddCustomer.aspx?id=" + customer.ID);
+            page = client.Click(page, "btnAddAnotherOperator", new Dictionary<string, string> { { "txtOperatorEmail", "olga@example.com" } });
+            string item = "ctl00$cphContent$rptAnotherOperator$ctl00$";
+            page = client.Click(page, "btnSubmit", new Dictionary<string, string>
+            {
+                { item + "txtOperatorFirstName", "Otto" }, { item + "txtOperatorLastName", customer.LastName }, { item + "ddlOperatorFeet", "5" }
+            });
+            Has("Record saved successfully.", page.Html);
+            Operator other = new LANVOLIOEntities().Operators.Single(x => x.CustomerID == customer.ID && !x.IsDefault);
+            Assert.Equal(new object[] { "Otto", 5 }, new object[] { other.FirstName, other.HeightFeet });
+        }
+
+        [Fact]
+        public void AddCustomerStoresAnUploadedDocumentUnderDocumentPath()
+        {
+            Customer customer = NewCustomerWithOperator(Unique("Doc"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Get("AddCustomer.aspx?id=" + customer.ID);
+            page = Upload(client, page, "fileUploadDocument", "licence.pdf", Encoding.ASCII.GetBytes("%PDF-1.4 licence"), "btnUpload");
+            Has("CustID_0.pdf", page.Html);
+            page = client.Click(page, "btnSubmit", new Dictionary<string, string> { { "txtOperatorEmail", "olga@example.com" } });
+            Has("Record saved successfully.", page.Html);
+
+            CustomerDocument document = new LANVOLIOEntities().CustomerDocuments.Single(x => x.CustomerId == customer.ID);
+            Assert.Equal("%PDF-1.4 licence", File.ReadAllText("/tmp/lanvolio-run/Documents/" + document.FileName));
+            Has(document.FileName, client.Get("AddCustomer.aspx?id=" + customer.ID).Html);
+        }
+
+        [Fact]
+        public void AddCustomerRefusesADuplicateNameAndAMissingOperatorName()
+        {
+            Customer existing = NewCustomer(Unique("Dup"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddCustomer.aspx"), "btnSubmit", new Dictionary<string, string>
+            {
+                { "txtFirstName", "Pat" }, { "txtLastName", existing.LastName }, { "txtOperatorFirstName", "Pat" }, { "txtOperatorEmail", "pat@example.com" }
+            });
+            Has("A payor with this name already exists.", page.Html);
+            Has("Please enter operator last name.", page.Html);
+            Assert.Equal(1, new LANVOLIOEntities().Customers.Count(x => x.LastName == existing.LastName));
+        }
+
+        // AddNewCustomer
+
+        [Fact]
+        public void AddNewCustomerCreatesAPayorWithOperatorsAndSignOnFileAndReturnsItsID()
+        {
+            string lastName = Unique("New");
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddNewCustomer.aspx?for=order&searchText=" + lastName), "btnAddAnotherOperator");
+            string item = "ctl00$ContentPlaceHolder1$rptAnotherOperator$ctl00$";
+            page = client.Click(page, "btnSubmit", new Dictionary<string, string>
+            {
+                { "txtFirstName", "Nia" }, { "txtBillingCity", "Orlando" }, { "payorOperatorSame", "on" }, { "txtOperatorFirstName", "Nia" },
+                { "txtOperatorLastName", lastName }, { "txtOperatorEmailAddress", lastName + "@example.com" },
+                { "chkSignatureOnFile", "on" }, { "txtSignedDate", "02/01/2024" },
+                { item + "txtOperatorFirstName", "Ned" }, { item + "txtOperatorLastName", lastName }
+            });
+            var db = new LANVOLIOEntities();
+            Customer customer = db.Customers.Single(x => x.LastName == lastName);
+            Has("closeWindow(" + customer.ID + ")", page.Html);
+            Assert.Equal("Nia", customer.FirstName);
+            Operator op = db.Operators.Single(x => x.CustomerID == customer.ID && x.IsDefault);
+            Assert.True(op.IsSignOnFile);
+            Assert.Equal(new DateTime(2024, 2, 1), op.SignedDate);
+            Assert.Equal("Ned", db.Operators.Single(x => x.CustomerID == customer.ID && !x.IsDefault).FirstName);
+        }
+
+        [Fact]
+        public void AddNewCustomerRefusesADuplicateEmail()
+        {
+            Customer existing = NewCustomer(Unique("Mail"), c => c.EmailAddress = Unique("mail") + "@example.com");
+            string lastName = Unique("Mail");
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddNewCustomer.aspx"), "btnSubmit", new Dictionary<string, string>
+            {
+                { "txtFirstName", "Max" }, { "txtLastName", lastName }, { "txtEmail", existing.EmailAddress },
+                { "txtOperatorFirstName", "Max" }, { "txtOperatorLastName", "Mail" }, { "txtOperatorEmailAddress", "max@example.com" }
+            });
+            Has("This email address is already used by another payor.", page.Html);
+            Assert.False(new LANVOLIOEntities().Customers.Any(x => x.LastName == lastName));
+        }
+
+        // AddQuickCustomer and AddQuickCustomerPop
+
+        [Fact]
+        public void AddQuickCustomerAddsAPayorWithAPasswordFromNameAndDate()
+        {
+            string lastName = Unique("Quick");
+            string[] cell = Phone();
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddQuickCustomer.aspx"), "btnSubmit", new Dictionary<string, string>
+            {
+                { "txtFirstName", "Quinn" }, { "txtLastName", lastName }, { "txtEmail", lastName + "@example.com" },
+                { "txtBasicCellAreaCode", cell[0] }, { "txtBasicCellPhone1", cell[1] }, { "txtBasicCellPhone2", cell[2] }
+            });
+            Assert.EndsWith("/ListCustomer.aspx", page.Url.AbsolutePath);
+            Customer customer = new LANVOLIOEntities().Customers.Single(x => x.LastName == lastName);
+            Assert.Equal("QuQu" + DateTime.Now.ToString("yyyyMMdd") + "12#", Cryptography.DecryptStringAES(customer.Password, Secret));
+            Assert.Equal("(" + cell[0] + ")" + cell[1] + "-" + cell[2], customer.CellNumber);
+        }
+
+        [Fact]
+        public void AddQuickCustomerRefusesACellNumberAnotherPayorHas()
+        {
+            string[] cell = Phone();
+            Customer existing = NewCustomer(Unique("Cell"), c => c.CellNumber = "(" + cell[0] + ")" + cell[1] + "-" + cell[2]);
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddQuickCustomer.aspx"), "btnSubmit", new Dictionary<string, string>
+            {
+                { "txtFirstName", "Cy" }, { "txtLastName", existing.LastName + "x" },
+                { "txtBasicCellAreaCode", cell[0] }, { "txtBasicCellPhone1", cell[1] }, { "txtBasicCellPhone2", cell[2] }
+            });
+            Has("This cell number is already used by another payor.", page.Html);
+            Assert.False(new LANVOLIOEntities().Customers.Any(x => x.LastName == existing.LastName + "x"));
+        }
+
+        [Fact]
+        public void AddQuickCustomerPopAddsAPayorAndReturnsItsID()
+        {
+            string lastName = Unique("Pop");
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddQuickCustomerPop.aspx?for=order"), "btnSubmit", new Dictionary<string, string>
+            {
+                { "txtFirstName", "Poppy" }, { "txtLastName", lastName }
+            });
+            Has("closeWindow(" + new LANVOLIOEntities().Customers.Single(x => x.LastName == lastName).ID + ")", page.Html);
+        }
+
+        // SearchCustomer
+
+        [Fact]
+        public void SearchCustomerFindsPayorsByTextAndOffersTheAddPages()
+        {
+            Customer customer = NewCustomerWithOperator(Unique("Search"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Get("SearchCustomer.aspx?for=order&stext=" + customer.LastName);
+            Has("closeWindow(" + customer.ID + ")", page.Html);
+            Has("Olga " + customer.LastName, page.Html);
+            Has("AddNewCustomer.aspx?for=order&amp;stext=" + customer.LastName, page.Html);
+            page = client.Click(page, "btnAddQuickCustomer");
+            Assert.EndsWith("/AddQuickCustomerPop.aspx", page.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void SearchCustomerAutocompleteGivesFullNames()
+        {
+            Customer customer = NewCustomer(Unique("Suggest"));
+            Has("Pat " + customer.LastName, PageMethod(SignedIn(), "SearchCustomer.aspx/BindAutoComplete", "{\"searchText\":\"" + customer.LastName + "\"}"));
+        }
+
+        // CustomerAndOperatorNotes
+
+        [Fact]
+        public void CustomerAndOperatorNotesShowsTheNotes()
+        {
+            Customer customer = NewCustomerWithOperator(Unique("Notes"));
+            long operatorID = new OperatorEntity().GetDefaultOperatorByCustomerID(customer.ID).ID;
+            SiteClient client = SignedIn();
+            Has("Payor note", client.Get("CustomerAndOperatorNotes.aspx?forcustomer=yes&id=" + customer.ID).Html);
+            SitePage page = client.Get("CustomerAndOperatorNotes.aspx?forcustomer=no&id=" + operatorID);
+            Has("Operator Notes for 'Olga " + customer.LastName, page.Html);
+            Has("Operator note", page.Html);
+        }
+
+        // CustomerRewardPoint
+
+        [Fact]
+        public void CustomerRewardPointAdjustsThePointsAndTurnsRewardsOff()
+        {
+            Customer customer = NewCustomer(Unique("Reward"));
+            SiteClient client = SignedIn();
+            string url = "CustomerRewardPoint.aspx?cid=" + customer.ID;
+            SitePage page = client.Click(client.Get(url), "btnSaveOperator", new Dictionary<string, string> { { "txtAdjustmentRewards", "12.5" }, { "RewardTurn", "rdlTurnOff" } });
+            page = client.Click(page, "btnSaveOperator", new Dictionary<string, string> { { "txtAdjustmentRewards", "2.25" }, { "Adjustment", "rdSubtractRewards" } });
+            Has("Rewards turn and point update successfully.", page.Html);
+            Customer saved = Reload(customer.ID);
+            Assert.Equal(10.25m, saved.RewardsPoint);
+            Assert.False(saved.RewardTurn);
+        }
+
+        [Fact]
+        public void CustomerRewardPointRefusesABadAmount()
+        {
+            Customer customer = NewCustomer(Unique("Reward"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("CustomerRewardPoint.aspx?cid=" + customer.ID), "btnSaveOperator", new Dictionary<string, string> { { "txtAdjustmentRewards", "1.234" } });
+            Has("Adjustment Rewards must be in the format XX.XX!", page.Html);
+            Assert.Equal(0m, Reload(customer.ID).RewardsPoint);
+        }
+
+        // AddCustomerToBlackList and BlackListLog
+
+        [Fact]
+        public void AddCustomerToBlackListBlacklistsWithTheReasonAndTheLogShowsIt()
+        {
+            Customer customer = NewCustomer(Unique("Black"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddCustomerToBlackList.aspx?cid=" + customer.ID), "btnSaveOperator", new Dictionary<string, string> { { "txtReason", "Unpaid rental" } });
+            Has("Confirm();", page.Html);
+            Assert.True(Reload(customer.ID).IsBlacklisted);
+            Assert.Equal("Unpaid rental", new LANVOLIOEntities().CustomerBlackListLogs.Single(x => x.CustomerID == customer.ID).BlackListReason);
+
+            page = client.Get("BlackListLog.aspx?firstName=Pat&lastName=" + customer.LastName + "&customerId=" + customer.ID);
+            Has("Pat " + customer.LastName, page.Html);
+            Has("Unpaid rental", page.Html);
+        }
+
+        [Fact]
+        public void AddCustomerToBlackListNeedsAReason()
+        {
+            Customer customer = NewCustomer(Unique("Black"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Click(client.Get("AddCustomerToBlackList.aspx?cid=" + customer.ID), "btnSaveOperator", new Dictionary<string, string> { { "txtReason", " " } });
+            Has("Reason for black list is required.", page.Html);
+            Assert.Null(Reload(customer.ID).IsBlacklisted);
+        }
+
+        // changeCustomerPassword
+
+        [Fact]
+        public void ChangeCustomerPasswordGivesAPasswordToCustomersWithout()
+        {
+            CustomerEntity customers = new CustomerEntity();
+            Customer customer = customers.GetCustomerByID(NewCustomer(Unique("Nopass")).ID);
+            customer.Password = null;
+            customers.Save(customer);
+
+            SiteClient client = SignedIn();
+            Has("Success", client.Click(client.Get("changeCustomerPassword.aspx"), "submit").Html);
+            Assert.Equal("Pat" + customer.LastName + DateTime.Now.ToString("yyyyMMdd") + "12#", Cryptography.DecryptStringAES(Reload(customer.ID).Password, Secret));
+        }
+
+        [Fact]
+        public void ListCustomerSearchNeedsText()
+        {
+            SitePage page = Search(SignedIn(), "");
+            Has("Please enter search text.", page.Html);
+        }
+    }
+}
