@@ -39,14 +39,7 @@ namespace LANVOLIO.Tests
         private static SiteClient SignedIn()
         {
             var client = new SiteClient();
-            try
-            {
-                client.SignIn(AdminEmail.Value, "Test@123");
-            }
-            catch (HttpRequestException e) when (e.Message.Contains(" from " + new Uri(SiteClient.Root, "Default.aspx")))
-            {
-                // Signed in; the dashboard it goes on to is another area's page.
-            }
+            client.SignIn(AdminEmail.Value, "Test@123");
             return client;
         }
 
@@ -66,17 +59,11 @@ namespace LANVOLIO.Tests
 
         private static Customer Reload(long id) => new LANVOLIOEntities().Customers.Single(x => x.ID == id);
 
-        /// <summary>__doPostBack of the control whose postback name ends with the ID (link buttons and pager
-        /// links render no name attribute), with extra fields posted as they are.</summary>
-        private static SitePage PostTo(SiteClient client, SitePage page, string id, Dictionary<string, string> extra = null)
+        /// <summary>Posts the form back as a click of the image button with that ID (its name.x and name.y).</summary>
+        private static SitePage ClickImage(SiteClient client, SitePage page, string id)
         {
-            var form = new Dictionary<string, string>(page.Fields);
-            if (id != null)
-            {
-                form["__EVENTTARGET"] = Regex.Match(page.Html, "__doPostBack\\(&#39;([^&]*\\$" + Regex.Escape(id) + ")&#39;").Groups[1].Value;
-                form["__EVENTARGUMENT"] = "";
-            }
-            foreach (var field in extra ?? new Dictionary<string, string>()) form[field.Key] = field.Value;
+            string name = page.Name(id);
+            var form = new Dictionary<string, string>(page.Fields) { { name + ".x", "1" }, { name + ".y", "1" } };
             return (SitePage)typeof(SiteClient).GetMethod("Post", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(client, new object[] { page, form });
         }
 
@@ -156,11 +143,11 @@ namespace LANVOLIO.Tests
             Has(">" + ids[9] + "</a>", page.Html);
             Hasnt(">" + ids[10] + "</a>", page.Html);
 
-            page = PostTo(client, page, "lnkSortCustomerID");
+            page = client.PostBack(page, "lnkSortCustomerID");
             Has(">" + ids[10] + "</a>", page.Html);
             Hasnt(">" + ids[0] + "</a>", page.Html);
 
-            page = PostTo(client, page, "dpCustomers$ctl00$ctl01");
+            page = client.PostBack(page, "dpCustomers$ctl00$ctl01");
             Has(">" + ids[0] + "</a>", page.Html);
             Hasnt(">" + ids[1] + "</a>", page.Html);
         }
@@ -170,7 +157,7 @@ namespace LANVOLIO.Tests
         {
             Customer customer = NewCustomer(Unique("Delete"));
             SiteClient client = SignedIn();
-            PostTo(client, Search(client, customer.LastName), "lnkDelete");
+            client.PostBack(Search(client, customer.LastName), "lnkDelete");
             Assert.True(Reload(customer.ID).IsDeleted);
         }
 
@@ -180,9 +167,7 @@ namespace LANVOLIO.Tests
             Customer customer = NewCustomer(Unique("Unblock"), c => c.IsBlacklisted = true);
             new CustomerBlackListEntity().Save(new CustomerBlackListLog { CustomerID = customer.ID, CreatedBy = 1, BlackListReason = "test" });
             SiteClient client = SignedIn();
-            SitePage page = Search(client, customer.LastName);
-            string button = page.Name("UnBlockCustomer");
-            PostTo(client, page, null, new Dictionary<string, string> { { button + ".x", "1" }, { button + ".y", "1" } });
+            ClickImage(client, Search(client, customer.LastName), "UnBlockCustomer");
 
             Assert.False(Reload(customer.ID).IsBlacklisted);
             Assert.NotNull(new LANVOLIOEntities().CustomerBlackListLogs.Single(x => x.CustomerID == customer.ID).UpdatedDate);
