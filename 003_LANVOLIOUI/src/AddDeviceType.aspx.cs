@@ -315,17 +315,17 @@ namespace LANVOLIO.UI
             if (txtItemTermsAndCondition.Text != string.Empty)
             {
                 documentEntity.AddUpdateVersioningData(16L,
-                txtItemTermsAndCondition.Text, Authentication.GetLoggedUserID(), false, deviceTypeID);
+                txtItemTermsAndCondition.Text, Authentication.GetLoggedUserID(), false, deviceType.ID);
             }
             if (txtItemTrainingVideoAttestation.Text != string.Empty)
             {
                 documentEntity.AddUpdateVersioningData(19L,
-                    txtItemTrainingVideoAttestation.Text, Authentication.GetLoggedUserID(), false, deviceTypeID);
+                    txtItemTrainingVideoAttestation.Text, Authentication.GetLoggedUserID(), false, deviceType.ID);
             }
             if (txtItemRentalOperatingSafety.Text != string.Empty)
             {
                 documentEntity.AddUpdateVersioningData(20L,
-                    txtItemRentalOperatingSafety.Text, Authentication.GetLoggedUserID(), false, deviceTypeID);
+                    txtItemRentalOperatingSafety.Text, Authentication.GetLoggedUserID(), false, deviceType.ID);
             }
 
             #endregion Save, Edit Document Versioning

@@ -32,6 +32,10 @@ namespace LANVOLIO.UI
                 inventoryID = Convert.ToInt32(CommonLogic.QueryString("id"));
             }
 
+            // Device fields are required for a device only, the accessory type for an accessory only.
+            reqddlDeviceType.Enabled = reqtxtSerialNumber.Enabled = reqtxtEMVID.Enabled = reqtxtMaximumWeightCapacity.Enabled = rdDevice.Checked;
+            reqddlAccessoryType.Enabled = !rdDevice.Checked;
+
             if (!this.Page.IsPostBack)
             {
                 BindLocation();

@@ -25,6 +25,7 @@ namespace LANVOLIO.UI
         String AWSS3RootFolder = System.Configuration.ConfigurationManager.AppSettings["AWSS3RootFolder"];
         String AWSS3BucketName = System.Configuration.ConfigurationManager.AppSettings["AWSS3BucketName"];
         String AWSS3DeviceTrainingVideoFolder= System.Configuration.ConfigurationManager.AppSettings["AWSS3DeviceTrainingVideoFolder"];
+        String AWSS3ServiceURL = System.Configuration.ConfigurationManager.AppSettings["AWSS3ServiceURL"];
 
         protected void Page_Load(object sender, EventArgs e)
         {
@@ -52,7 +53,7 @@ namespace LANVOLIO.UI
             try
             {
 
-                IAmazonS3 s3 = new AmazonS3Client(AWSS3AccessKey, AWSS3SecretAccessKey, Amazon.RegionEndpoint.USEast1);
+                IAmazonS3 s3 = NewS3Client();
                
                 long videoId = int.Parse((((sender as LinkButton).Parent as RepeaterItem).FindControl("lblVideoId") as Label).Text);
                 DeviceVideoMappingEntity dvm = new DeviceVideoMappingEntity();
@@ -105,7 +106,7 @@ namespace LANVOLIO.UI
                         if (vid == null)
                         {
                             String FileName = fileUploadDeviceTrainingVideo.FileName;
-                            IAmazonS3 s3 = new AmazonS3Client(AWSS3AccessKey, AWSS3SecretAccessKey, Amazon.RegionEndpoint.USEast1);
+                            IAmazonS3 s3 = NewS3Client();
                             TransferUtility fileTransferUtility = new TransferUtility(s3);
                             TransferUtilityUploadRequest fileTransferUtilityRequest = new TransferUtilityUploadRequest
                             {
@@ -220,6 +221,17 @@ namespace LANVOLIO.UI
                 this.ViewState["Sortorder"] = "ASC";
             }
             RepeaterDataBind(1);
+        }
+        /// <summary>
+        /// S3 client for US East 1, or for the S3 server at the AWSS3ServiceURL setting when one is set
+        /// </summary>
+        private IAmazonS3 NewS3Client()
+        {
+            if (string.IsNullOrEmpty(AWSS3ServiceURL))
+            {
+                return new AmazonS3Client(AWSS3AccessKey, AWSS3SecretAccessKey, Amazon.RegionEndpoint.USEast1);
+            }
+            return new AmazonS3Client(AWSS3AccessKey, AWSS3SecretAccessKey, new AmazonS3Config { ServiceURL = AWSS3ServiceURL, ForcePathStyle = true });
         }
 
 
