@@ -42,20 +42,14 @@ namespace LANVOLIO.Tests
             user.ParentLocationID = 1;
             users.Save(user);
             var client = new SiteClient();
-            try { client.SignIn(user.EmailAddress, "Pass@123"); }
-            catch (HttpRequestException e) when (e.Message.StartsWith("404")) { } // Default.aspx is not here yet
+            client.SignIn(user.EmailAddress, "Pass@123");
             return client;
         }
 
-        /// <summary>
-        /// Posts back a link button, found by its ID (the first after the text when given): link buttons
-        /// have no name attribute for SitePage.Name to find, only their __doPostBack call.
-        /// </summary>
-        private static SitePage Link(SiteClient c, SitePage p, string id, string after = "")
+        /// <summary>Posts back the link button with that ID in the row of the text (SitePage.Name finds the first row's).</summary>
+        private static SitePage Link(SiteClient c, SitePage p, string id, string after)
         {
-            string name = Regex.Match(p.Html.Substring(p.Html.IndexOf(after)), @"__doPostBack\((?:'|&#39;)([^'&]*\$" + id + ")").Groups[1].Value;
-            p.Html += "<input name=\"" + name + "\" />";
-            return c.PostBack(p, name);
+            return c.PostBack(p, Regex.Match(p.Html.Substring(p.Html.IndexOf(after)), "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Groups[1].Value);
         }
 
         /// <summary>Posts the form as a click of the button with a file in the file field (multipart); the answer's fields are not read.</summary>
@@ -199,7 +193,7 @@ namespace LANVOLIO.Tests
             string note = Unique("Battery");
             Inventory device = NewDevice(NewDeviceType(), note);
             SiteClient c = SignIn();
-            SitePage page = Link(c, c.Get("AddInventory.aspx?id=" + device.ID), "lnkbtnViewAllNote");
+            SitePage page = c.PostBack(c.Get("AddInventory.aspx?id=" + device.ID), "lnkbtnViewAllNote");
             Assert.EndsWith("ListInventoryNote.aspx", page.Url.AbsolutePath);
             Assert.True(page.Has(device.ItemName) && page.Has(note));
             SitePage pdf = c.Click(page, "btnExport");
@@ -236,7 +230,7 @@ namespace LANVOLIO.Tests
             page = Link(c, page, "lnkDelete", deviceType.DeviceTypeName);
             Assert.True(page.Has("Record deleted successfully."));
             Assert.Null(new DeviceTypeEntity().GetDeviceTypeByID(deviceType.ID));
-            page = Link(c, page, "lnkSortName");
+            page = c.PostBack(page, "lnkSortName");
             Assert.True(Regex.IsMatch(page.Html, "class=\"descending\"[^>]*>Device Type<"));
         }
 
@@ -356,7 +350,7 @@ namespace LANVOLIO.Tests
             Assert.True(page.Has("Video uploaded sucessfully.") && page.Has(name));
             Assert.Equal(video, File.ReadAllBytes(Path.Combine(S3Folder, name)));
 
-            page = Link(c, c.Get("DeviceTrainingVideo.aspx"), "lnkSortVideoName");
+            page = c.PostBack(c.Get("DeviceTrainingVideo.aspx"), "lnkSortVideoName");
             Assert.True(page.Has(name));
             page = Link(c, page, "lnkDelete", name);
             Assert.True(page.Has("Video deleted sucessfully."));
