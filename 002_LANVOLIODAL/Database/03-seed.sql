@@ -48,8 +48,9 @@ INSERT INTO "User" ("ID", "FirstName", "LastName", "EmailAddress", "Password", "
                     "AutoRefreshDashboard", "IsGPSEnabled")
 VALUES (1, 'System', 'Administrator', 'admin@lanvolio.local', '8RodaS63x+EpB8eY8wglMg==', 1, 1, true, true, now(), now(), false, 60, false, false);
 
-INSERT INTO "SMSNotificationConfiguration" ("InitialNotification", "FinalNotification", "NotificationToCharge", "LateNotification", "DashboardHighlight")
-VALUES ('24', 2, '1', 1, '2:00');
+-- ElectricDeviceId: the device types that get SMS notifications, empty as ListDeviceType saves it
+INSERT INTO "SMSNotificationConfiguration" ("InitialNotification", "FinalNotification", "NotificationToCharge", "ElectricDeviceId", "LateNotification", "DashboardHighlight")
+VALUES ('24', 2, '1', '', 1, '2:00');
 
 -- Explicit IDs above: move the identity sequences past them.
 DO $$

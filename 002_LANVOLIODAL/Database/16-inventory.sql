@@ -12,10 +12,6 @@ SELECT p.id, p.name FROM (VALUES (1, 'Joystick Position'), (2, 'Wheelchair Size'
 WHERE NOT EXISTS (SELECT 1 FROM "DeviceProperty" d WHERE d."ID" = p.id);
 DO $$ BEGIN PERFORM setval(pg_get_serial_sequence('"DeviceProperty"', 'ID'), (SELECT max("ID") FROM "DeviceProperty")); END $$;
 
--- ListDeviceType splits the SMS device list without a null check; the list is empty, not unset, as the page
--- itself saves it.
-UPDATE "SMSNotificationConfiguration" SET "ElectricDeviceId" = '' WHERE "ElectricDeviceId" IS NULL;
-
 -- Inventory items (devices and accessories) of the given locations (all for a super admin), searched by text.
 DROP FUNCTION IF EXISTS "GetInventoryDetail"(citext, integer, integer, citext, citext, citext, boolean, citext);
 CREATE FUNCTION "GetInventoryDetail"("Mode" citext, "PageIndex" integer, "PageSize" integer, "SortBy" citext, "SortOrder" citext, "SearchText" citext, "IsSuperAdmin" boolean, "LocationIDs" citext)
