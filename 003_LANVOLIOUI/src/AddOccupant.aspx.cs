@@ -287,7 +287,7 @@ namespace LANVOLIO.UI
                 search.HeightFeet = Convert.ToInt32(ddlOccupantFeet.SelectedValue);
                 search.HeightInch = Convert.ToInt32(ddlOccupantInches.SelectedValue);
                 search.OperatorID = operatorID;
-                search.ID = occupantID;
+                search.ID = Convert.ToInt64(hdnOccupantID.Value);
                 if (operatorOccupantSame.Checked == true)
                 {
                     search.isDefault = operatorOccupantSame.Checked;
@@ -376,6 +376,7 @@ namespace LANVOLIO.UI
             txtOccupantWeight.Text = "";
             txtOccupantNotes.Text = "";
             operatorOccupantSame.Checked = false;
+            hdnOccupantID.Value = "0";
             BindOccupantData();
             this.BindDeviceType(this.ddlOperatorDeviceType);
             ddlOperatorDeviceType.SelectedValue = "0";

@@ -265,6 +265,7 @@ namespace LANVOLIO.UI
             long operatorID = !string.IsNullOrEmpty(Convert.ToString(Request.QueryString["operatorId"])) && (Convert.ToString(Request.QueryString["operatorId"]) != "undefined") ? Convert.ToInt32(Request.QueryString["operatorId"]) : 0;
             List<ElectronicAttestationMapper> lstElectronicAttestaionMapper = new List<ElectronicAttestationMapper>();
             lstElectronicAttestaionMapper = new ElectronicAttestationEntity().GetAttestaionOfUser(isOperator ? operatorID : customerID, isOperator, this.searchAttestation.Value.Trim());
+            lstElectronicAttestaionMapper = ModifyList(lstElectronicAttestaionMapper);
             if (e.CommandName == ViewState["Column"].ToString())
             {
                 if (ViewState["Sortorder"].ToString() == "ASC")
