@@ -117,7 +117,7 @@ namespace LANVOLIO.UI.UserControls
                 case "reportcustomerreceipthistory.aspx":
                 case "reportcustomerlist.aspx":
                 case "reportarrivallist.aspx":
-                case "reportsalehistory.aspx":
+                case "reportsaleshistory.aspx":
                 case"reportsalestax.aspx":
                 case "reportcompanysalestax.aspx":
                 case "reportoperatorinventory.aspx":
