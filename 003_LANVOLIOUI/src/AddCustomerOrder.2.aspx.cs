@@ -479,41 +479,41 @@ namespace LANVOLIO.UI
             {
                 if (lvEquipmentOrder.InsertItemPosition == InsertItemPosition.LastItem)
                 {
-                    DropDownList ddlEquipTypeInsert = lvEquipmentOrder.InsertItem.FindControl("ddlEquipTypeInsert") as DropDownList;
+                    DropDownList ddlEquipTypeInsert = e.Item.FindControl("ddlEquipTypeInsert") as DropDownList;
                     BindDeviceType(ddlEquipTypeInsert);
 
-                    DropDownList ddlBillingProfileInsert = lvEquipmentOrder.InsertItem.FindControl("ddlBillingProfileInsert") as DropDownList;
+                    DropDownList ddlBillingProfileInsert = e.Item.FindControl("ddlBillingProfileInsert") as DropDownList;
                     BindRateInformation(ddlBillingProfileInsert, Convert.ToInt32(ddlEquipTypeInsert.SelectedValue));
 
-                    DropDownList ddlAccessoryTypeInsert = lvEquipmentOrder.InsertItem.FindControl("ddlAccessoryTypeInsert") as DropDownList;
+                    DropDownList ddlAccessoryTypeInsert = e.Item.FindControl("ddlAccessoryTypeInsert") as DropDownList;
                     BindAccessoryType(ddlAccessoryTypeInsert, ddlEquipTypeInsert);
 
-                    DropDownList ddlStatePickupLocationInsert = lvEquipmentOrder.InsertItem.FindControl("ddlStatePickupLocationInsert") as DropDownList;
+                    DropDownList ddlStatePickupLocationInsert = e.Item.FindControl("ddlStatePickupLocationInsert") as DropDownList;
                     BindStatePickuplocation(ddlStatePickupLocationInsert);
 
-                    DropDownList ddlStyleInsert = lvEquipmentOrder.InsertItem.FindControl("ddlStyleInsert") as DropDownList;
+                    DropDownList ddlStyleInsert = e.Item.FindControl("ddlStyleInsert") as DropDownList;
                     BindDeviceStyle(ddlStyleInsert, 0);
 
-                    DropDownList ddlOperatorNameInsert = lvEquipmentOrder.InsertItem.FindControl("ddlOperatorNameInsert") as DropDownList;
+                    DropDownList ddlOperatorNameInsert = e.Item.FindControl("ddlOperatorNameInsert") as DropDownList;
                     BindOperator(ddlOperatorNameInsert, string.Empty, string.Empty);
 
-                    DropDownList ddlOccupantNameInsert = lvEquipmentOrder.InsertItem.FindControl("ddlOccupantNameInsert") as DropDownList;
+                    DropDownList ddlOccupantNameInsert = e.Item.FindControl("ddlOccupantNameInsert") as DropDownList;
                     BindOccupant(ddlOccupantNameInsert, string.Empty, string.Empty);
                     ddlOccupantNameInsert.Enabled = false;
 
-                    DropDownList ddlPromosInsert = lvEquipmentOrder.InsertItem.FindControl("ddlPromosInsert") as DropDownList;
+                    DropDownList ddlPromosInsert = e.Item.FindControl("ddlPromosInsert") as DropDownList;
                     BindPromotion(ddlPromosInsert);
 
-                    DropDownList ddlPaymentMethodInsert = lvEquipmentOrder.InsertItem.FindControl("ddlPaymentMethodInsert") as DropDownList;
+                    DropDownList ddlPaymentMethodInsert = e.Item.FindControl("ddlPaymentMethodInsert") as DropDownList;
                     BindPaymentMethod(ddlPaymentMethodInsert);
 
-                    DropDownList ddlPickupLocationInsert = lvEquipmentOrder.InsertItem.FindControl("ddlPickupLocationInsert") as DropDownList;
+                    DropDownList ddlPickupLocationInsert = e.Item.FindControl("ddlPickupLocationInsert") as DropDownList;
                     BindPickupLocation(ddlPickupLocationInsert, Convert.ToInt32(ddlEquipTypeInsert.SelectedValue));
 
-                    HyperLink hypAddNewOperatorInsert = lvEquipmentOrder.InsertItem.FindControl("hypAddNewOperatorInsert") as HyperLink;
+                    HyperLink hypAddNewOperatorInsert = e.Item.FindControl("hypAddNewOperatorInsert") as HyperLink;
                     hypAddNewOperatorInsert.NavigateUrl = "AddOperator.aspx?cid=" + Convert.ToString(ViewState["CustomerID"]);
 
-                    HyperLink hypAddNewOccupantInsert = lvEquipmentOrder.InsertItem.FindControl("hypAddNewOccupantInsert") as HyperLink;
+                    HyperLink hypAddNewOccupantInsert = e.Item.FindControl("hypAddNewOccupantInsert") as HyperLink;
                     hypAddNewOccupantInsert.NavigateUrl = "AddNewOccupant.aspx?opid=" + Convert.ToString((ddlOperatorNameInsert.SelectedValue));
                     hypAddNewOccupantInsert.Visible = (string.IsNullOrEmpty(ddlOperatorNameInsert.SelectedValue) || ddlOperatorNameInsert.SelectedValue == "0" ? false : true);
                 }
