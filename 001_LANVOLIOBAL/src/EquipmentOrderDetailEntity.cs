@@ -215,12 +215,13 @@ namespace LANVOLIO.BAL
             foreach (long i in linkedToBeDeleted)
             {
                 EquipmentOrderDetail equipmentOrderDetail = GetEquipmentOrderDetailByID(i);
-                new EquipmentOrderEntity().DeleteOrderByOrderID(i);
+                new EquipmentOrderEntity().DeleteOrderByOrderID(equipmentOrderDetail.EquipmentOrderID);
             }
             foreach (long i in detailsToBeDeleted)
             {
                 EquipmentOrderDetail equipmentOrderDetail= GetEquipmentOrderDetailByID(i);
-                new EquipmentOrderEntity().DeleteOrderByOrderID(i);
+                equipmentOrderDetail.IsDeleted = true;
+                Save(equipmentOrderDetail);
             }
             int cntLinkOrderDetail = 0;
             // Sorting by PaymentMethodID decides which item comes first and so becomes the order's
