@@ -1564,7 +1564,7 @@ namespace LANVOLIO.UI
                 PdfPTable mainTable = null;
                 // single card
                 PdfPTable userCardTable = null;
-                BaseFont foontFamily = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\calibri.ttf", BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
+                BaseFont foontFamily = BaseFont.CreateFont("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
                 var font1 = new iTextSharp.text.Font(foontFamily, 14);
                 PdfPCell blankFotterCell = new PdfPCell(new Phrase("", font1));
                 blankFotterCell.MinimumHeight = 73;
@@ -1718,7 +1718,7 @@ namespace LANVOLIO.UI
 
         private PdfPCell AddCellLeftAlignWithMultiFont(string cellLeftText, string cellRightText)
         {
-            BaseFont font = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\calibri.ttf", BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
+            BaseFont font = BaseFont.CreateFont("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
             var font_left = new iTextSharp.text.Font(font, 14, iTextSharp.text.Font.BOLD);
             var font_right = new iTextSharp.text.Font(font, 14);
             Phrase phrase = new Phrase();

@@ -32,8 +32,8 @@
                     <tr>
                         <td><%# Eval("ItemName") %></td>
                         <td><%# Eval("Description") %></td>
-                        <td><%# Eval("RegularPrice", "{0:C}") %></td>
-                        <td><%# Eval("CompPrice", "{0:C}") %></td>
+                        <td><%# Eval("RegularPrice", "{0:0.00}") %></td>
+                        <td><%# Eval("CompPrice", "{0:0.00}") %></td>
                     </tr>
                 </ItemTemplate>
                 <EmptyDataTemplate>
