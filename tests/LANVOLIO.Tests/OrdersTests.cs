@@ -173,9 +173,10 @@ namespace LANVOLIO.Tests
             Assert.Equal(45m, (decimal)order["ExtPrice"]);
             Assert.Equal(2m, (decimal)order["RewardsPoint"]);
             Assert.Equal(V(f, "occ"), Convert.ToString(order["OccupantID"]));
-            // The attestation request goes to the payor by mail and by SMS (Clickatell, which has no stand-in
-            // here), and is logged once.
+            // The attestation request goes to the payor by mail and by SMS (the Clickatell stand-in keeps each
+            // message in a file), and is logged once.
             Assert.True(Directory.GetFiles(SiteClient.MailFolder, "*.eml").Any(m => File.ReadAllText(m).Contains("pat" + V(f, "s") + "@mail.example")));
+            Assert.True(Directory.GetFiles("/tmp/lanvolio-run/outside", "*clickatell*").Any(m => File.ReadAllText(m).Contains("Dear Pat Payor" + V(f, "s"))));
             Assert.True(((string)Row(@"SELECT ""NotificationContent"" FROM ""OrderNotificationLog"" WHERE ""OrderID"" = @p0", order["ID"])["NotificationContent"]).Contains("You are the designated Recipient"));
         }
         [Fact]
