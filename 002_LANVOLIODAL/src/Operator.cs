@@ -141,6 +141,14 @@ namespace LANVOLIO.DAL
             }
         }
 
+        /// <summary>
+        /// First and last name, as the operator dropdowns show it. Not mapped to a column.
+        /// </summary>
+        public string FullName
+        {
+            get { return FirstName + " " + LastName; }
+        }
+
         private string _MiddleName;
 
         /// <summary>
