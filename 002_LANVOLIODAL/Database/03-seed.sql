@@ -50,7 +50,7 @@ VALUES (1, 'System', 'Administrator', 'admin@lanvolio.local', '8RodaS63x+EpB8eY8
 
 -- ElectricDeviceId: the device types that get SMS notifications, empty as ListDeviceType saves it
 INSERT INTO "SMSNotificationConfiguration" ("InitialNotification", "FinalNotification", "NotificationToCharge", "ElectricDeviceId", "LateNotification", "DashboardHighlight")
-VALUES ('24', 2, '1', '', 1, '2:00');
+VALUES ('09:00', 2, '18:00', '', 1, '2:00');
 
 -- Explicit IDs above: move the identity sequences past them.
 DO $$
