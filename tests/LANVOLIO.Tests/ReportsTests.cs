@@ -152,7 +152,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void CustomerReceiptHistoryFindsTheOrdersOfTheSearchText()
         {
-            SitePage page = Search("ReportCustomerRecieptHistory.aspx", new Dictionary<string, string> { { "txtSearchText", "Occ" + s } });
+            SitePage page = Search("ReportCustomerReceiptHistory.aspx", new Dictionary<string, string> { { "txtSearchText", "Occ" + s } });
             Assert.Equal(new[] { "Issued", "Reserved" },
                 new[] { RowWith(page, "FormatedOrderId", "NC" + V("cash"))["OrderStatus"], RowWith(page, "FormatedOrderId", "EOE" + V("comp"))["OrderStatus"] });
             Assert.Equal("Pat Payor" + s, RowWith(page, "OrderID", V("cash"))["CustomerName"]);

@@ -66,7 +66,7 @@
             <ul>
                 <li><a href="ReportArrivalList.aspx">Arrival List</a></li>
                 <li><a href="ReportCustomerList.aspx">Customer List</a></li>
-                <li><a href="ReportCustomerRecieptHistory.aspx">Customer Receipt History</a></li>
+                <li><a href="ReportCustomerReceiptHistory.aspx">Customer Receipt History</a></li>
                 <li><a href="ReportSalesHistory.aspx">Sales History</a></li>
                 <li><a href="ReportSalesTax.aspx">Sales Tax</a></li>
                 <li><a href="ReportCompanySalesTax.aspx">Company Sales Tax</a></li>
