@@ -166,7 +166,7 @@ namespace LANVOLIO.BAL
             DateTime localDate = DateTime.Now;
             DateTime dateTimeUnspec = new DateTime(localDate.Year, localDate.Month, localDate.Day, Convert.ToInt32(ConfigurationManager.AppSettings["CutOffTimeHour"]), Convert.ToInt32(ConfigurationManager.AppSettings["CutOffTimeMinute"]), 0);
             // Convert to UTC
-            TimeZoneInfo originZone = TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
+            TimeZoneInfo originZone = TimeZoneInfo.FindSystemTimeZoneById("America/New_York");
             dateTimeUnspec = DateTime.SpecifyKind(dateTimeUnspec, DateTimeKind.Unspecified);
             WriteLog("void dateTimeUnspec :" + dateTimeUnspec.ToString());
             DateTime utcTime = TimeZoneInfo.ConvertTimeToUtc(dateTimeUnspec, originZone);

@@ -106,7 +106,7 @@ DECLARE
            (CASE WHEN coalesce(o."IsCompanyOrder", false) THEN concat_ws(' ', cp."FirstName", cp."LastName")
                  ELSE concat_ws(' ', cu."FirstName", cu."LastName") END)::citext,
            d."ArrivalDate", d."DepartureDate", l."LocationName", o."CreatedDate", coalesce(o."IsCompanyOrder", false),
-           app."CardLastFourDigit", app."CardExpDate", ct."CardTypeName", ea."PayorStatus", ea."OperatorStatus", d."ComporID",
+           coalesce(app."CardLastFourDigit", ''), app."CardExpDate", ct."CardTypeName", ea."PayorStatus", ea."OperatorStatus", d."ComporID",
            d."SlipNumber", d."OriginalDepartureDate", o."IsPrimaryOrder", (d."IsDeleted" OR o."IsDeleted"),
            o."IsRefundCredit", o."CapturePaymentTransactionDate", o."IsCreditBilled", o."CreditTotal",
            ea."RequestPortal", o."PrimaryOrderId", o."IsRefundCash", o."CashTotal", o."IsPOCharged",

@@ -9,6 +9,7 @@ using System.ServiceModel.Channels;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
+using System.Threading;
 using System.Web;
 using System.Web.Compilation;
 
@@ -147,6 +148,12 @@ namespace LANVOLIO.UI
                     request.Headers.Add(header, value);
                 }
             }
+            // Mono's HTTP listener gives the dispatcher one channel at a time, which serves one request after
+            // the other, so an operation that calls this service through BaseApi (Clickatell) would wait for
+            // its own call until that timed out; letting the listener accept one more channel serves the
+            // next request meanwhile.
+            object listener = OperationContext.Current.EndpointDispatcher.ChannelDispatcher.Listener;
+            (listener.GetType().GetField("accept_channel_handle", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(listener) as EventWaitHandle)?.Set();
             // ASP.NET compatibility: the business layer keeps one data context per request in
             // HttpContext.Current.Items, and Mono runs the operation on its own thread, where that is null.
             HttpContext.Current = RequestHttpContext();

@@ -368,6 +368,7 @@ namespace LANVOLIO.BAL.ServiceClass
                 {
                     equipmentOrderObj.IsOnlineOrdered = true;
                 }
+                equipmentOrderObj.OrderPrefixID = Convert.ToBoolean(equipmentOrderObj.IsOnlineOrdered) ? new OrderPrefixEntity().GetOrderPrefixSuffixIDByToken() : Convert.ToInt32(OrderPrefixSuffix.EOE);
 
                 List<EquipmentOrderDetail> lstEquipmentOrderDetail = new List<EquipmentOrderDetail>();
 
