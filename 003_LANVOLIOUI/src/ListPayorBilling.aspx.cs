@@ -80,7 +80,7 @@ namespace LANVOLIO.UI
                 Convert.ToInt32(ConfigurationManager.AppSettings["CutOffTimeHour"]), Convert.ToInt32(ConfigurationManager.AppSettings["CutOffTimeMinute"]), 0);
 
             // Get specific timezone based on its ID
-            TimeZoneInfo timezone = System.TimeZoneInfo.FindSystemTimeZoneById("Eastern Standard Time");
+            TimeZoneInfo timezone = System.TimeZoneInfo.FindSystemTimeZoneById("America/New_York");
 
             // Specify time
             DateTime unspecifiedDateTime = DateTime.SpecifyKind(cutOffDateTime, DateTimeKind.Unspecified);
