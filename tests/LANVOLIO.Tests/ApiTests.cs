@@ -44,7 +44,8 @@ namespace LANVOLIO.Tests
         /// <summary>Runs SQL with @p0, @p1... and returns the first row.</summary>
         private static object[] Sql(string sql, params object[] values)
         {
-            using (var connection = new NpgsqlConnection("Host=127.0.0.1;Port=5432;Database=lanvolio;Username=lanvolio;Password=lanvolio"))
+            using (var connection = new NpgsqlConnection(new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder(
+                System.Configuration.ConfigurationManager.ConnectionStrings["LANVOLIOEntities"].ConnectionString).ProviderConnectionString))
             using (var command = new NpgsqlCommand(sql, connection))
             {
                 connection.Open();
