@@ -5,6 +5,9 @@ using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 
+// The tests share one site and one database, and some change shared settings for a moment: one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace LANVOLIO.Tests
 {
     /// <summary>
