@@ -129,6 +129,13 @@ namespace LANVOLIO.Tests
         }
 
         /// <summary>Posts back the image button of the list's row given (0-based); they have no value to click.</summary>
+        private static int RowNear(SitePage p, string id, string text)
+        {
+            int at = p.Html.IndexOf(text);
+            var rows = System.Text.RegularExpressions.Regex.Matches(p.Html, "name=\"[^\"]*\\$" + id + "\"").Cast<System.Text.RegularExpressions.Match>().ToList();
+            return rows.IndexOf(rows.OrderBy(m => Math.Abs(m.Index - at)).First());
+        }
+
         private static SitePage RowButton(SiteClient c, SitePage p, string id, int row)
         {
             string name = System.Text.RegularExpressions.Regex.Matches(p.Html, "name=\"([^\"]*\\$" + id + ")\"").Cast<System.Text.RegularExpressions.Match>().ElementAt(row).Groups[1].Value;
@@ -208,10 +215,12 @@ namespace LANVOLIO.Tests
             Assert.Equal(104.5m, (decimal)order["CashTotal"]);
 
             // Change the first line's note, cancel the second line and save.
+            // The lines come back in no set order; the row of a line is the one whose buttons stand nearest its note.
             p = c.Get("AddCustomerOrder.aspx?oid=" + order["ID"]);
-            p = RowButton(c, p, "imgbtnEdit", 0);
+            int second = RowNear(p, "imgbtnEdit", ">Second<");
+            p = RowButton(c, p, "imgbtnEdit", 1 - second);
             p = c.Click(p, "btnUpdate", new Dictionary<string, string> { { "txtNotesEdit", "Changed" } });
-            p = RowButton(c, p, "imgbtnDelete", 1);
+            p = RowButton(c, p, "imgbtnDelete", RowNear(p, "imgbtnDelete", ">Second<"));
             p = c.Click(p, "btnSubmit");
             var lines = Row(@"SELECT string_agg(""Note"" || ':' || ""IsDeleted"", ',' ORDER BY ""ID"") AS ""Lines"" FROM ""EquipmentOrderDetail"" WHERE ""EquipmentOrderID"" = @p0", order["ID"]);
             Assert.Equal("Changed:false,Second:true", lines["Lines"]);
