@@ -7,6 +7,7 @@ using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -15,8 +16,6 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class AccountsTests : MonoWebConfig
     {
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
         private static readonly Random Random = new Random();
 
         /// <summary>A cell number as the compor form stores it, "(area)first-second".</summary>
@@ -24,22 +23,6 @@ namespace LANVOLIO.Tests
 
         private static Dictionary<string, string> CellFields(string cell) => new Dictionary<string, string> {
             { "txtBasicCellAreaCode", cell.Substring(1, 3) }, { "txtBasicCellPhone1", cell.Substring(5, 3) }, { "txtBasicCellPhone2", cell.Substring(9) } };
-
-        private static SiteClient SuperAdmin()
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Accounts";
-            user.LastName = Unique("Admin");
-            user.EmailAddress = Unique("accounts") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Admin@123", CommonLogic.GetConfigValue("sharedSecret"));
-            user.UserAccessLevelID = (int)UserAccessType.Administrator;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            SiteClient client = new SiteClient();
-            client.SignIn(user.EmailAddress, "Admin@123");
-            return client;
-        }
 
         private static Company NewCompany(string name, string associatedCompany = null)
         {
@@ -71,15 +54,6 @@ namespace LANVOLIO.Tests
         private static string[] MailsTo(string email) =>
             Directory.GetFiles(SiteClient.MailFolder, "*.eml").Select(File.ReadAllText).Where(m => m.Contains(email)).ToArray();
 
-        /// <summary>Clicks an image button (the browser posts its click point).</summary>
-        private static SitePage ClickImage(SiteClient client, SitePage page, string id)
-        {
-            string name = Regex.Match(page.Html, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value;
-            page.Fields[name + ".x"] = "1";
-            page.Fields[name + ".y"] = "1";
-            return client.Click(page, name);
-        }
-
         private static SitePage NextPage(SiteClient client, SitePage page) =>
             client.Click(page, Regex.Match(page.Html, "name=\"([^\"]*\\$dp[^\"]*)\" value=\"Next\"").Groups[1].Value);
 
@@ -91,7 +65,7 @@ namespace LANVOLIO.Tests
             {
                 NewCompany(prefix + "N" + i.ToString("00"));
             }
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Click(client.Get("ListAccount.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", prefix } });
             Assert.Equal(10, Regex.Matches(page.Html, ">" + prefix).Count);
             Assert.True(page.Has(prefix + "N00<"));
@@ -109,9 +83,9 @@ namespace LANVOLIO.Tests
         public void AccountIsDeletedFromTheList()
         {
             Company company = NewCompany(Unique("Deleted"));
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Click(client.Get("ListAccount.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", company.AccountName } });
-            page = ClickImage(client, page, "imgbtnDelete");
+            page = client.ClickImage(page, "imgbtnDelete");
             Assert.True(page.Has("Record deleted successfully."));
             Assert.False(page.Has(company.AccountName + "<"));
             Assert.Null(new CompanyEntity().GetCompanyByID(company.ID));
@@ -120,7 +94,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void ListSearchNeedsText()
         {
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             Assert.True(client.Click(client.Get("ListAccount.aspx"), "btnSearch").Has("Please enter search text."));
             Assert.True(client.Click(client.Get("ListCompors.aspx"), "btnSearch").Has("Please enter search text."));
         }
@@ -129,7 +103,7 @@ namespace LANVOLIO.Tests
         public void AccountIsAddedAndEdited()
         {
             string name = Unique("Added"), po = Unique("PO");
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Click(client.Get("AddAccount.aspx"), "btnSubmit", new Dictionary<string, string> {
                 { "txtAccountName", name }, { "txtAssociatedCompany", "Assoc " + name }, { "txtPONumber", po }, { "txtAddress1", "1 Main St" },
                 { "txtCity", "Orlando" }, { "ddlState", "10" }, { "txtZip", "32801" }, { "txtOfficeAreaCode", "407" }, { "txtOfficePhone1", "555" },
@@ -161,7 +135,7 @@ namespace LANVOLIO.Tests
         public void AccountFormRefusesMissingBadAndDuplicateFields()
         {
             Company taken = NewCompany(Unique("Taken"));
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Click(client.Get("AddAccount.aspx"), "btnSubmit", new Dictionary<string, string> {
                 { "txtAccountName", taken.AccountName }, { "txtPONumber", taken.PONumber }, { "txtTaxRate", "abc" }, { "txtEmailAddress", "not-an-email" } });
             Assert.EndsWith("/AddAccount.aspx", page.Url.AbsolutePath);
@@ -177,7 +151,7 @@ namespace LANVOLIO.Tests
         public void SearchCompanyFindsAccountsByNameOrPONumber()
         {
             Company company = NewCompany(Unique("Searched"));
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Get("SearchCompany.aspx?stext=" + company.AccountName);
             Assert.True(page.Has(company.AccountName + "<"));
             page = client.Click(page, "btnSearch", new Dictionary<string, string> { { "txtSearchText", company.PONumber } });
@@ -195,7 +169,7 @@ namespace LANVOLIO.Tests
             {
                 NewCompor("N" + i.ToString("00"), lastName, lastName + "Co");
             }
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Click(client.Get("ListCompors.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", lastName } });
             Assert.Equal(10, Regex.Matches(page.Html, " " + lastName + "<").Count);
             Assert.True(page.Has("N00 " + lastName));
@@ -213,9 +187,9 @@ namespace LANVOLIO.Tests
         public void ComporIsDeletedFromTheList()
         {
             Compor compor = NewCompor("Deleted", Unique("Compor"));
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Click(client.Get("ListCompors.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", compor.LastName } });
-            page = ClickImage(client, page, "imgbtnDelete");
+            page = client.ClickImage(page, "imgbtnDelete");
             Assert.True(page.Has("Record deleted successfully."));
             Assert.False(page.Has(compor.LastName + "<"));
             Assert.Null(new ComporEntity().GetComporByID(compor.ID));
@@ -227,7 +201,7 @@ namespace LANVOLIO.Tests
             string lastName = Unique("Bulk");
             Compor first = NewCompor("A", lastName, lastName), second = NewCompor("B", lastName, lastName);
             new ComporEntity().GetCurrentInActiveCompor(new List<long> { second.ID }, new List<long>());
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Click(client.Get("ListCompors.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", lastName } });
             Assert.True(page.Html.IndexOf("A " + lastName) < page.Html.IndexOf("B " + lastName));
 
@@ -245,7 +219,7 @@ namespace LANVOLIO.Tests
         {
             string associated = Unique("Assoc"), email = Unique("added") + "@lanvolio.local";
             Company one = NewCompany(Unique("One"), associated), two = NewCompany(Unique("Two"), associated);
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.PostBack(client.Get("AddCompors.aspx"), "ddlAssociatedCompany", "", new Dictionary<string, string> { { "ddlAssociatedCompany", associated } });
             page = client.Click(page, "btnSubmitAssignment", new Dictionary<string, string> { { "ddlAccountName", two.ID.ToString() } });
             Assert.True(page.Has(two.AccountName + "</td>"));
@@ -286,7 +260,7 @@ namespace LANVOLIO.Tests
             Compor withCell = compors.GetComporByID(taken.ID);
             withCell.CellNumber = NewCell();
             compors.Save(withCell);
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             var fields = CellFields(withCell.CellNumber);
             fields["txtLastName"] = "Twin";
             fields["txtEmailAddress"] = taken.EmailAddress;
@@ -304,7 +278,7 @@ namespace LANVOLIO.Tests
         {
             string associated = Unique("Assoc"), email = Unique("popup") + "@lanvolio.local";
             Company company = NewCompany(Unique("Popup"), associated);
-            SiteClient client = SuperAdmin();
+            SiteClient client = SignedIn();
             SitePage page = client.Get("AddCompor.aspx?for=" + company.ID);
             page = client.PostBack(page, "ddlAssociatedCompany", "", new Dictionary<string, string> { { "ddlAssociatedCompany", associated } });
             page = client.Click(page, "btnSubmitAssignment", new Dictionary<string, string> { { "ddlAccountName", company.ID.ToString() } });
@@ -338,7 +312,7 @@ INSERT INTO ""EquipmentOrderDetail"" (""EquipmentOrderID"", ""BillingProfileID""
 SELECT o.""ID"", bp.""ID"", false, dt.""ID"", op.""ID"", 0, now() + interval '2 days', now() + interval '4 days', 0, 0, 2, false, false, now(), now(), false, false, {2}, 'SLIP-' || {0}
 FROM o, bp, dt, op RETURNING ""EquipmentOrderID""", operatorName, company.ID, compor.ID).Single();
 
-            SitePage page = SuperAdmin().Get("ComporOrderHistory.aspx?cid=" + compor.ID);
+            SitePage page = SignedIn().Get("ComporOrderHistory.aspx?cid=" + compor.ID);
             Assert.True(page.Has("History " + compor.LastName));
             Assert.True(page.Has("Op " + operatorName));
             Assert.True(page.Has("SLIP-" + operatorName));

@@ -1,15 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
-using LANVOLIO.BAL;
-using LANVOLIO.DAL;
-using LANVOLIO.Utility;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Npgsql;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -20,46 +14,6 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class ApiOrdersTests : MonoWebConfig
     {
-        private static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromMinutes(5) };
-
-        private static HttpResponseMessage Post(string operation, object body, string token)
-        {
-            var request = new HttpRequestMessage(HttpMethod.Post, new Uri(SiteClient.Root, "Services.svc/" + operation))
-            {
-                Content = new StringContent(JsonConvert.SerializeObject(body ?? new object()), Encoding.UTF8, "application/json")
-            };
-            if (token != null) request.Headers.Add("token", token);
-            request.Headers.Add("LoggedOn", "2");
-            return http.SendAsync(request).Result;
-        }
-
-        private static JToken Call(string operation, object body = null, string token = null)
-        {
-            HttpResponseMessage response = Post(operation, body, token);
-            string text = response.Content.ReadAsStringAsync().Result;
-            Assert.True(response.IsSuccessStatusCode, operation + ": " + (int)response.StatusCode + " " + text);
-            return text.Length == 0 ? null : JToken.Parse(text);
-        }
-
-        /// <summary>Runs SQL with @p0, @p1... and returns the first row.</summary>
-        private static object[] Sql(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection(new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder(
-                System.Configuration.ConfigurationManager.ConnectionStrings["LANVOLIOEntities"].ConnectionString).ProviderConnectionString))
-            using (var command = new NpgsqlCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("p" + i, values[i]);
-                using (NpgsqlDataReader reader = command.ExecuteReader())
-                {
-                    if (!reader.Read()) return new object[0];
-                    object[] row = new object[reader.FieldCount];
-                    reader.GetValues(row);
-                    return row;
-                }
-            }
-        }
-
         /// <summary>
         /// A payor registered through the app and signed in, with another person as operator; and a rental site
         /// (tax 10%, $5 delivery, bonus days, online cancellation, its own order mail) renting a device type with
@@ -68,18 +22,13 @@ namespace LANVOLIO.Tests
         /// </summary>
         private class Fixture
         {
-            public string U = Guid.NewGuid().ToString("N").Substring(0, 8), Token, Email, Cell;
+            public string U = Unique(), Token, Email, Cell;
             public long Customer, Operator, Desk;
             public int Location, Device, Inventory, Day, Bonus, Extra, Promotion;
 
             public Fixture()
             {
-                Email = "ord" + U + "@test.local";
-                Cell = "555" + (BitConverter.ToUInt32(Guid.NewGuid().ToByteArray(), 0) % 10000000).ToString("D7");
-                JToken registered = Call("Registration", new { FirstName = "Pat", LastName = "Payor" + U, Email, CellNumber = Cell, Password = "Pass@1",
-                    ExpirationDate = "01/31/2035", FileContent = "bGljZW5jZQ==", MimeType = "image/png", FileName = "licence.png" });
-                Customer = (long)registered["ID"];
-                Token = (string)Call("Login", new { Email, Password = "Pass@1" })["Token"];
+                (Customer, Email, Cell, Token) = SignUp("Pat", "Payor" + U, "ord" + U + "@test.local");
                 object[] ids = Sql(@"WITH l AS (INSERT INTO ""Location"" (""LocationName"",""City"",""StateID"",""TaxRate"",""LocationTypeID"",""CreatedDate"",""UpdatedDate"",""IsGenerateAcceptBonusDay"",""IsDeleted"",""IsTwentyFourBySevenAvailability"",""DeliveryFee"",""IsDisplayOnReservationPortal"")
                       VALUES ('Site ' || @p0,'Orlando',10,10,1,now(),now(),true,false,true,5,true) RETURNING ""ID""),
                   lc AS (INSERT INTO ""LocationConfiguration"" (""ParentLocationID"",""RentalSiteLocationID"") SELECT 1, ""ID"" FROM l),
@@ -104,7 +53,7 @@ namespace LANVOLIO.Tests
                 (Location, Device, Inventory, Day, Bonus, Extra, Desk, Promotion, Operator) = ((int)ids[0], (int)ids[1], (int)ids[2], (int)ids[3], (int)ids[4], (int)ids[5], (long)ids[6], (int)ids[7], (long)ids[8]);
             }
 
-            public JToken Call(string operation, object body = null) => ApiOrdersTests.Call(operation, body, Token);
+            public JToken Call(string operation, object body = null) => Helpers.Call(operation, body, Token);
         }
 
         private static string Day(int days) => DateTime.Today.AddDays(days).ToString("MM/dd/yyyy");
@@ -137,23 +86,6 @@ namespace LANVOLIO.Tests
         /// <summary>A company order of the fixture's payor placed by the compor through SaveCompOrder (charged to the company's PO); its ID.</summary>
         private static long CompanyOrder(Fixture f, (long company, long compor) c) => (long)f.Call("SaveCompOrder", new { IsPrimaryOrder = true, CompanyID = c.company, ComporId = c.compor, PickupLocationID = f.Location,
             CashTotal = 40, CompanyTaxRate = 0, CreatedBy = c.compor, listCompEquipmentOrderDetail = new[] { Line(f, 1, 2, f.Day, "Slip" + f.U) } })["EquipmentOrderID"];
-
-        /// <summary>A client signed in as a new super admin (one made here has no first sign-in to complete).</summary>
-        private static SiteClient Admin()
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Api";
-            user.LastName = "Admin";
-            user.EmailAddress = "apiadmin" + Guid.NewGuid().ToString("N").Substring(0, 8) + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Pass@123", CommonLogic.GetConfigValue("sharedSecret"));
-            user.UserAccessLevelID = 1;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            var c = new SiteClient();
-            c.SignIn(user.EmailAddress, "Pass@123");
-            return c;
-        }
 
         [Fact]
         public void QuotesPricesAndPromotionsAreGiven()
@@ -326,7 +258,7 @@ namespace LANVOLIO.Tests
         {
             var f = new Fixture();
             long order = CashOrder(f, 1, 2);
-            SiteClient c = Admin();
+            SiteClient c = SignedIn();
             SitePage page = c.PostBack(c.Get("CustomerOrderHistory.aspx?cid=" + f.Customer), "OperatorLink");
             Assert.True(page.Has("Attestation has been successfully resent."), page.Html);
             Assert.True(Sent(SiteClient.MailFolder, "*.eml", "olive" + f.U + "@test.local", "EOE" + order));
@@ -338,7 +270,7 @@ namespace LANVOLIO.Tests
             var f = new Fixture();
             var comp = Company(f);
             long order = CompanyOrder(f, comp);
-            SiteClient c = Admin();
+            SiteClient c = SignedIn();
             SitePage page = c.PostBack(c.Get("ComporOrderHistory.aspx?cid=" + comp.compor), "RecepientLink");
             Assert.True(page.Has("Attestation has been successfully resent."), page.Html);
             Assert.True(Sent(SiteClient.MailFolder, "*.eml", f.Email, "EOE" + order));

@@ -1,14 +1,11 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
-using System.Text;
 using LANVOLIO.BAL.ServiceClass;
 using LANVOLIO.Utility;
-using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Npgsql;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -18,57 +15,8 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class ApiTests : MonoWebConfig
     {
-        private static readonly HttpClient http = new HttpClient { Timeout = TimeSpan.FromMinutes(5) };
-
-        private static string Unique() => Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        private static HttpResponseMessage Post(string operation, object body, string token)
-        {
-            var request = new HttpRequestMessage(HttpMethod.Post, new Uri(SiteClient.Root, "Services.svc/" + operation))
-            {
-                Content = new StringContent(JsonConvert.SerializeObject(body ?? new object()), Encoding.UTF8, "application/json")
-            };
-            if (token != null) request.Headers.Add("token", token);
-            request.Headers.Add("LoggedOn", "2");
-            return http.SendAsync(request).Result;
-        }
-
-        private static JToken Call(string operation, object body = null, string token = null)
-        {
-            HttpResponseMessage response = Post(operation, body, token);
-            string text = response.Content.ReadAsStringAsync().Result;
-            Assert.True(response.IsSuccessStatusCode, operation + ": " + (int)response.StatusCode + " " + text);
-            return text.Length == 0 ? null : JToken.Parse(text);
-        }
-
-        /// <summary>Runs SQL with @p0, @p1... and returns the first row.</summary>
-        private static object[] Sql(string sql, params object[] values)
-        {
-            using (var connection = new NpgsqlConnection(new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder(
-                System.Configuration.ConfigurationManager.ConnectionStrings["LANVOLIOEntities"].ConnectionString).ProviderConnectionString))
-            using (var command = new NpgsqlCommand(sql, connection))
-            {
-                connection.Open();
-                for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("p" + i, values[i]);
-                using (NpgsqlDataReader reader = command.ExecuteReader())
-                {
-                    if (!reader.Read()) return new object[0];
-                    object[] row = new object[reader.FieldCount];
-                    reader.GetValues(row);
-                    return row;
-                }
-            }
-        }
-
-        /// <summary>A customer registered through the app (with a licence picture) and signed in.</summary>
-        private static (long id, string email, string cell, string token) SignUp(string u)
-        {
-            string email = "api" + u + "@test.local", cell = "555" + (BitConverter.ToUInt32(Guid.NewGuid().ToByteArray(), 0) % 10000000).ToString("D7");
-            JToken registered = Call("Registration", new { FirstName = "Api" + u, LastName = "Payor" + u, Email = email, CellNumber = cell, Password = "Pass@1",
-                ExpirationDate = "01/31/2035", FileContent = "bGljZW5jZQ==", MimeType = "image/png", FileName = "licence.png" });
-            Assert.Equal("OK", (string)registered["StatusCode"]);
-            return ((long)registered["ID"], email, cell, (string)Call("Login", new { Email = email, Password = "Pass@1" })["Token"]);
-        }
+        /// <summary>A customer "Api u Payor u" registered through the app (with a licence picture) and signed in.</summary>
+        private static (long id, string email, string cell, string token) SignUp(string u) => Helpers.SignUp("Api" + u, "Payor" + u, "api" + u + "@test.local");
 
         /// <summary>A company account saved through the API, given a password, with one company employee (compor).</summary>
         private static (long company, long compor) CompanyWithCompor(string u, string token)

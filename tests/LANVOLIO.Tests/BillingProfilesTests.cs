@@ -4,8 +4,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
-using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -17,35 +17,9 @@ namespace LANVOLIO.Tests
     {
         private const int Location = 2; // 'Main Rental Site' of the seed
         private static readonly Random random = new Random();
-        private static readonly Lazy<string> adminEmail = new Lazy<string>(() =>
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Billing";
-            user.LastName = "Admin";
-            user.EmailAddress = Unique("billing") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Billing@123", "LanvolioSharedSecret");
-            user.UserAccessLevelID = 1;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            return user.EmailAddress;
-        });
-
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         /// <summary>A name that sorts after all earlier ones, so it shows on the first page of a descending list.</summary>
         private static string Newest(string prefix) => "zzz" + prefix + DateTime.UtcNow.Ticks + random.Next(100);
-
-        private static SiteClient SignIn()
-        {
-            var c = new SiteClient();
-            c.SignIn(adminEmail.Value, "Billing@123");
-            return c;
-        }
-
-        /// <summary>The full name of the row's link button with that ID, in the row that shows the text.</summary>
-        private static string InRow(SitePage p, string text, string id) =>
-            Regex.Match(p.Html.Substring(p.Html.IndexOf(text)), "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Groups[1].Value;
 
         /// <summary>A billing profile; an extension gets hours no other test uses.</summary>
         private static BillingProfile NewProfile(bool extension = false, string name = null)
@@ -81,7 +55,7 @@ namespace LANVOLIO.Tests
         public void ListBillingProfileFiltersRegularOrExtensionSortsAndDeletes()
         {
             BillingProfile regular = NewProfile(name: Newest("Regular")), extension = NewProfile(true, Newest("Extension"));
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.PostBack(c.Get("ListBillingProfile.aspx"), "lnkSortItemName");
             Assert.True(p.Has("class=\"descending\""));
             Assert.True(p.Has(regular.ItemName) && !p.Has(extension.ItemName));
@@ -89,7 +63,7 @@ namespace LANVOLIO.Tests
             p = c.Click(p, "btnSubmit", new Dictionary<string, string> { { "rdtBillingProfileStatus", "2" } });
             Assert.True(p.Has(extension.ItemName) && !p.Has(regular.ItemName));
 
-            p = c.PostBack(p, InRow(p, extension.ItemName, "lnkDelete"));
+            p = c.PostBack(p, p.InRow(extension.ItemName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new BillingProfileEntity().GetBillingProfileByID(extension.ID));
         }
@@ -99,7 +73,7 @@ namespace LANVOLIO.Tests
         {
             string name = Unique("Added");
             int from = random.Next(1, 30000), to = random.Next(from + 1, 32767);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("AddBillingProfile.aspx"), "btnSubmit", new Dictionary<string, string>
                 { { "txtItemName", name }, { "txtFromHours", from.ToString() }, { "txtToHours", to.ToString() } });
             Assert.True(p.Has("Record saved successfully."));
@@ -125,7 +99,7 @@ namespace LANVOLIO.Tests
             if (mistake == "duplicate") fields["txtItemName"] = existing.ItemName;
             if (mistake == "range") fields["txtToHours"] = "1";
             if (mistake == "taken") { fields["txtFromHours"] = existing.FromHour.ToString(); fields["txtToHours"] = existing.ToHour.ToString(); }
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("AddBillingProfile.aspx"), "btnSubmit", fields);
             Assert.EndsWith("/AddBillingProfile.aspx", p.Url.AbsolutePath);
             Assert.True(p.Has(message), message);
@@ -135,7 +109,7 @@ namespace LANVOLIO.Tests
         public void BillingProfileSequenceSavesTheNewOrder()
         {
             BillingProfile first = NewProfile(), second = NewProfile();
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("BillingProfileSequence.aspx");
             Assert.True(p.Has(first.ItemName));
             p = c.Click(p, "btnSaveBillingSequence", new Dictionary<string, string> { { "hfBillingProfileSequence", second.ID + "," + first.ID } });
@@ -150,7 +124,7 @@ namespace LANVOLIO.Tests
         {
             BillingProfile profile = NewProfile();
             int deviceTypeID = NewDeviceType();
-            var c = SignIn();
+            var c = SignedIn();
             string url = "BillingProfileDetailConfiguration.aspx?dID=" + deviceTypeID + "&lID=" + Location;
             SitePage p = c.Click(c.Get(url), "btnSearch", new Dictionary<string, string> { { "txtBillingProfile", "" } });
             Assert.True(p.Has("Please enter billing profile name."));
@@ -167,7 +141,7 @@ namespace LANVOLIO.Tests
         public void BillingProfileDetailSequenceSavesTheNewOrder()
         {
             List<BillingProfileDetails> details = NewPrices(out int deviceTypeID, NewProfile(), NewProfile());
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("BillingProfileDetailSequence.aspx?dID=" + deviceTypeID + "&lID=" + Location);
             p = c.Click(p, "btnSaveBillingSequence", new Dictionary<string, string> { { "hfBillingProfileSequence", details[1].ID + "," + details[0].ID } });
             Assert.True(p.Has("closeWindow();"));
@@ -180,13 +154,13 @@ namespace LANVOLIO.Tests
         {
             BillingProfile profile = NewProfile();
             BillingProfileDetails detail = NewPrices(out int deviceTypeID, profile).Single();
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("ListBillingProfileByDeviceAndLocation.aspx?deviceTypeID=" + deviceTypeID + "&locationID=" + Location);
             Assert.True(p.Has("at \"Main Rental Site\"") && p.Has(profile.ItemName));
             Assert.True(p.Has("AddBillingProfileByDeviceTypeandDestinationLocation.aspx?id=" + detail.ID + "&amp;returnURL="));
             Assert.False(c.Click(p, "btnSubmit", new Dictionary<string, string> { { "View", "rdViewEnable" } }).Has(profile.ItemName));
 
-            p = c.PostBack(p, InRow(p, profile.ItemName, "lnkDelete"));
+            p = c.PostBack(p, p.InRow(profile.ItemName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new BillingProfileDetailEntity().GetBillingProfileDetailByID(detail.ID));
         }
@@ -195,26 +169,19 @@ namespace LANVOLIO.Tests
         public void ListBillingProfileByDeviceAndLocationSavesThePriceDescription()
         {
             int deviceTypeID = NewDeviceType();
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("ListBillingProfileByDeviceAndLocation.aspx?deviceTypeID=" + deviceTypeID + "&locationID=" + Location);
-            p = ClickImage(c, p, "imgbtnEditRegularPriceDescription");
-            p = ClickImage(c, p, "imgbtnSaveRegularPriceDescription", new Dictionary<string, string> { { "txtRegularPriceDescription", "Per day, fuel included" } });
+            p = c.ClickImage(p, "imgbtnEditRegularPriceDescription");
+            p = c.ClickImage(p, "imgbtnSaveRegularPriceDescription", new Dictionary<string, string> { { "txtRegularPriceDescription", "Per day, fuel included" } });
             Assert.True(p.Has("Per day, fuel included"));
             Assert.Equal("Per day, fuel included", new BillingProfilePriceDescriptionEntity().GetBillingProfilePriceDesciptionByID(deviceTypeID, Location).RegularPriceDescription);
-        }
-
-        /// <summary>An image button posts where it was clicked, as name.x and name.y.</summary>
-        private static SitePage ClickImage(SiteClient c, SitePage p, string id, Dictionary<string, string> values = null)
-        {
-            p.Fields[p.Name(id) + ".x"] = p.Fields[p.Name(id) + ".y"] = "1";
-            return c.Click(p, id, values);
         }
 
         [Fact]
         public void ListBillingProfileByDeviceAndLocationSavesTheWeekdayTimes()
         {
             int deviceTypeID = NewDeviceType();
-            var c = SignIn();
+            var c = SignedIn();
             string url = "ListBillingProfileByDeviceAndLocation.aspx?deviceTypeID=" + deviceTypeID + "&locationID=" + Location;
             SitePage p = c.Click(c.Get(url), "btnSaveConfigration", new Dictionary<string, string>
                 { { "cbSameDayReservation", "on" }, { "chkMonday", "on" }, { "txtMondayStartTime", "08:00 AM" }, { "txtMondayEndTime", "11:00 AM" },
@@ -231,7 +198,7 @@ namespace LANVOLIO.Tests
         public void AddBillingProfileByDeviceTypeandDestinationLocationSavesThePrices()
         {
             BillingProfileDetails detail = NewPrices(out int deviceTypeID, NewProfile()).Single();
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("AddBillingProfileByDeviceTypeandDestinationLocation.aspx?id=" + detail.ID);
             p = c.Click(p, "btnSubmit", new Dictionary<string, string> { { "txtDescription", "Four hours" }, { "txtRegularPrice", "45.50" },
                 { "txtCompPrice", "30" }, { "txtRewardsPoint", "5" }, { "ddlEnabled", "1" }, { "chkCustomerReservationPortal", "on" } });
@@ -246,7 +213,7 @@ namespace LANVOLIO.Tests
         public void AddBillingProfileByDeviceTypeandDestinationLocationRefusesAMistake(string field, string value, string message)
         {
             BillingProfileDetails detail = NewPrices(out int deviceTypeID, NewProfile()).Single();
-            var c = SignIn();
+            var c = SignedIn();
             var fields = new Dictionary<string, string> { { "txtDescription", "x" }, { "txtRegularPrice", "1" }, { "txtCompPrice", "1" }, { "txtRewardsPoint", "1" } };
             fields[field] = value;
             SitePage p = c.Click(c.Get("AddBillingProfileByDeviceTypeandDestinationLocation.aspx?id=" + detail.ID), "btnSubmit", fields);
@@ -270,10 +237,10 @@ namespace LANVOLIO.Tests
         public void ListPromotionsSortsAndDeletes()
         {
             Promotion promotion = NewPromotion(Newest("Promo"));
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.PostBack(c.Get("ListPromotions.aspx"), "lnkSortName");
             Assert.True(p.Has(promotion.PromotionCode) && p.Has("AddPromotion.aspx?id=" + promotion.ID));
-            p = c.PostBack(p, InRow(p, promotion.PromotionCode, "lnkDelete"));
+            p = c.PostBack(p, p.InRow(promotion.PromotionCode, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new PromotionEntity().GetByPromotionID(promotion.ID));
         }
@@ -282,7 +249,7 @@ namespace LANVOLIO.Tests
         public void AddPromotionSavesAPromotionForADestination()
         {
             string code = Unique("SUMMER");
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("AddPromotion.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtName", "Summer" }, { "txtCode", code },
                 { "txtDescription", "Summer deal" }, { "PromotionType", "rdDollarAmount" }, { "txtDollarAmount", "15" },
                 { "ddlDestination", Location.ToString() }, { "txtActivationDate", "06/01/2030" }, { "txtExpirationDate", "06/01/2030" } });
@@ -300,7 +267,7 @@ namespace LANVOLIO.Tests
             var fields = new Dictionary<string, string> { { "txtName", "Winter" }, { "txtCode", Unique("WINTER") }, { "txtDescription", "x" },
                 { "txtActivationDate", "01/01/2030" }, { "txtExpirationDate", "01/31/2030" } };
             fields[field] = field == "txtCode" ? NewPromotion(Unique("Taken")).PromotionCode : "";
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("AddPromotion.aspx"), "btnSubmit", fields);
             Assert.True(p.Has(message), message);
             string code = fields["txtCode"];

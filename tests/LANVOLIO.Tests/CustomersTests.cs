@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Reflection;
 using System.Text;
-using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -20,29 +18,6 @@ namespace LANVOLIO.Tests
     public class CustomersTests : MonoWebConfig
     {
         private const string Secret = "LanvolioSharedSecret";
-        private static readonly Lazy<string> AdminEmail = new Lazy<string>(() =>
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Payor";
-            user.LastName = "Tester";
-            user.EmailAddress = Unique("payors") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Test@123", Secret);
-            user.UserAccessLevelID = (int)UserAccessType.Administrator;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            return user.EmailAddress;
-        });
-
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        private static SiteClient SignedIn()
-        {
-            var client = new SiteClient();
-            client.SignIn(AdminEmail.Value, "Test@123");
-            return client;
-        }
-
         private static Customer NewCustomer(string lastName, Action<Customer> set = null)
         {
             CustomerEntity customers = new CustomerEntity();
@@ -59,35 +34,8 @@ namespace LANVOLIO.Tests
 
         private static Customer Reload(long id) => new LANVOLIOEntities().Customers.Single(x => x.ID == id);
 
-        /// <summary>Posts the form back as a click of the image button with that ID (its name.x and name.y).</summary>
-        private static SitePage ClickImage(SiteClient client, SitePage page, string id)
-        {
-            string name = page.Name(id);
-            var form = new Dictionary<string, string>(page.Fields) { { name + ".x", "1" }, { name + ".y", "1" } };
-            return (SitePage)typeof(SiteClient).GetMethod("Post", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(client, new object[] { page, form });
-        }
-
-        /// <summary>Calls a page's [WebMethod] as the page's script would.</summary>
-        private static string PageMethod(SiteClient client, string path, string json)
-        {
-            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
-            return http.PostAsync(new Uri(SiteClient.Root, path), new StringContent(json, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
-        }
-
         private static SitePage Search(SiteClient client, string text) =>
             client.Click(client.Get("ListCustomer.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", text } });
-
-        /// <summary>Posts the form back as a click of the button, with a file in the FileUpload control (multipart).</summary>
-        private static SitePage Upload(SiteClient client, SitePage page, string fileUpload, string fileName, byte[] content, string button)
-        {
-            var form = new MultipartFormDataContent();
-            foreach (var field in page.Fields) form.Add(new StringContent(field.Value), field.Key);
-            form.Add(new StringContent(""), page.Name(button));
-            form.Add(new ByteArrayContent(content), page.Name(fileUpload), fileName);
-            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
-            HttpResponseMessage response = http.PostAsync(page.Url, form).Result;
-            return (SitePage)typeof(SiteClient).GetMethod("Read", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { response });
-        }
 
         /// <summary>A cell number no other payor has: area code, exchange and line.</summary>
         private static string[] Phone()
@@ -128,7 +76,7 @@ namespace LANVOLIO.Tests
         public void ListCustomerAutocompleteGivesFullNames()
         {
             Customer customer = NewCustomer(Unique("Auto"));
-            string json = PageMethod(SignedIn(), "ListCustomer.aspx/BindAutoComplete", "{\"searchText\":\"" + customer.LastName + "\"}");
+            string json = SignedIn().PageMethod("ListCustomer.aspx/BindAutoComplete", "{\"searchText\":\"" + customer.LastName + "\"}");
             Has("Pat " + customer.LastName, json);
         }
 
@@ -167,7 +115,7 @@ namespace LANVOLIO.Tests
             Customer customer = NewCustomer(Unique("Unblock"), c => c.IsBlacklisted = true);
             new CustomerBlackListEntity().Save(new CustomerBlackListLog { CustomerID = customer.ID, CreatedBy = 1, BlackListReason = "test" });
             SiteClient client = SignedIn();
-            ClickImage(client, Search(client, customer.LastName), "UnBlockCustomer");
+            client.ClickImage(Search(client, customer.LastName), "UnBlockCustomer");
 
             Assert.False(Reload(customer.ID).IsBlacklisted);
             Assert.NotNull(new LANVOLIOEntities().CustomerBlackListLogs.Single(x => x.CustomerID == customer.ID).UpdatedDate);
@@ -257,7 +205,7 @@ namespace LANVOLIO.Tests
             Customer customer = NewCustomerWithOperator(Unique("Doc"));
             SiteClient client = SignedIn();
             SitePage page = client.Get("AddCustomer.aspx?id=" + customer.ID);
-            page = Upload(client, page, "fileUploadDocument", "licence.pdf", Encoding.ASCII.GetBytes("%PDF-1.4 licence"), "btnUpload");
+            page = client.Upload(page, "btnUpload", "fileUploadDocument", "licence.pdf", Encoding.ASCII.GetBytes("%PDF-1.4 licence"));
             Has("CustID_0.pdf", page.Html);
             page = client.Click(page, "btnSubmit", new Dictionary<string, string> { { "txtOperatorEmail", "olga@example.com" } });
             Has("Record saved successfully.", page.Html);
@@ -387,7 +335,7 @@ namespace LANVOLIO.Tests
         public void SearchCustomerAutocompleteGivesFullNames()
         {
             Customer customer = NewCustomer(Unique("Suggest"));
-            Has("Pat " + customer.LastName, PageMethod(SignedIn(), "SearchCustomer.aspx/BindAutoComplete", "{\"searchText\":\"" + customer.LastName + "\"}"));
+            Has("Pat " + customer.LastName, SignedIn().PageMethod("SearchCustomer.aspx/BindAutoComplete", "{\"searchText\":\"" + customer.LastName + "\"}"));
         }
 
         // CustomerAndOperatorNotes

@@ -1,9 +1,9 @@
-using System;
 using System.Linq;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -13,8 +13,6 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class DataLayerTests : MonoWebConfig
     {
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
         [Fact]
         public void SeededAdministratorSignsInAndAWrongPasswordIsRefused()
         {

@@ -4,13 +4,12 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
-using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 // Assert.Contains and Assert.Matches on strings don't compile here (their overloads need facades the project lacks).
 #pragma warning disable xUnit2008, xUnit2009, xUnit2017
@@ -26,48 +25,6 @@ namespace LANVOLIO.Tests
     {
         private const string S3Folder = "/tmp/lanvolio-run/s3/lanvolio/DeviceTrainingVideo";
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP4//8/AAX+Av4NzV1+AAAAAElFTkSuQmCC");
-
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        /// <summary>A client signed in as a new super admin whose first sign-in is done.</summary>
-        private static SiteClient SignIn()
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Inventory";
-            user.LastName = "Tester";
-            user.EmailAddress = Unique("inv") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Pass@123", "LanvolioSharedSecret");
-            user.UserAccessLevelID = 1;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            var client = new SiteClient();
-            client.SignIn(user.EmailAddress, "Pass@123");
-            return client;
-        }
-
-        /// <summary>Posts back the link button with that ID in the row of the text (SitePage.Name finds the first row's).</summary>
-        private static SitePage Link(SiteClient c, SitePage p, string id, string after)
-        {
-            return c.PostBack(p, Regex.Match(p.Html.Substring(p.Html.IndexOf(after)), "__doPostBack\\(&#39;([^&]*\\$" + id + ")&#39;").Groups[1].Value);
-        }
-
-        /// <summary>Posts the form as a click of the button with a file in the file field (multipart); the answer's fields are not read.</summary>
-        private static SitePage Upload(SiteClient c, SitePage p, string button, string fileField, string fileName, byte[] file, IDictionary<string, string> values = null)
-        {
-            var fields = new Dictionary<string, string>(p.Fields);
-            foreach (var value in values ?? new Dictionary<string, string>()) fields[p.Name(value.Key)] = value.Value;
-            fields.Remove(p.Name(fileField));
-            fields[p.Name(button)] = "Save";
-            var content = new MultipartFormDataContent();
-            foreach (var field in fields) content.Add(new StringContent(field.Value), field.Key);
-            content.Add(new ByteArrayContent(file), p.Name(fileField), fileName);
-            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
-            string action = WebUtility.HtmlDecode(Regex.Match(p.Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
-            HttpResponseMessage response = http.PostAsync(new Uri(p.Url, action), content).Result;
-            response.EnsureSuccessStatusCode();
-            return new SitePage { Url = response.RequestMessage.RequestUri, Html = response.Content.ReadAsStringAsync().Result };
-        }
 
         /// <summary>A device type allowed at rental site 2.</summary>
         private static DeviceType NewDeviceType(string name = null)
@@ -113,10 +70,10 @@ namespace LANVOLIO.Tests
         public void ListInventoryFindsAnItemBySearchAndDeletesIt()
         {
             Inventory device = NewDevice(NewDeviceType());
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.Click(c.Get("ListInventory.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", device.EMVID } });
             Assert.True(page.Has(device.ItemName));
-            page = Link(c, page, "lnkDelete", device.ItemName);
+            page = c.PostBack(page, page.InRow(device.ItemName, "lnkDelete"));
             Assert.True(page.Has("Record deleted successfully."));
             Assert.Null(new InventoryEntity().GetInventoryByID(device.ID));
         }
@@ -125,7 +82,7 @@ namespace LANVOLIO.Tests
         public void ListInventoryExportsTheNoteRecordOfAnItemAsPdf()
         {
             Inventory device = NewDevice(NewDeviceType(), Unique("Wheel"));
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage pdf = c.Click(c.Get("ListInventory.aspx"), "btnExportPDF", new Dictionary<string, string> { { "hdnInventoryID", device.ID.ToString() } });
             Assert.StartsWith("%PDF", pdf.Html);
             Assert.True(pdf.Html.Contains("InventoryItemName: " + device.ItemName + " " + device.EMVID + " Main Rental Site"));
@@ -137,7 +94,7 @@ namespace LANVOLIO.Tests
         {
             DeviceType deviceType = NewDeviceType();
             string name = Unique("Scooter"), emv = Unique("EMV");
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.PostBack(c.Get("AddInventory.aspx"), "ddlLocationofItem", "", new Dictionary<string, string> { { "ddlLocationofItem", "2" } });
             page = c.Click(page, "btnSubmit", new Dictionary<string, string> {
                 { "txtEquipmentName", name }, { "txtMakeOfItem", "Pride" }, { "txtModelOfItem", "Victory" }, { "ddlDeviceType", deviceType.ID.ToString() },
@@ -160,7 +117,7 @@ namespace LANVOLIO.Tests
             accessoryTypes.Save(accessoryType);
             new LocationRestrictionEntity().Save(new LocationRestriction { RestrictedFor = accessoryType.ID, RestrictedType = "Accessory", LocationID = 2 });
             string name = Unique("Basket");
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.PostBack(c.Get("AddInventory.aspx"), "ddlLocationofItem", "", new Dictionary<string, string> { { "ddlLocationofItem", "2" }, { "EquipmentType", "rdAccessory" } });
             page = c.Click(page, "btnSubmit", new Dictionary<string, string> {
                 { "txtEquipmentName", name }, { "txtMakeOfItem", "Acme" }, { "txtModelOfItem", "Wire" }, { "ddlAccessoryType", accessoryType.ID.ToString() }, { "ddlEquipmentColor", Color() } });
@@ -180,7 +137,7 @@ namespace LANVOLIO.Tests
                 { "txtEquipmentName", "Scooter" }, { "txtMakeOfItem", "Pride" }, { "txtModelOfItem", "Victory" }, { "ddlDeviceType", deviceType.ID.ToString() },
                 { "ddlEquipmentColor", Color() }, { "txtSerialNumber", "SN1" }, { "txtEMVID", Unique("EMV") }, { "txtMaximumWeightCapacity", "300" }, { "ddlIsGPSEnable", "0" } };
             values[field] = value == "duplicate" ? NewDevice(deviceType).EMVID.ToLower() : value;
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.PostBack(c.Get("AddInventory.aspx"), "ddlLocationofItem", "", new Dictionary<string, string> { { "ddlLocationofItem", "2" } });
             page = c.Click(page, "btnSubmit", values);
             Assert.EndsWith("AddInventory.aspx", page.Url.AbsolutePath);
@@ -192,7 +149,7 @@ namespace LANVOLIO.Tests
         {
             string note = Unique("Battery");
             Inventory device = NewDevice(NewDeviceType(), note);
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.PostBack(c.Get("AddInventory.aspx?id=" + device.ID), "lnkbtnViewAllNote");
             Assert.EndsWith("ListInventoryNote.aspx", page.Url.AbsolutePath);
             Assert.True(page.Has(device.ItemName) && page.Has(note));
@@ -206,7 +163,7 @@ namespace LANVOLIO.Tests
         {
             DeviceType deviceType = NewDeviceType();
             Inventory device = NewDevice(deviceType);
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.PostBack(c.Get("RealTimeInventory.aspx"), "ddlDeviceType", "", new Dictionary<string, string> { { "ddlDeviceType", deviceType.ID.ToString() } });
             page = c.Click(page, "btnSubmit");
             Assert.True(Regex.IsMatch(page.Html, @"Head Office</td>\s*<td><a[^>]*>1</a></td>\s*<td><a[^>]*>0</a></td>\s*<td><a[^>]*>0</a></td>\s*<td><a[^>]*>0</a></td>\s*<td><a[^>]*>1</a>"));
@@ -220,14 +177,14 @@ namespace LANVOLIO.Tests
         public void ListDeviceTypeSortsTicksSmsNotificationAndDeletes()
         {
             DeviceType deviceType = NewDeviceType(Unique("0Dev")); // first by name
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.Get("ListDeviceType.aspx");
             string box = Regex.Match(page.Html, "data-DeviceID=\"" + deviceType.ID + "\"><input[^>]*name=\"([^\"]+)\"").Groups[1].Value;
             page.Fields[box] = "on";
             page = c.Click(page, "Button1");
             Assert.True(page.Has("Device Saved For SMS Notification"));
             Assert.True(new OrderNotificationEntity().GetOrderNotificationConfiguration().ElectricDeviceId.Split(',').Contains(deviceType.ID.ToString()));
-            page = Link(c, page, "lnkDelete", deviceType.DeviceTypeName);
+            page = c.PostBack(page, page.InRow(deviceType.DeviceTypeName, "lnkDelete"));
             Assert.True(page.Has("Record deleted successfully."));
             Assert.Null(new DeviceTypeEntity().GetDeviceTypeByID(deviceType.ID));
             page = c.PostBack(page, "lnkSortName");
@@ -243,8 +200,8 @@ namespace LANVOLIO.Tests
         public void AddDeviceTypeSavesImageAndVersionedTextsThenEdits()
         {
             string name = Unique("Chair");
-            SiteClient c = SignIn();
-            SitePage page = Upload(c, c.Get("AddDeviceType.aspx"), "btnSubmit", "fuDeviceImage", "chair.png", Png, DeviceTypeForm(name));
+            SiteClient c = SignedIn();
+            SitePage page = c.Upload(c.Get("AddDeviceType.aspx"), "btnSubmit", "fuDeviceImage", "chair.png", Png, DeviceTypeForm(name));
             Assert.EndsWith("ListDeviceType.aspx", page.Url.AbsolutePath);
             var db = new LANVOLIOEntities();
             DeviceType deviceType = db.DeviceTypes.Single(x => x.DeviceTypeName == name);
@@ -274,10 +231,10 @@ namespace LANVOLIO.Tests
             DeviceType existing = value == "duplicate" ? NewDeviceType() : null;
             if (existing != null) values[field] = field == "txtDeviceTypeName" ? existing.DeviceTypeName : existing.DeviceTypeShortName;
             else if (field != "fuDeviceImage") values[field] = value;
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.Get("AddDeviceType.aspx");
             page = value == "" && field == "fuDeviceImage" ? c.Click(page, "btnSubmit", values)
-                : Upload(c, page, "btnSubmit", "fuDeviceImage", field == "fuDeviceImage" ? value : "chair.png", Png, values);
+                : c.Upload(page, "btnSubmit", "fuDeviceImage", field == "fuDeviceImage" ? value : "chair.png", Png, values);
             Assert.EndsWith("AddDeviceType.aspx", page.Url.AbsolutePath);
             Assert.True(page.Has(message));
         }
@@ -286,7 +243,7 @@ namespace LANVOLIO.Tests
         public void AccessoryTypeIsAddedEditedAndDeleted()
         {
             string name = Unique("0Tray"); // first by name
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.Click(c.Get("ListAccessoryType.aspx"), "btnAddAccessoryType");
             page = c.Click(page, "btnSubmit", new Dictionary<string, string> { { "txtAccessoryTypeName", name }, { "txtDescription", "Lap tray" } });
             Assert.True(page.Has("Record saved successfully."));
@@ -294,7 +251,7 @@ namespace LANVOLIO.Tests
             Assert.Equal("Lap tray", accessoryType.Description);
             page = c.Click(c.Get("AddAccessoryType.aspx?id=" + accessoryType.ID), "btnSubmit", new Dictionary<string, string> { { "txtDescription", "Big tray" } });
             Assert.True(page.Has("Big tray"));
-            page = Link(c, page, "lnkDelete", name);
+            page = c.PostBack(page, page.InRow(name, "lnkDelete"));
             Assert.True(page.Has("Record deleted successfully."));
             Assert.Null(new AccessoryTypeEntity().GetAccessoryTypeByID(accessoryType.ID));
         }
@@ -312,7 +269,7 @@ namespace LANVOLIO.Tests
                 accessoryTypes.Save(existing);
                 value = existing.AccessoryTypeName.ToUpper();
             }
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.Click(c.Get("AddAccessoryType.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtAccessoryTypeName", value } });
             Assert.EndsWith("AddAccessoryType.aspx", page.Url.AbsolutePath);
             Assert.True(page.Has(message));
@@ -326,7 +283,7 @@ namespace LANVOLIO.Tests
             accessoryType.AccessoryTypeName = Unique("Cane");
             accessoryTypes.Save(accessoryType);
             DeviceType deviceType = NewDeviceType();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage page = c.Get("ManageDeviceRestriction.aspx?restrictedFor=" + accessoryType.ID);
             Assert.True(page.Has("Restriction For \"" + accessoryType.AccessoryTypeName + "\""));
             string box = Regex.Match(page.Html, "name=\"([^\"]*\\$chkDeviceType)\"[^>]*>\\s*<input[^>]*value=\"" + deviceType.ID + "\"").Groups[1].Value;
@@ -345,14 +302,14 @@ namespace LANVOLIO.Tests
         {
             string name = Unique("video") + ".mp4";
             byte[] video = Encoding.ASCII.GetBytes("not really a video " + name);
-            SiteClient c = SignIn();
-            SitePage page = Upload(c, c.Get("DeviceTrainingVideo.aspx"), "btnVideoUpload", "fileUploadDeviceTrainingVideo", name, video);
+            SiteClient c = SignedIn();
+            SitePage page = c.Upload(c.Get("DeviceTrainingVideo.aspx"), "btnVideoUpload", "fileUploadDeviceTrainingVideo", name, video);
             Assert.True(page.Has("Video uploaded sucessfully.") && page.Has(name));
             Assert.Equal(video, File.ReadAllBytes(Path.Combine(S3Folder, name)));
 
             page = c.PostBack(c.Get("DeviceTrainingVideo.aspx"), "lnkSortVideoName");
             Assert.True(page.Has(name));
-            page = Link(c, page, "lnkDelete", name);
+            page = c.PostBack(page, page.InRow(name, "lnkDelete"));
             Assert.True(page.Has("Video deleted sucessfully."));
             Assert.False(File.Exists(Path.Combine(S3Folder, name)));
             Assert.Null(new VideoMasterEntity().GetVideoByVideoName(name));
@@ -368,8 +325,8 @@ namespace LANVOLIO.Tests
             if (existing != null) videos.Save(existing);
             try
             {
-                SiteClient c = SignIn();
-                SitePage page = Upload(c, c.Get("DeviceTrainingVideo.aspx"), "btnVideoUpload", "fileUploadDeviceTrainingVideo", existing?.VideoName ?? name, new byte[] { 1 });
+                SiteClient c = SignedIn();
+                SitePage page = c.Upload(c.Get("DeviceTrainingVideo.aspx"), "btnVideoUpload", "fileUploadDeviceTrainingVideo", existing?.VideoName ?? name, new byte[] { 1 });
                 Assert.True(page.Has(message));
                 Assert.False(File.Exists(Path.Combine(S3Folder, existing?.VideoName ?? name)));
             }

@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
-using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -27,31 +26,6 @@ namespace LANVOLIO.Tests
                 location.IsDeleted = true;
                 locations.Save(location);
             }
-        }
-
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        /// <summary>A client signed in as a new super admin whose first sign-in is done.</summary>
-        private static SiteClient SignIn()
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Loc";
-            user.LastName = "Tester";
-            user.EmailAddress = Unique("loc") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Pass@123", "LanvolioSharedSecret");
-            user.UserAccessLevelID = 1;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            var client = new SiteClient();
-            client.SignIn(user.EmailAddress, "Pass@123");
-            return client;
-        }
-
-        /// <summary>The full name of the control (field or link) with that ID in the first list row after the text.</summary>
-        private static string InRow(SitePage p, string text, string id)
-        {
-            return Regex.Match(p.Html.Substring(p.Html.IndexOf(text)), @"(?:name=""|__doPostBack\(&#39;)([^""&]*\$" + id + ")").Groups[1].Value;
         }
 
         private Location NewLocation(string name, int typeID = LocationType.Rental)
@@ -111,11 +85,11 @@ namespace LANVOLIO.Tests
         [Fact]
         public void DestinationsAreSortedAndOneIsDeleted()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             Location location = NewLocation(Unique("zzzz Loc "));
             SitePage p = c.PostBack(c.Get("ListLocation.aspx"), "lnkSortLocation");
             Assert.True(p.Has("ListReceiptTemplate.aspx?locationID=" + location.ID) && p.Has("ManageDeviceSequence.aspx?locationid=" + location.ID + "&amp;"));
-            p = c.PostBack(p, InRow(p, location.LocationName, "lnkDelete"));
+            p = c.PostBack(p, p.InRow(location.LocationName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new LocationEntity().GetByLocationID(location.ID));
         }
@@ -123,7 +97,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void DestinationIsAddedAndEdited()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             string name = Unique("Loc ");
             SitePage p = c.Click(c.Get("AddLocation.aspx"), "btnSubmit", LocationForm(name));
             Assert.True(p.Has("Record saved successfully."));
@@ -148,7 +122,7 @@ namespace LANVOLIO.Tests
         [InlineData("ddlLocationType", "0", "Please select destination type.")]
         public void DestinationFieldMistakeIsShown(string field, string value, string message)
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             var form = LocationForm(Unique("Loc "));
             form[field] = value;
             SitePage p = c.Click(c.Get("AddLocation.aspx"), "btnSubmit", form);
@@ -159,12 +133,12 @@ namespace LANVOLIO.Tests
         [Fact]
         public void RentalSiteIsAssignedToAParentWithItsBonusDaySwitches()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             Location parent = NewLocation(Unique("Parent "), LocationType.ParentLocation), site = NewLocation(Unique("Site "));
             SitePage p = c.Get("LocationConfigurations.aspx");
             p = c.PostBack(p, "ddlParentLocation", "", new Dictionary<string, string> { { "ddlParentLocation", parent.ID.ToString() } });
             p = c.Click(p, "btnSelectSite", new Dictionary<string, string> { { "ddlRentalLocation", site.ID.ToString() } });
-            p = c.Click(p, "btnSave", new Dictionary<string, string> { { "chkGenerate", "on" }, { InRow(p, site.LocationName, "chkIsGenerateAcceptBonusDay"), "on" } });
+            p = c.Click(p, "btnSave", new Dictionary<string, string> { { "chkGenerate", "on" }, { p.InRow(site.LocationName, "chkIsGenerateAcceptBonusDay"), "on" } });
             Assert.True(p.Has("Your changes have been saved."));
             Assert.Equal(site.ID, new LocationConfigurationEntity().GetLocationCongurationByParentID(parent.ID).Single().RentalSiteLocationID);
             Assert.True(new LocationEntity().GetByLocationID(parent.ID).IsGenerateAcceptBonusDay && new LocationEntity().GetByLocationID(site.ID).IsGenerateAcceptBonusDay);
@@ -173,7 +147,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void LocationCategoryIsAddedAndEdited()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             string name = Unique("Cat ");
             SitePage p = c.Click(c.Get("AddLocationCategory.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtLocationCategory", name }, { "txtDescription", "d" } });
             Assert.EndsWith("/ListLocationCategory.aspx", p.Url.AbsolutePath);
@@ -187,7 +161,7 @@ namespace LANVOLIO.Tests
         [InlineData("taken", "Category name already exists.")]
         public void LocationCategoryFieldMistakeIsShown(string name, string message)
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             if (name == "taken")
             {
                 c.Click(c.Get("AddLocationCategory.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtLocationCategory", name = Unique("Cat ") } });
@@ -199,13 +173,13 @@ namespace LANVOLIO.Tests
         [Fact]
         public void LocationCategoriesAreSortedAndOneIsDeleted()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             LocationCategoryEntity categories = new LocationCategoryEntity();
             LocationCategory category = categories.Create();
             category.CategoryName = Unique("zzzz Cat ");
             categories.Save(category);
             SitePage p = c.PostBack(c.Get("ListLocationCategory.aspx"), "lnkSortName");
-            p = c.PostBack(p, InRow(p, category.CategoryName, "lnkDelete"));
+            p = c.PostBack(p, p.InRow(category.CategoryName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new LocationCategoryEntity().GetLocationCategoryByID(category.ID));
         }
@@ -213,7 +187,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void DeviceTypeIsRestrictedToARentalSiteAndLifted()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             DeviceType deviceType = NewDeviceType();
             Location site = NewLocation(Unique("Site "));
             string url = "ManageLocationRestriction.aspx?restrictedType=device&restrictedFor=" + deviceType.ID;
@@ -228,7 +202,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void DeviceSequenceOfARentalSiteIsReordered()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             Location site = NewLocation(Unique("Site "));
             LocationRestriction first = Offer(site, NewDeviceType(), 1), second = Offer(site, NewDeviceType(), 2);
             SitePage p = c.Get("ManageDeviceSequence.aspx?locationid=" + site.ID + "&locationname=" + Uri.EscapeDataString(site.LocationName));
@@ -240,10 +214,10 @@ namespace LANVOLIO.Tests
         [Fact]
         public void PickupLocationsAreSortedAndOneIsDeleted()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             CustomerPickupLocation pickupLocation = NewPickupLocation(Unique("zzzz Pick "));
             SitePage p = c.PostBack(c.Get("ListCustomerPickupLocation.aspx"), "lnkSortName");
-            p = c.PostBack(p, InRow(p, pickupLocation.CustomerPickupLocationName, "lnkDelete"));
+            p = c.PostBack(p, p.InRow(pickupLocation.CustomerPickupLocationName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.True(new CustomerPickupLocationEntity().GetCustomerPickupLocationByID(pickupLocation.ID).IsDeleted);
         }
@@ -251,7 +225,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void PickupLocationIsAddedAndADuplicateNameRefused()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             var form = new Dictionary<string, string> { { "txtPickupLocationName", Unique("Pick ") }, { "txtDescription", "Front desk" }, { "chkShippingAddress", "on" } };
             SitePage p = c.Click(c.Get("AddCustomerPickupLocation.aspx"), "btnSubmit", form);
             Assert.EndsWith("/CustomerPickupLocationConfigure.aspx", p.Url.AbsolutePath);
@@ -264,14 +238,14 @@ namespace LANVOLIO.Tests
         [Fact]
         public void PickupLocationIsShownAtADestinationInTheBackOffice()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             Location parent = NewLocation(Unique("Parent "), LocationType.ParentLocation), site = NewLocation(Unique("Site "));
             Configure(parent, site);
             CustomerPickupLocation pickupLocation = NewPickupLocation(Unique("Pick "));
             SitePage p = c.Get("CustomerPickupLocationConfigure.aspx");
             p = c.PostBack(p, "ddlCustomerPickupLocation", "", new Dictionary<string, string> { { "ddlCustomerPickupLocation", pickupLocation.ID.ToString() } });
             p = c.PostBack(p, "ddlParentLocation", "", new Dictionary<string, string> { { "ddlParentLocation", parent.ID.ToString() } });
-            p = c.Click(p, "btnSave", new Dictionary<string, string> { { InRow(p, site.LocationName, "cbIsMMSDisplay"), "on" } });
+            p = c.Click(p, "btnSave", new Dictionary<string, string> { { p.InRow(site.LocationName, "cbIsMMSDisplay"), "on" } });
             Assert.True(p.Has("Your changes have been saved."));
             Assert.Equal(pickupLocation.ID, new CustomerPickupLocationEntity().GetCustomerPickupLocationByDestination(site.ID, 0, true).Single().ID);
         }
@@ -279,13 +253,13 @@ namespace LANVOLIO.Tests
         [Fact]
         public void DeviceTypeIsMappedToAPickupLocationOfADestination()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             Location site = NewLocation(Unique("Site "));
             DeviceType deviceType = NewDeviceType();
             Offer(site, deviceType, 1);
             CustomerPickupLocation pickupLocation = NewPickupLocation(Unique("Pick "));
             SitePage p = c.Get("CustomerPickupInstructionDeviceConfiguration.aspx?DestinationLocationID=" + site.ID + "&CustomerPickupLocationID=" + pickupLocation.ID);
-            p = c.Click(p, "btnSave", new Dictionary<string, string> { { InRow(p, deviceType.DeviceTypeName, "cbIsMapped"), "on" } });
+            p = c.Click(p, "btnSave", new Dictionary<string, string> { { p.InRow(deviceType.DeviceTypeName, "cbIsMapped"), "on" } });
             Assert.True(p.Has("Your changes have been saved."));
             Assert.NotNull(new PickupLocationConfigurationEntity().GetDestinationPickupConfigurationData(site.ID, (int)pickupLocation.ID).Single().PickupLocationConfigurationID);
         }
@@ -293,7 +267,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void PickupInstructionIsSavedAndAnEmptyOneRefused()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             Location site = NewLocation(Unique("Site "));
             DeviceType deviceType = NewDeviceType();
             CustomerPickupLocation pickupLocation = NewPickupLocation(Unique("Pick "));
@@ -310,7 +284,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void PickupInstructionsAreSortedAndOneIsDeleted()
         {
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             Location site = NewLocation(Unique("zzzz Site "));
             PickupInstructionEntity instructions = new PickupInstructionEntity();
             PickupInstruction instruction = instructions.Create();
@@ -320,7 +294,7 @@ namespace LANVOLIO.Tests
             instruction.IsDeleted = false;
             instructions.Save(instruction);
             SitePage p = c.PostBack(c.Get("ListPickupInstruction.aspx"), "lnkSortName");
-            p = c.PostBack(p, InRow(p, site.LocationName, "lnkDelete"));
+            p = c.PostBack(p, p.InRow(site.LocationName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new PickupInstructionEntity().GetByPickupInstructionID(instruction.ID));
         }

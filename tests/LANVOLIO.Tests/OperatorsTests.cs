@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net.Http;
-using System.Reflection;
-using System.Text;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
-using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -18,30 +15,6 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class OperatorsTests : MonoWebConfig
     {
-        private const string Password = "Admin@123";
-        private static readonly Lazy<string> AdminEmail = new Lazy<string>(() =>
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Operator";
-            user.LastName = "Tester";
-            user.EmailAddress = Unique("operators") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES(Password, CommonLogic.GetConfigValue("sharedSecret"));
-            user.UserAccessLevelID = (int)UserAccessType.Administrator;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            return user.EmailAddress;
-        });
-
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        private static SiteClient SignedIn()
-        {
-            var client = new SiteClient();
-            client.SignIn(AdminEmail.Value, Password);
-            return client;
-        }
-
         private static Customer NewPayor(string lastName)
         {
             CustomerEntity customers = new CustomerEntity();
@@ -100,21 +73,6 @@ INSERT INTO ""EquipmentOrderDetail"" (""EquipmentOrderID"", ""BillingProfileID""
             ""Price"", ""ExtPrice"", ""PaymentMethodID"", ""Issued"", ""Returned"", ""CreatedDate"", ""UpdatedDate"", ""IsDeleted"", ""IsShippingAddress"")
 SELECT o.""ID"", bp.""ID"", false, {2}, {1}, 0, {3}, {4}, 10, 10, 3, {5}, false, now(), now(), false, false FROM o, bp RETURNING ""EquipmentOrderID"" || ',' || ""ID""",
             customerID, operatorID, deviceTypeID, arrival, departure, issued).Single().Split(',').Select(long.Parse).ToArray();
-
-        /// <summary>Posts the form back as a click of the image button with that ID (its name.x and name.y).</summary>
-        private static SitePage ClickImage(SiteClient client, SitePage page, string id)
-        {
-            string name = page.Name(id);
-            var form = new Dictionary<string, string>(page.Fields) { { name + ".x", "1" }, { name + ".y", "1" } };
-            return (SitePage)typeof(SiteClient).GetMethod("Post", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(client, new object[] { page, form });
-        }
-
-        /// <summary>Calls a page's [WebMethod] as the page's script does; returns the JSON answer.</summary>
-        private static string PageMethod(SiteClient client, string path, string json)
-        {
-            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(client);
-            return http.PostAsync(new Uri(SiteClient.Root, path), new StringContent(json, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
-        }
 
         private static void Has(string text, SitePage page) => Assert.True(page.Has(text), "missing: " + text);
 
@@ -249,9 +207,9 @@ SELECT o.""ID"", bp.""ID"", false, {2}, {1}, 0, {3}, {4}, 10, 10, 3, {5}, false,
             string path = "OperatorSignatureByLocation.aspx?id=" + op.ID + "&isdefault=true&customerID=" + payor.ID;
             SitePage page = client.Get(path);
             Has("Sign On File By Location For \"Olly " + op.LastName + "\"", page);
-            Assert.True(PageMethod(client, "OperatorSignatureByLocation.aspx/MergeLocationList", "{\"operatorID\":" + op.ID + ",\"operatorSignOnFileID\":0,\"IsSuperAdmin\":\"true\"}").Contains("\"RSLID\":2,"));
+            Assert.True(client.PageMethod("OperatorSignatureByLocation.aspx/MergeLocationList", "{\"operatorID\":" + op.ID + ",\"operatorSignOnFileID\":0,\"IsSuperAdmin\":\"true\"}").Contains("\"RSLID\":2,"));
 
-            string saved = PageMethod(client, "OperatorSignatureByLocation.aspx/SaveOperatorSignOnFileData",
+            string saved = client.PageMethod("OperatorSignatureByLocation.aspx/SaveOperatorSignOnFileData",
                 "{\"LocationDevice\":\"2-" + deviceTypeID + "\",\"operatorID\":" + op.ID + ",\"SignDate\":\"01/15/2030\",\"OperatorSignOnFileID\":0}");
             Assert.Equal("{\"d\":" + op.ID + "}", saved);
             page = client.Click(page, "btnSignLocation");
@@ -260,15 +218,15 @@ SELECT o.""ID"", bp.""ID"", false, {2}, {1}, 0, {3}, {4}, 10, 10, 3, {5}, false,
             Has("Main Rental Site", page);
             int fileID = Db().OperatorSignOnFiles.Single(x => x.OperatorID == op.ID).ID;
 
-            string edit = PageMethod(client, "OperatorSignatureByLocation.aspx/MergeLocationList", "{\"operatorID\":" + op.ID + ",\"operatorSignOnFileID\":" + fileID + ",\"IsSuperAdmin\":\"true\"}");
+            string edit = client.PageMethod("OperatorSignatureByLocation.aspx/MergeLocationList", "{\"operatorID\":" + op.ID + ",\"operatorSignOnFileID\":" + fileID + ",\"IsSuperAdmin\":\"true\"}");
             Assert.True(edit.Contains("\"SignDate\":\"01/15/2030\""));
             Assert.True(Regex.IsMatch(edit, "\"ID\":" + deviceTypeID + ",\"N\":\"[^\"]*\",\"E\":true,\"M\":true"));
-            PageMethod(client, "OperatorSignatureByLocation.aspx/SaveOperatorSignOnFileData",
+            client.PageMethod("OperatorSignatureByLocation.aspx/SaveOperatorSignOnFileData",
                 "{\"LocationDevice\":\"\",\"operatorID\":" + op.ID + ",\"SignDate\":\"02/20/2030\",\"OperatorSignOnFileID\":" + fileID + "}");
             Assert.Equal(new DateTime(2030, 2, 20), Db().OperatorSignOnFiles.Single(x => x.ID == fileID).SignOnDate);
             Assert.False(Db().SignOnFileLocations.Any(x => x.OperatorSignOnFileID == fileID));
 
-            page = ClickImage(client, client.Get(path), "imgbtnDelete");
+            page = client.ClickImage(client.Get(path), "imgbtnDelete");
             Has("Record deleted successfully.", page);
             Assert.True(Db().OperatorSignOnFiles.Single(x => x.ID == fileID).IsDeleted);
         }

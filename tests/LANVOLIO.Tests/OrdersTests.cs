@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
-using LANVOLIO.BAL;
-using LANVOLIO.DAL;
-using LANVOLIO.Utility;
-using Npgsql;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -18,27 +14,6 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class OrdersTests : MonoWebConfig
     {
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        private static readonly string Db = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder(
-            ConfigurationManager.ConnectionStrings["LANVOLIOEntities"].ConnectionString).ProviderConnectionString;
-
-        /// <summary>The first row of a query, by column name; the parameters are @p0, @p1, ...</summary>
-        private static Dictionary<string, object> Row(string sql, params object[] args)
-        {
-            using (var con = new NpgsqlConnection(Db))
-            {
-                con.Open();
-                var cmd = new NpgsqlCommand(sql, con);
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("p" + i, args[i]);
-                using (var reader = cmd.ExecuteReader())
-                {
-                    if (!reader.Read()) return null;
-                    return Enumerable.Range(0, reader.FieldCount).ToDictionary(reader.GetName, reader.GetValue);
-                }
-            }
-        }
-
         /// <summary>
         /// A rental site (tax 10%, delivery fee $5, bonus days) with a device type, one of its devices, an
         /// accessory, a $50 day rate giving 2 reward points, a pick-up desk and a 10% promotion; and a payor
@@ -47,8 +22,7 @@ namespace LANVOLIO.Tests
         /// </summary>
         private static Dictionary<string, object> Fixture()
         {
-            // Letters only: the card holder's name may hold no digits.
-            string s = new string(Unique("").Select(ch => char.IsDigit(ch) ? (char)('g' + ch - '0') : ch).ToArray());
+            string s = UniqueLetters();
             var ids = Row(@"WITH l AS (INSERT INTO ""Location"" (""LocationName"",""City"",""StateID"",""TaxRate"",""LocationTypeID"",""CreatedDate"",""UpdatedDate"",""IsGenerateAcceptBonusDay"",""IsDeleted"",""IsTwentyFourBySevenAvailability"",""DeliveryFee"",""IsDisplayOnReservationPortal"")
                   VALUES ('Site ' || @p0,'Orlando',10,10,1,now(),now(),true,false,false,5,false) RETURNING ""ID""),
               lc AS (INSERT INTO ""LocationConfiguration"" (""ParentLocationID"",""RentalSiteLocationID"") SELECT 1, ""ID"" FROM l),
@@ -77,23 +51,6 @@ namespace LANVOLIO.Tests
               FROM l, dt, inv, acc, bp, cpl, pr, c, op, oc", s);
             ids["s"] = s;
             return ids;
-        }
-
-        /// <summary>A client signed in as a new super admin whose first sign-in is done.</summary>
-        private static SiteClient SignIn()
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Order";
-            user.LastName = "Tester";
-            user.EmailAddress = Unique("orders") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Pass@123", "LanvolioSharedSecret");
-            user.UserAccessLevelID = 1;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            var client = new SiteClient();
-            client.SignIn(user.EmailAddress, "Pass@123");
-            return client;
         }
 
         private static string V(Dictionary<string, object> f, string key) => Convert.ToString(f[key]);
@@ -165,7 +122,7 @@ namespace LANVOLIO.Tests
         public void CashOrderIsSavedWithItsTotalsAndRewardsAndMailsThePayor()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage p = OrderWithLine(c, f, "3");
             // $50 less 10% is 45; tax 10% of 45 and the $5 delivery fee is 5; total 55, all cash.
             Assert.True(p.Has("$45.00") && p.Has("$55.00"), p.Html);
@@ -190,7 +147,7 @@ namespace LANVOLIO.Tests
         public void CardPaymentIsDeclinedByTheGatewayStandInAndTheOrderMarkedDeclined()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage p = OrderWithLine(c, f, "1");
             p = c.Click(p, "btnSubmit", new Dictionary<string, string> {
                 { "txtFirstName", "Pat" }, { "txtLastName", "Payor" + V(f, "s") }, { "txtAddress1", "1 Main St" }, { "txtCity", "Orlando" },
@@ -206,7 +163,7 @@ namespace LANVOLIO.Tests
         public void OrderBilledLaterIsSavedUnbilledThenEditedAndALineCancelled()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage p = AddLine(c, OrderWithLine(c, f, "3"), f, "3", "Second");
             p = c.Click(p, "btnSubmit", new Dictionary<string, string> { { "chkBillCustomerLaterDate", "on" } });
             var order = Row(@"SELECT ""ID"", ""BillAtLaterDate"", ""IsCashBilled"", ""CashTotal"" FROM ""EquipmentOrder"" WHERE ""CustomerID"" = @p0", f["cust"]);
@@ -230,7 +187,7 @@ namespace LANVOLIO.Tests
         public void DashboardItemIsEditedInlineWithItsDeviceIssued()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             long line = PaidOrder(f, DateTime.Today.AddHours(9), "Dash");
             SitePage p = RowButton(c, Dashboard(c, f), "imgbtnEdit", 0);
             p = c.Click(p, "btnSave", new Dictionary<string, string> { { "ddlEmvID", V(f, "inv") }, { "ddlIssued", "True" }, { "txtNote", "Out" } });
@@ -245,7 +202,7 @@ namespace LANVOLIO.Tests
         public void DashboardListIsExportedAsPdf()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             PaidOrder(f, DateTime.Today.AddHours(9), "Pdf");
             SitePage p = c.Click(Dashboard(c, f), "btnExportToPDF");
             Assert.StartsWith("%PDF", p.Html);
@@ -256,7 +213,7 @@ namespace LANVOLIO.Tests
         public void DashboardPrintsIndexCardsOfTheTickedItems()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             PaidOrder(f, DateTime.Today.AddHours(9), "Card");
             SitePage p = c.Click(Dashboard(c, f), "btnDownloadIndexCard", new Dictionary<string, string> { { "cbIndex", "on" } });
             Assert.StartsWith("%PDF", p.Html);
@@ -265,7 +222,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void OrderCountPopupShowsTheCountsItIsGiven()
         {
-            SitePage p = SignIn().Get("ShowOrderCount.aspx?TotalOrder=7&CashOrder=5&DeclinedOrder=2");
+            SitePage p = SignedIn().Get("ShowOrderCount.aspx?TotalOrder=7&CashOrder=5&DeclinedOrder=2");
             Assert.True(System.Text.RegularExpressions.Regex.IsMatch(p.Html, "txtTotalOrder\">7<[\\s\\S]*txtCashOrder\">5<[\\s\\S]*txtDeclinedOrders\">2<"), p.Html);
         }
 
@@ -273,7 +230,7 @@ namespace LANVOLIO.Tests
         public void RateInformationListsTheRatesOfADeviceAtASite()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage p = c.Click(c.Get("RateInformation.aspx"), "btnSearch", new Dictionary<string, string> { { "ddlDeviceType", V(f, "dt") }, { "ddlLocation", V(f, "loc") } });
             Assert.True(System.Text.RegularExpressions.Regex.IsMatch(p.Html, "Day " + V(f, "s") + "</td>\\s*<td>One day</td>\\s*<td>50.00</td>"), p.Html);
         }
@@ -282,7 +239,7 @@ namespace LANVOLIO.Tests
         public void RateInformationAsksForTheDeviceType()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage p = c.Click(c.Get("RateInformation.aspx"), "btnSearch", new Dictionary<string, string> { { "ddlLocation", V(f, "loc") } });
             Assert.True(p.Has("Please select device type."));
         }
@@ -291,14 +248,14 @@ namespace LANVOLIO.Tests
         public void PromoInformationListsTheEnabledPromotions()
         {
             var f = Fixture();
-            SitePage p = SignIn().Get("PromoInformation.aspx");
+            SitePage p = SignedIn().Get("PromoInformation.aspx");
             Assert.True(System.Text.RegularExpressions.Regex.IsMatch(p.Html, "<td>P" + V(f, "s") + "</td>\\s*<td></td>\\s*<td>10%</td>"), p.Html);
         }
 
         [Fact]
         public void QuestionMarkShowsTheOccupantHelp()
         {
-            SitePage p = SignIn().Get("QuestionMarkData.aspx?type=Occupant");
+            SitePage p = SignedIn().Get("QuestionMarkData.aspx?type=Occupant");
             Assert.True(p.Has("Occupant Instruction") && p.Has("The Occupant is the person"));
         }
 
@@ -306,7 +263,7 @@ namespace LANVOLIO.Tests
         public void ReturnedDevicePhotoIsShownAndMarkingTheDeviceReturnedDeletesIt()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             long order = Convert.ToInt64(Row(@"SELECT ""EquipmentOrderID"" FROM ""EquipmentOrderDetail"" WHERE ""ID"" = @p0", PaidOrder(f, DateTime.Today, "Back"))["EquipmentOrderID"]);
             string photo = "/tmp/lanvolio-run/ReturnRentalDeviceImages/" + order + ".jpg";
             File.WriteAllText(photo, "photo");
@@ -325,7 +282,7 @@ namespace LANVOLIO.Tests
         private static SitePage SubmitOpenCardLine(Dictionary<string, string> card)
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage p = c.Get("AddCustomerOrder.aspx");
             p = c.Click(p, "btnRefreshCustomer", new Dictionary<string, string> { { "hdfCustomerID", V(f, "cust") } });
             p = c.PostBack(p, "ddlPickUpLocation", values: new Dictionary<string, string> { { "ddlPickUpLocation", V(f, "loc") } });
@@ -348,7 +305,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void CardHolderMayNotBearAnotherPayorsName()
         {
-            string last = "Dup" + new string(Unique("").Select(ch => char.IsDigit(ch) ? (char)('g' + ch - '0') : ch).ToArray());
+            string last = "Dup" + UniqueLetters();
             Row(@"INSERT INTO ""Customer"" (""FirstName"",""LastName"",""IsSendEmail"",""CreatedDate"",""UpdatedDate"",""IsCompleted"",""RewardTurn"",""RewardsPoint"",""IsDeleted"")
                   VALUES ('Dana',@p0,false,now(),now(),true,false,0,false) RETURNING ""ID""", last);
             Assert.True(SubmitOpenCardLine(new Dictionary<string, string> { { "txtFirstName", "Dana" }, { "txtLastName", last } }).Has("A payor with this name already exists."));
@@ -358,7 +315,7 @@ namespace LANVOLIO.Tests
         public void PercentageOffMustBeAtMostAHundred()
         {
             var f = Fixture();
-            SiteClient c = SignIn();
+            SiteClient c = SignedIn();
             SitePage p = c.Click(c.Get("AddCustomerOrder.aspx"), "btnRefreshCustomer", new Dictionary<string, string> { { "hdfCustomerID", V(f, "cust") } });
             p = c.Click(p, "btnRefreshTotalOrderSum", new Dictionary<string, string> { { "txtPercentageOff", "150" }, { "txtReasonPercentageOff", "Loyal" } });
             Assert.True(p.Has("Please enter percentage off between 0 and 100."));

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
-using System.Linq;
-using LANVOLIO.BAL;
-using LANVOLIO.DAL;
-using LANVOLIO.Utility;
-using Npgsql;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -19,26 +14,13 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class PaymentsTests : MonoWebConfig
     {
-        private static readonly string Db = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder(
-            ConfigurationManager.ConnectionStrings["LANVOLIOEntities"].ConnectionString).ProviderConnectionString;
-
-        // Letters only: the card holder's name may hold no digits.
-        private readonly string s = new string(Guid.NewGuid().ToString("N").Substring(0, 8).Select(ch => char.IsDigit(ch) ? (char)('g' + ch - '0') : ch).ToArray());
+        private readonly string s = UniqueLetters();
         private readonly Dictionary<string, object> f;
-        private readonly SiteClient c = new SiteClient();
+        private readonly SiteClient c;
 
         public PaymentsTests()
         {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Billing";
-            user.LastName = "Admin" + s;
-            user.EmailAddress = "payments" + s + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Admin@123", CommonLogic.GetConfigValue("sharedSecret"));
-            user.UserAccessLevelID = (int)UserAccessType.Administrator;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            c.SignIn(user.EmailAddress, "Admin@123");
+            c = SignedIn();
             f = Row(@"WITH l AS (INSERT INTO ""Location"" (""LocationName"",""TaxRate"",""LocationTypeID"",""CreatedDate"",""UpdatedDate"",""IsGenerateAcceptBonusDay"",""IsDeleted"",""IsTwentyFourBySevenAvailability"",""DeliveryFee"",""IsDisplayOnReservationPortal"")
                   VALUES ('Site ' || @p0,10,1,now(),now(),false,false,false,0,false) RETURNING ""ID""),
               lc AS (INSERT INTO ""LocationConfiguration"" (""ParentLocationID"",""RentalSiteLocationID"") SELECT 1, ""ID"" FROM l),
@@ -57,22 +39,6 @@ namespace LANVOLIO.Tests
               co AS (INSERT INTO ""Company"" (""AccountName"",""LocationID"",""TaxRate"",""PONumber"",""CreatedDate"",""UpdatedDate"",""QBPaidBalance"",""IsDeleted"")
                   SELECT 'Account ' || @p0,l.""ID"",5,'PO' || @p0,now(),now(),0,false FROM l RETURNING ""ID"")
               SELECT l.""ID"" loc, dt.""ID"" dt, bp.""ID"" bp, cpl.""ID"" cpl, c.""ID"" cust, op.""ID"" op, co.""ID"" co FROM l, dt, bp, cpl, c, op, co", s);
-        }
-
-        /// <summary>The first row of a query, by column name; the parameters are @p0, @p1, ...</summary>
-        private static Dictionary<string, object> Row(string sql, params object[] args)
-        {
-            using (var con = new NpgsqlConnection(Db))
-            {
-                con.Open();
-                var cmd = new NpgsqlCommand(sql, con);
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("p" + i, args[i]);
-                using (var reader = cmd.ExecuteReader())
-                {
-                    if (!reader.Read()) return null;
-                    return Enumerable.Range(0, reader.FieldCount).ToDictionary(reader.GetName, reader.GetValue);
-                }
-            }
         }
 
         /// <summary>

@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Globalization;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
-using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
-using Npgsql;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -22,26 +20,15 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class ReportsTests : MonoWebConfig
     {
-        private static readonly string Db = new System.Data.Entity.Core.EntityClient.EntityConnectionStringBuilder(
-            ConfigurationManager.ConnectionStrings["LANVOLIOEntities"].ConnectionString).ProviderConnectionString;
-
         private static readonly string Today = DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 
-        private readonly string s = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private readonly string s = Unique();
         private readonly Dictionary<string, object> f;
-        private readonly SiteClient c = new SiteClient();
+        private readonly SiteClient c;
 
         public ReportsTests()
         {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Report";
-            user.LastName = "Admin" + s;
-            user.EmailAddress = "reports" + s + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Admin@123", CommonLogic.GetConfigValue("sharedSecret"));
-            user.UserAccessLevelID = (int)UserAccessType.ADMIN;
-            user.ParentLocationID = 1;
-            users.Save(user);
+            User user = NewUser(UserAccessType.ADMIN, u => { u.FirstName = "Report"; u.LastName = "Admin" + s; });
             f = Row(@"WITH l AS (INSERT INTO ""Location"" (""LocationName"",""AssociatedCompany"",""TaxRate"",""LocationTypeID"",""CreatedDate"",""UpdatedDate"",""IsGenerateAcceptBonusDay"",""IsDeleted"",""IsTwentyFourBySevenAvailability"",""DeliveryFee"",""IsDisplayOnReservationPortal"")
                   VALUES ('Site ' || @p0,'Assoc ' || @p0,7,1,now(),now(),false,false,false,0,false) RETURNING ""ID""),
               lc AS (INSERT INTO ""LocationConfiguration"" (""ParentLocationID"",""RentalSiteLocationID"") SELECT 1, ""ID"" FROM l),
@@ -79,22 +66,7 @@ namespace LANVOLIO.Tests
                   SELECT o.""ID"", 53.50, 50, @p1, 1, false FROM o WHERE NOT o.""IsCompanyOrder"")
               SELECT l.""ID"" loc, c.""ID"" cust, op.""ID"" op, (SELECT ""ID"" FROM o WHERE NOT ""IsCompanyOrder"") cash, (SELECT ""ID"" FROM o WHERE ""IsCompanyOrder"") comp
               FROM l, c, op", s, DateTime.Today.AddHours(12), DateTime.Today.AddDays(1).AddHours(10), user.ID);
-            c.SignIn(user.EmailAddress, "Admin@123");
-        }
-
-        private static Dictionary<string, object> Row(string sql, params object[] args)
-        {
-            using (var con = new NpgsqlConnection(Db))
-            {
-                con.Open();
-                var cmd = new NpgsqlCommand(sql, con);
-                for (int i = 0; i < args.Length; i++) cmd.Parameters.AddWithValue("p" + i, args[i]);
-                using (var reader = cmd.ExecuteReader())
-                {
-                    reader.Read();
-                    return Enumerable.Range(0, reader.FieldCount).ToDictionary(reader.GetName, reader.GetValue);
-                }
-            }
+            c = SignedIn(user);
         }
 
         private string V(string key) => Convert.ToString(f[key]);

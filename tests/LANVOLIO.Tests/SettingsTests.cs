@@ -7,6 +7,7 @@ using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -16,36 +17,13 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class SettingsTests : MonoWebConfig
     {
-        private static readonly Lazy<string> adminEmail = new Lazy<string>(() =>
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = "Settings";
-            user.LastName = "Admin";
-            user.EmailAddress = Unique("settings") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES("Settings@123", "LanvolioSharedSecret");
-            user.UserAccessLevelID = 1;
-            user.ParentLocationID = 1;
-            users.Save(user);
-            return user.EmailAddress;
-        });
-
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        private static SiteClient SignIn()
-        {
-            var c = new SiteClient();
-            c.SignIn(adminEmail.Value, "Settings@123");
-            return c;
-        }
-
         private static string MailTo(string email) =>
             Directory.GetFiles(SiteClient.MailFolder, "*.eml").Select(File.ReadAllText).SingleOrDefault(x => x.Contains(email));
 
         [Fact]
         public void LANVOLIOSettingSavesWhetherAnIDIsMandatory()
         {
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("LANVOLIOSetting.aspx"), "btnSubmit", new Dictionary<string, string>
                 { { "chckStateIssuedIDAndDriverLicenseMandatoryForCash", null }, { "chckStateIssuedIDAndDriverLicenseMandatoryForComp", "on" } });
             Assert.True(p.Has("Setting saved successfully."));
@@ -61,7 +39,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void DefaultReceiptTemplateListsTheTemplatesAndUpdateReceiptTemplateSavesAVersion()
         {
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.PostBack(c.Get("DefaultReceiptTemplate.aspx"), "lnkSortFullName");
             Assert.True(p.Has("class=\"descending\"") && p.Has("UpdateReceiptTemplate.aspx?id=20"));
             Assert.True(p.Html.IndexOf("Rental Agreement") < p.Html.IndexOf("Compor Order"));
@@ -81,7 +59,7 @@ namespace LANVOLIO.Tests
         [InlineData("AddReceiptTemplate.aspx?tc=1&locationID=2")]
         public void ReceiptTemplateNeedsItsContent(string page)
         {
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get(page), "btnSubmit", new Dictionary<string, string> { { "txtTemplateName", "Emptied" }, { "taHTMLTemplate", "" } });
             Assert.True(p.Has("Template content is required!"));
             var db = new LANVOLIOEntities();
@@ -96,7 +74,7 @@ namespace LANVOLIO.Tests
             location.LocationName = Unique("Site ");
             location.LocationTypeID = 1;
             locations.Save(location);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("ListReceiptTemplate.aspx?locationID=" + location.ID);
             Assert.True(p.Has("Receipt Template List For \"" + location.LocationName) && p.Has("AddReceiptTemplate.aspx?tc=1&amp;locationID=" + location.ID));
 
@@ -116,7 +94,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void OrderNotificationConfigurationSavesTheTimesAndTheHighlight()
         {
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("OrderNotificationConfiguration.aspx");
             SMSNotificationConfiguration before = new OrderNotificationEntity().GetOrderNotificationConfiguration();
             Assert.Equal(Convert.ToDateTime(before.InitialNotification).ToString("hh:mm tt"), p.Fields[p.Name("txtInitialNotificationTime")]);
@@ -139,7 +117,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void OrderNotificationConfigurationNeedsTheTimes()
         {
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("OrderNotificationConfiguration.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtInitialNotificationTime", "" }, { "txtFinalOrderNotification", "9" } });
             Assert.True(p.Has("Value can not be null"));
             Assert.NotEqual(9, new OrderNotificationEntity().GetOrderNotificationConfiguration().FinalNotification);
@@ -158,7 +136,7 @@ namespace LANVOLIO.Tests
                 }
                 db.SaveChanges();
             }
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.PostBack(c.Get("ListQBLog.aspx"), "reportparameter", "", new Dictionary<string, string> { { "reportparameter", "3" } });
             Assert.False(p.Has(orderError + "20"));
             p = c.PostBack(p, Regex.Match(p.Html, "__doPostBack\\(&#39;([^&]*)&#39;,&#39;&#39;\\)\">Last").Groups[1].Value);
@@ -169,7 +147,7 @@ namespace LANVOLIO.Tests
         public void TestMailSendsTheMail()
         {
             string to = Unique("test") + "@lanvolio.local";
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("TestMail.aspx"), "btnSendMail", new Dictionary<string, string> { { "txtToAddress", to }, { "txtSubject", "Hello" }, { "txtBody", "Test body" } });
             Assert.True(p.Has("Mail Send Successfully"));
             Assert.True(MailTo(to).Contains("Test body"));
@@ -178,7 +156,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void IndicatorOpens()
         {
-            Assert.True(SignIn().Get("Indicator.aspx").Has("<h1>Indicator</h1>"));
+            Assert.True(SignedIn().Get("Indicator.aspx").Has("<h1>Indicator</h1>"));
         }
 
         private static DeviceType NewDeviceType()
@@ -257,7 +235,7 @@ namespace LANVOLIO.Tests
         {
             DeviceType deviceType = NewDeviceType();
             Location parent = NewParent(deviceType, out List<Inventory> devices);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.PostBack(c.Get("ListMaintenance.aspx"), "ddlParentLocation", "", new Dictionary<string, string> { { "ddlParentLocation", parent.ID.ToString() } });
             p = c.Click(p, "btnNewTemplate", new Dictionary<string, string> { { "ddlDeviceType", deviceType.ID.ToString() } });
             Assert.EndsWith("/MaintenanceAddEdit.aspx", p.Url.AbsolutePath);
@@ -283,7 +261,7 @@ namespace LANVOLIO.Tests
         {
             DeviceType deviceType = NewDeviceType();
             Location parent = NewParent(deviceType, out List<Inventory> devices);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Get("MaintenanceAddEdit.aspx?parentLocationId=" + parent.ID + "&deviceTypeId=" + deviceType.ID);
             p = c.Click(p, "btnHold", new Dictionary<string, string> { { "dynamData", Values(devices[0], "Tires", "Held back") }, { "MaintenanceComment", "Later" } });
             Assert.EndsWith("/ListMaintenance.aspx", p.Url.AbsolutePath);
@@ -309,7 +287,7 @@ namespace LANVOLIO.Tests
             Location parent = NewParent(deviceType, out List<Inventory> devices, 0);
             string name = Unique("LOG");
             NewForms(name, 11, parent.ID, deviceType.ID);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.PostBack(c.Get("ListMaintenance.aspx"), "ddlParentLocation", "", new Dictionary<string, string> { { "ddlParentLocation", parent.ID.ToString() } });
             Assert.True(p.Has(name + " 10<") && p.Has(name + " 1<") && !p.Has(name + " 0<"));
             p = c.PostBack(p, "lnkSortFormNumber");
@@ -328,7 +306,7 @@ namespace LANVOLIO.Tests
             Location parent = NewParent(deviceType, out List<Inventory> devices, 0);
             string name = Unique("LOG");
             NewForms(name, 2, parent.ID, deviceType.ID);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.PostBack(c.Get("ListMaintenance.aspx"), "ddlParentLocation", "", new Dictionary<string, string> { { "ddlParentLocation", parent.ID.ToString() } });
             SitePage pdf = c.PostBack(p, Regex.Match(p.Html.Substring(p.Html.IndexOf(name + " 1<")), "__doPostBack\\(&#39;([^&]*\\$lnkPDF)&#39;").Groups[1].Value);
             Assert.True(pdf.Html.StartsWith("%PDF") && pdf.Has(name + " sheet 1") && !pdf.Has(name + " sheet 0"));
@@ -339,7 +317,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void ListMaintenanceNeedsTheLocationAndDeviceTypeForANewLog()
         {
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("ListMaintenance.aspx"), "btnNewTemplate");
             Assert.EndsWith("/ListMaintenance.aspx", p.Url.AbsolutePath);
             Assert.True(p.Has("Please Select Perent Location and Device Type"));
@@ -349,7 +327,7 @@ namespace LANVOLIO.Tests
         public void ListMaintenanceTemplateOpensAndSavesADeviceTypesTemplate()
         {
             DeviceType deviceType = NewDeviceType();
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("ListMaintenanceTemplate.aspx"), "btnNewTemplate", new Dictionary<string, string> { { "ddlDeviceType", deviceType.ID.ToString() } });
             Assert.Equal("?IsDefaultTemplate=1&dtID=" + deviceType.ID, p.Url.Query);
             Assert.True(p.Has(deviceType.DeviceTypeName + " Maintenance Log"));
@@ -368,7 +346,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void ListMaintenanceTemplateNeedsADeviceType()
         {
-            var c = SignIn();
+            var c = SignedIn();
             Assert.True(c.Click(c.Get("ListMaintenanceTemplate.aspx"), "btnNewTemplate").Has("Please Select Device Type"));
         }
 
@@ -377,7 +355,7 @@ namespace LANVOLIO.Tests
         {
             DeviceType deviceType = NewDeviceType();
             Location parent = NewParent(deviceType, out List<Inventory> devices, 1);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage log = c.Click(c.Get("MaintenanceAddEdit.aspx?parentLocationId=" + parent.ID + "&deviceTypeId=" + deviceType.ID), "btnAddEditFormColumn");
             SitePage p = c.Click(c.Get("AddMaintenanceFormColumnPopUp.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtColumnName", "Seat" } });
             Assert.True(p.Has("id='Cleaned'") && p.Has("id='Seat'") && p.Has("fnSetValue();"));
@@ -401,7 +379,7 @@ namespace LANVOLIO.Tests
         {
             MaintenanceForm template = NewForms("Template", 1, 0, NewDeviceType().ID, 25).Single();
             long columnID = new MaintenanceFormColumnEntity().GetMaintenanceFormColumnUsingFormId(template.MaintenanceFormId).Single(x => x.Name == "Check 1").MaintenanceFormColumnId;
-            var c = SignIn();
+            var c = SignedIn();
             c.Click(c.Get("MaintenanceAddEdit.aspx?IsDefaultTemplate=1&MFid=" + template.MaintenanceFormId), "btnAddEditFormColumn");
             SitePage p = c.Get("AddMaintenanceFormColumnPopUp.aspx");
             Assert.True(p.Has("id='Check 25'"));
@@ -415,7 +393,7 @@ namespace LANVOLIO.Tests
         {
             string name = Unique("OLD");
             NewForms(name, 1, 1, NewDeviceType().ID);
-            var c = SignIn();
+            var c = SignedIn();
             SitePage p = c.Click(c.Get("Maintenance.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", name } });
             Assert.True(p.Has(name + " 0<") && p.Has("Head Office"));
             SitePage pdf = c.Click(p, "btnExport");

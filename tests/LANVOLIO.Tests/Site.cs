@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Text;
 using System.Text.RegularExpressions;
 
 // The tests share one site and one database, and some change shared settings for a moment: one at a time.
@@ -31,6 +32,10 @@ namespace LANVOLIO.Tests
         }
 
         public bool Has(string text) => Html.Contains(text);
+
+        /// <summary>The full name of the control (field or link) with that ID in the first list row after the text.</summary>
+        public string InRow(string text, string id) =>
+            Regex.Match(Html.Substring(Html.IndexOf(text)), @"(?:name=""|__doPostBack\(&#39;)([^""&]*\$" + id + @")[""&]").Groups[1].Value;
     }
 
     /// <summary>
@@ -47,12 +52,30 @@ namespace LANVOLIO.Tests
         public SitePage Get(string path) => Read(http.GetAsync(new Uri(Root, path)).Result);
 
         /// <summary>Posts the form back as a click of the button with that ID, with some fields changed (by control ID).</summary>
-        public SitePage Click(SitePage page, string button, IDictionary<string, string> values = null)
+        public SitePage Click(SitePage page, string button, IDictionary<string, string> values = null) => Post(page, Form(page, values, button));
+
+        /// <summary>Posts the form back as a click of the image button with that ID (its name.x and name.y).</summary>
+        public SitePage ClickImage(SitePage page, string id, IDictionary<string, string> values = null)
         {
             Dictionary<string, string> form = Form(page, values);
-            form[page.Name(button)] = Regex.Match(page.Html, "name=\"" + Regex.Escape(page.Name(button)) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value;
+            form[page.Name(id) + ".x"] = form[page.Name(id) + ".y"] = "1";
             return Post(page, form);
         }
+
+        /// <summary>Posts the form back as a click of the button with a file in the file field (multipart).</summary>
+        public SitePage Upload(SitePage page, string button, string fileField, string fileName, byte[] file, IDictionary<string, string> values = null)
+        {
+            Dictionary<string, string> form = Form(page, values, button);
+            form.Remove(page.Name(fileField));
+            var content = new MultipartFormDataContent();
+            foreach (var field in form) content.Add(new StringContent(field.Value), field.Key);
+            content.Add(new ByteArrayContent(file), page.Name(fileField), fileName);
+            return Post(page, content);
+        }
+
+        /// <summary>Calls a page's [WebMethod] as the page's script does; returns the JSON answer.</summary>
+        public string PageMethod(string path, string json) =>
+            http.PostAsync(new Uri(Root, path), new StringContent(json, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
 
         /// <summary>Posts the form back as __doPostBack of the control with that ID (link buttons, auto postback).</summary>
         public SitePage PostBack(SitePage page, string control, string argument = "", IDictionary<string, string> values = null)
@@ -68,7 +91,8 @@ namespace LANVOLIO.Tests
             return Click(Get("Login.aspx"), "btnLogin", new Dictionary<string, string> { { "txtUsername", email }, { "txtPassword", password } });
         }
 
-        private static Dictionary<string, string> Form(SitePage page, IDictionary<string, string> values)
+        /// <summary>The page's fields with some changed (by control ID), and the button clicked if one is given.</summary>
+        private static Dictionary<string, string> Form(SitePage page, IDictionary<string, string> values, string button = null)
         {
             var form = new Dictionary<string, string>(page.Fields);
             foreach (var value in values ?? new Dictionary<string, string>())
@@ -76,15 +100,21 @@ namespace LANVOLIO.Tests
                 string name = page.Name(value.Key);
                 if (value.Value == null) form.Remove(name); else form[name] = value.Value;
             }
+            if (button != null) form[page.Name(button)] = Regex.Match(page.Html, "name=\"" + Regex.Escape(page.Name(button)) + "\"[^>]*value=\"([^\"]*)\"").Groups[1].Value;
             return form;
         }
 
         private SitePage Post(SitePage page, Dictionary<string, string> form)
         {
-            string action = WebUtility.HtmlDecode(Regex.Match(page.Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
             // Mono's FormUrlEncodedContent refuses values over 32k characters (a large __VIEWSTATE).
             string body = string.Join("&", form.Select(f => WebUtility.UrlEncode(f.Key) + "=" + WebUtility.UrlEncode(f.Value)));
-            return Read(http.PostAsync(new Uri(page.Url, action), new StringContent(body, System.Text.Encoding.UTF8, "application/x-www-form-urlencoded")).Result);
+            return Post(page, new StringContent(body, Encoding.UTF8, "application/x-www-form-urlencoded"));
+        }
+
+        private SitePage Post(SitePage page, HttpContent content)
+        {
+            string action = WebUtility.HtmlDecode(Regex.Match(page.Html, "<form[^>]*action=\"([^\"]*)\"").Groups[1].Value);
+            return Read(http.PostAsync(new Uri(page.Url, action), content).Result);
         }
 
         private static SitePage Read(HttpResponseMessage response)

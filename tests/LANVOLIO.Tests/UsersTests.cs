@@ -7,6 +7,7 @@ using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
 using Xunit;
+using static LANVOLIO.Tests.Helpers;
 
 namespace LANVOLIO.Tests
 {
@@ -16,35 +17,6 @@ namespace LANVOLIO.Tests
     /// </summary>
     public class UsersTests : MonoWebConfig
     {
-        private const string Password = "Admin@123";
-
-        private static string Unique(string prefix) => prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        /// <summary>A user of that access level, under the seeded head office.</summary>
-        private static User NewUser(UserAccessType level, bool isFirstLogin = false, string firstName = "Test", string lastName = null)
-        {
-            UsersEntity users = new UsersEntity();
-            User user = users.Create();
-            user.FirstName = firstName;
-            user.LastName = lastName ?? Unique("User");
-            user.EmailAddress = Unique("user") + "@lanvolio.local";
-            user.Password = Cryptography.EncryptStringAES(Password, CommonLogic.GetConfigValue("sharedSecret"));
-            user.UserAccessLevelID = (int)level;
-            user.ParentLocationID = 1;
-            user.IsFirstLogin = isFirstLogin;
-            user.SecurityQuestionID = 1;
-            user.SecurityQuestionAnswer = "Rex";
-            users.Save(user);
-            return user;
-        }
-
-        private static SiteClient SignedIn(User user)
-        {
-            SiteClient client = new SiteClient();
-            client.SignIn(user.EmailAddress, Password);
-            return client;
-        }
-
         private static string[] MailsTo(string email) =>
             Directory.GetFiles(SiteClient.MailFolder, "*.eml").Where(f => File.ReadAllText(f).Contains(email)).ToArray();
 
@@ -59,7 +31,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void FirstSignInSetsTheSecurityQuestionThenOpensTheDashboardAndSignOutReturnsToLogin()
         {
-            User user = NewUser(UserAccessType.Administrator, isFirstLogin: true);
+            User user = NewUser(set: u => u.IsFirstLogin = true);
             SiteClient client = new SiteClient();
             SitePage page = client.SignIn(user.EmailAddress, Password);
             Assert.EndsWith("/SetSecurityQuestion.aspx", page.Url.AbsolutePath);
@@ -125,9 +97,9 @@ namespace LANVOLIO.Tests
             string lastName = Unique("Listed");
             for (int i = 0; i < 11; i++)
             {
-                NewUser(UserAccessType.USER, firstName: "N" + i.ToString("00"), lastName: lastName);
+                NewUser(UserAccessType.USER, u => { u.FirstName = "N" + i.ToString("00"); u.LastName = lastName; });
             }
-            SiteClient client = SignedIn(NewUser(UserAccessType.Administrator));
+            SiteClient client = SignedIn();
 
             SitePage page = client.Click(client.Get("ListUser.aspx"), "btnSearch", new Dictionary<string, string> { { "txtsearch", lastName } });
             Assert.Equal(10, Regex.Matches(page.Html, " " + lastName + "<").Count);
@@ -145,7 +117,7 @@ namespace LANVOLIO.Tests
         [Fact]
         public void AddedUserGetsItsRentalSiteAndIsEdited()
         {
-            SiteClient client = SignedIn(NewUser(UserAccessType.Administrator));
+            SiteClient client = SignedIn();
             string email = Unique("added") + "@lanvolio.local";
             SitePage page = client.Get("AddUser.aspx");
             page = client.PostBack(page, "ddlUserAccessLevel", "", new Dictionary<string, string> { { "ddlUserAccessLevel", "2" } });
@@ -207,7 +179,7 @@ SELECT o.""ID"", bp.""ID"", false, dt.""ID"", op.""ID"", 0, {1}, {2}, 10, 10, 3,
             DateTime arrival = new DateTime(2090, 1, 1, 10, 0, 0).AddDays(new Random().Next(3000));
             NewOrderItem(later, arrival, arrival.AddDays(2), false);
             NewOrderItem(active, DateTime.Now.AddDays(-1), DateTime.Now.AddDays(1), true);
-            SiteClient client = SignedIn(NewUser(UserAccessType.Administrator));
+            SiteClient client = SignedIn();
 
             SitePage page = client.Click(client.Get("Default.aspx"), "btnSubmit", new Dictionary<string, string> { { "OrderDate", "rdlDateRange" },
                 { "txtFromDate", arrival.ToString("MM/dd/yyyy") }, { "txtToDate", arrival.ToString("MM/dd/yyyy") }, { "chkSearchBylocation", "on" }, { "ddlLocation", "2" } });
