@@ -88,16 +88,16 @@ namespace LANVOLIO.Tests
             SiteClient client = SignedIn();
 
             SitePage page = Search(client, lastName);
-            Has(">" + ids[9] + "</a>", page.Html);
-            Hasnt(">" + ids[10] + "</a>", page.Html);
+            Has("?id=" + ids[9] + "&amp;", page.Html);
+            Hasnt("?id=" + ids[10] + "&amp;", page.Html);
 
             page = client.PostBack(page, "lnkSortCustomerID");
-            Has(">" + ids[10] + "</a>", page.Html);
-            Hasnt(">" + ids[0] + "</a>", page.Html);
+            Has("?id=" + ids[10] + "&amp;", page.Html);
+            Hasnt("?id=" + ids[0] + "&amp;", page.Html);
 
             page = client.PostBack(page, "dpCustomers$ctl00$ctl01");
-            Has(">" + ids[0] + "</a>", page.Html);
-            Hasnt(">" + ids[1] + "</a>", page.Html);
+            Has("?id=" + ids[0] + "&amp;", page.Html);
+            Hasnt("?id=" + ids[1] + "&amp;", page.Html);
         }
 
         [Fact]
