@@ -254,6 +254,20 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
+        public void RentalUnderWayShowsTheBatteryLevelItsDeviceLastReported()
+        {
+            var f = new Fixture();
+            long order = CashOrder(f, -1, 1);
+            f.Call("AddDeviceInventoryID", new { OrderID = order, DeviceInventoryID = "EMV" + f.U });
+            Func<string> battery = () => (string)f.Call("GetAllActiveOrderByCustomerID?CustomerID=" + f.Customer)["getAllActiveOrderMappers"].Single()["BatteryLevel"];
+            Assert.Equal("0%", battery());
+
+            // the device reports twice to the GPS vendor's database (the stand-in's file, newest last)
+            File.AppendAllText("/tmp/lanvolio-run/DeviceTrackingDetails.tsv", "SP" + f.U + "\t80%\nSP" + f.U + "\t75%\n");
+            Assert.Equal("75%", battery());
+        }
+
+        [Fact]
         public void CustomerOrderHistoryResendsTheAttestationToTheOperator()
         {
             var f = new Fixture();
