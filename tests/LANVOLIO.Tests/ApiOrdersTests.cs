@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
@@ -274,6 +275,19 @@ namespace LANVOLIO.Tests
             SitePage page = c.PostBack(c.Get("ComporOrderHistory.aspx?cid=" + comp.compor), "RecepientLink");
             Assert.True(page.Has("Attestation has been successfully resent."), page.Html);
             Assert.True(Sent(SiteClient.MailFolder, "*.eml", f.Email, "EOE" + order));
+        }
+
+        [Fact]
+        public void CompanyOrderOpensFromTheComporsOrderHistory()
+        {
+            var f = new Fixture();
+            var comp = Company(f);
+            long order = CompanyOrder(f, comp);
+            SiteClient c = SignedIn();
+            string link = Regex.Match(c.Get("ComporOrderHistory.aspx?cid=" + comp.compor).Html, "href=\"(AddCompanyOrder.aspx\\?oid=\\d+)\"").Groups[1].Value;
+            SitePage page = c.Get(link);
+            Assert.True(page.Has("EOE" + order) && page.Has("PO" + f.U) && page.Has("Account " + f.U) && page.Has("Carl Compor" + f.U) && page.Has("Site " + f.U)
+                && page.Has("Scooter " + f.U) && page.Has("Style " + f.U) && page.Has("Olive Operator" + f.U) && page.Has("$50.00") && page.Has("$40.00"), page.Html);
         }
     }
 }
