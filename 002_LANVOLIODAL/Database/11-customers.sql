@@ -42,6 +42,14 @@ LANGUAGE sql AS $f$
   ORDER BY r."CustomerName", r."ID"
 $f$;
 
+-- The mobile search's short list: the payors GetCustomerSearchDetail finds, with their ID, name and blacklist mark.
+DROP FUNCTION IF EXISTS "GetCustomerSearchShortDetail"(citext);
+CREATE FUNCTION "GetCustomerSearchShortDetail"("SearchText" citext)
+RETURNS TABLE ("ID" bigint, "CustomerName" citext, "IsBlacklisted" boolean)
+LANGUAGE sql AS $f$
+  SELECT s."ID", s."CustomerName", s."IsBlacklisted" FROM "GetCustomerSearchDetail"($1) s ORDER BY s."CustomerName", s."ID"
+$f$;
+
 -- Gives the customer the password only while it has none.
 DROP FUNCTION IF EXISTS "changeCustomerPasswordWherePasswordIsNull"(bigint, citext);
 CREATE FUNCTION "changeCustomerPasswordWherePasswordIsNull"("UserID" bigint, "Password" citext)

@@ -64,6 +64,15 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
+        public void PayorIsFoundByTheShortSearch()
+        {
+            string u = Unique();
+            var c = SignUp(u);
+            JToken found = Call("GetAllCustomerShortDetailBySearch?searchText=Payor" + u, null, c.token)["listCustomer"].Single();
+            Assert.Equal(new object[] { c.id, "Api" + u + " Payor" + u, false }, new object[] { (long)found["CID"], (string)found["FName"], (bool)found["IsBlacklisted"] });
+        }
+
+        [Fact]
         public void CustomerRegistersSignsInRecoversAndSignsOut()
         {
             string u = Unique();
