@@ -36,11 +36,11 @@ INSERT INTO "State" ("ID", "StateName", "Abbreviation") VALUES
   (46, 'Vermont', 'VT'), (47, 'Virginia', 'VA'), (48, 'Washington', 'WA'), (49, 'West Virginia', 'WV'), (50, 'Wisconsin', 'WI'),
   (51, 'Wyoming', 'WY');
 
--- The office the administrator belongs to, and one rental site under it
+-- The office the administrator belongs to, and one rental site under it (with its tax rate)
 INSERT INTO "Location" ("ID", "LocationName", "City", "StateID", "LocationTypeID", "CreatedDate", "UpdatedDate",
-                        "IsGenerateAcceptBonusDay", "IsDeleted", "IsTwentyFourBySevenAvailability", "DeliveryFee", "IsDisplayOnReservationPortal")
-VALUES (1, 'Head Office', 'Orlando', 10, 3, now(), now(), false, false, false, 0, false),
-       (2, 'Main Rental Site', 'Orlando', 10, 1, now(), now(), false, false, false, 0, true);
+                        "IsGenerateAcceptBonusDay", "IsDeleted", "IsTwentyFourBySevenAvailability", "DeliveryFee", "IsDisplayOnReservationPortal", "TaxRate")
+VALUES (1, 'Head Office', 'Orlando', 10, 3, now(), now(), false, false, false, 0, false, NULL),
+       (2, 'Main Rental Site', 'Orlando', 10, 1, now(), now(), false, false, false, 0, true, 6.5);
 INSERT INTO "LocationConfiguration" ("ParentLocationID", "RentalSiteLocationID") VALUES (1, 2);
 
 INSERT INTO "User" ("ID", "FirstName", "LastName", "EmailAddress", "Password", "UserAccessLevelID", "ParentLocationID",

@@ -162,6 +162,7 @@ namespace LANVOLIO.Tests
             Assert.Equal("Category" + u, (string)destination["LocationCategoryName"]);
             Assert.True(Call("GetAllTypeDestiantion", null, c.token)["ListLocation"].Any(x => (int)x["ID"] == k.location));
             Assert.Equal(7m, (decimal)Call("GetLocationByID?locationid=" + k.location, null, c.token)["TaxRate"]);
+            Assert.Equal(6.5m, (decimal)Call("GetLocationByID?locationid=2", null, c.token)["TaxRate"]);
             Assert.Equal(12.5m, (decimal)Call("GetDeliveryFeeByLocationID?LocationID=" + k.location, null, c.token));
             Assert.True(Call("GetAllState")["listState"].Any(x => (string)x["Abbreviation"] == "CA"));
             JToken pickup = Call("GetCustomerPickupLocationByDestination", new { destinationID = k.location, deviceTypeID = k.device }, c.token)["listCustomerPickupLocation"].Single();
