@@ -447,6 +447,10 @@ namespace LANVOLIO.UI
         void ExpireToken();
 
         [OperationContract]
+        [WebInvoke(UriTemplate = "CheckToken", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
+        void CheckToken();
+
+        [OperationContract]
         [WebInvoke(UriTemplate = "SMSNotification", RequestFormat = WebMessageFormat.Json, ResponseFormat = WebMessageFormat.Json, BodyStyle = WebMessageBodyStyle.Bare)]
         void SMSNotification();
 

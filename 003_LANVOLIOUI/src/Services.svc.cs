@@ -543,6 +543,11 @@ namespace LANVOLIO.UI
             new ServicesMapper().Expiretoken();
         }
 
+        public void CheckToken()
+        {
+            new ServicesMapper();
+        }
+
         public void SMSNotification()
         {
             new ServicesMapper().SMSNotification();

@@ -64,6 +64,17 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
+        public void CheckTokenAnswersOkForALiveTokenAndTokenIsExpiredForADeadOne()
+        {
+            var c = SignUp(Unique());
+            Call("CheckToken", null, c.token);
+            Call("ExpireToken", null, c.token);
+            HttpResponseMessage response = Post("CheckToken", null, c.token);
+            Assert.Equal(422, (int)response.StatusCode);
+            Assert.Equal("\"Token is Expired\"", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
         public void PayorIsFoundByTheShortSearch()
         {
             string u = Unique();
