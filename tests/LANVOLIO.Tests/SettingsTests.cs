@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net.Http;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
@@ -34,6 +35,17 @@ namespace LANVOLIO.Tests
             Assert.False(p.Fields.ContainsKey(p.Name("chckStateIssuedIDAndDriverLicenseMandatoryForCash")));
             c.Click(p, "btnSubmit", new Dictionary<string, string> { { "chckStateIssuedIDAndDriverLicenseMandatoryForCash", "on" } });
             Assert.Equal("1", new LANVOLIOSettingEntity().GetLANVOLIOSettingValueByName("StateIssuedIDAndDriverLicenseMandatoryForCashRentalKey").Value);
+        }
+
+        [Fact]
+        public void FailingPageShowsTheErrorPageWithItsErrorStatus()
+        {
+            var c = new SiteClient();
+            SitePage p = c.Get("Login.aspx");
+            p.Fields["__VIEWSTATE"] = "broken";
+            string error = "";
+            try { c.Click(p, "btnLogin"); } catch (HttpRequestException e) { error = e.Message; }
+            Assert.True(error.StartsWith("500 ") && error.Contains("Sorry, an error occurred"), error);
         }
 
         [Fact]
