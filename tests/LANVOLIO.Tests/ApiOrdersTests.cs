@@ -16,7 +16,7 @@ namespace LANVOLIO.Tests
     {
         /// <summary>
         /// A payor registered through the app and signed in, with another person as operator; and a rental site
-        /// (tax 10%, $5 delivery, bonus days, online cancellation, its own order mail) renting a device type with
+        /// (tax 10%, $5 delivery, bonus days, online cancellation, the default kiosk mail) renting a device type with
         /// one GPS device, a 24-hour rate ($50, company $40, 2 reward points), a 24-hour bonus day rate, an extra
         /// day rate (25 to 48 hours, $30), a pick-up desk and a 10% promotion.
         /// </summary>
@@ -36,7 +36,7 @@ namespace LANVOLIO.Tests
                       VALUES ('Scooter ' || @p0,'SC','Scooter',now(),now(),false,0,false) RETURNING ""ID""),
                   lr AS (INSERT INTO ""LocationRestriction"" (""RestrictedFor"",""LocationID"",""RestrictedType"",""DisplaySequence"",""IsCancelAllow"",""IsSameDayCancelAllow"") SELECT dt.""ID"", l.""ID"", 'device', 1, true, true FROM dt, l),
                   lt AS (INSERT INTO ""LocationReceiptTemplate"" (""LocationID"",""TemplateCode"",""TemplateContent"",""CreatedDate"",""UpdatedDate"",""IsDeleted"",""TemplateName"")
-                      SELECT l.""ID"", 4, '<p>Dear ##Customer##, your order ##InvoiceNumber## with ##Merchant##.</p>', now(), now(), false, 'Kiosk Order' FROM l),
+                      SELECT l.""ID"", 4, rt.""TemplateContent"", now(), now(), false, rt.""TemplateName"" FROM l, ""ReceiptTemplate"" rt WHERE rt.""TemplateCode"" = 4 AND rt.""IsDeleted"" IS NOT TRUE),
                   inv AS (INSERT INTO ""Inventory"" (""ItemName"",""MakeOfItem"",""ModelOfItem"",""MaxWeightCapacity"",""EquipmentType"",""DeviceTypeID"",""EquipmentColorID"",""LocationID"",""EMVID"",""IsActive"",""CreatedDate"",""UpdatedDate"",""IsDeleted"",""IsGPSEnabled"",""ShadowPinDeviceUniqueID"")
                       SELECT 'Scooter ' || @p0,'Make','Style ' || @p0,300,true,dt.""ID"",1,l.""ID"",'EMV' || @p0,true,now(),now(),false,true,'SP' || @p0 FROM dt, l RETURNING ""ID""),
                   bp AS (INSERT INTO ""BillingProfile"" (""ItemName"",""FromHour"",""ToHour"",""Description"",""CreatedDate"",""UpdatedDate"",""IsDeleted"",""DisplaySequence"",""IsActive"")
@@ -116,6 +116,7 @@ namespace LANVOLIO.Tests
         {
             var f = new Fixture();
             long order = CashOrder(f, 2, 3);
+            Assert.True(Sent(SiteClient.MailFolder, "*.eml", f.Email, "EOE" + order, "Olive Operator" + f.U, "Desk " + f.U));
             Assert.Equal(1, (int)f.Call("CheckIsCustomerSecondOrder?customerID=" + f.Customer));
             Assert.Equal("Extend", (string)f.Call("GetCustomerOrderHistory?CustomerId=" + f.Customer)["orderHistories"].Single(x => (long)x["EquipmentOrderID"] == order)["OrderStatus"]);
             Assert.Equal("Scooter " + f.U, (string)f.Call("GetOrderDetailsByOrderID?OrderId=" + order)["DeviceTypeName"]);
