@@ -38,7 +38,7 @@ RETURNS SETOF "rptArrivalListReport_Result"
 LANGUAGE sql AS $f$
   SELECT row_number() OVER (ORDER BY d."ArrivalDate", op."FirstName", op."LastName"),
          concat_ws(' ', op."FirstName", op."LastName")::citext,
-         (concat_ws(' ', op."FirstName", op."LastName") || coalesce(' / ' || concat_ws(' ', oc."FirstName", oc."LastName"), ''))::citext,
+         (concat_ws(' ', op."FirstName", op."LastName") || coalesce(' / ' || nullif(concat_ws(' ', oc."FirstName", oc."LastName"), ''), ''))::citext,
          d."IsSignOnFile", d."ArrivalDate", dt."DeviceTypeName", dev."EMVID", d."Note", cpl."CustomerPickupLocationName"
   FROM "EquipmentOrderDetail" d
   JOIN "EquipmentOrder" o ON o."ID" = d."EquipmentOrderID"

@@ -100,6 +100,15 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
+        public void ArrivalListShowsTheOperatorAloneOnALineWithNoOccupant()
+        {
+            Sql(@"UPDATE ""EquipmentOrderDetail"" SET ""OccupantID"" = NULL WHERE ""EquipmentOrderID"" = @p0", f["cash"]);
+            SitePage page = Search("ReportArrivalList.aspx", new Dictionary<string, string> {
+                { "txtArrivalDate", DateTime.Today.AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) }, { "ddlLocation", V("loc") } });
+            Assert.Equal("Opal Op" + s, Rows(page).Single()["OperatorOccupantName"]);
+        }
+
+        [Fact]
         public void CompanySalesTaxShowsTheTaxOfEachOrderOfTheUsersSites()
         {
             SitePage page = Search("ReportCompanySalesTax.aspx", new Dictionary<string, string> { { "txtFromDate", Today }, { "txtToDate", Today }, { "ddlSortBy", "CompanyName" } });
