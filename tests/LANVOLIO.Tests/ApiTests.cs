@@ -64,6 +64,26 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
+        public void CheckTokenAnswersOkForALiveTokenAndTokenIsExpiredForADeadOne()
+        {
+            var c = SignUp(Unique());
+            Call("CheckToken", null, c.token);
+            Call("ExpireToken", null, c.token);
+            HttpResponseMessage response = Post("CheckToken", null, c.token);
+            Assert.Equal(422, (int)response.StatusCode);
+            Assert.Equal("\"Token is Expired\"", response.Content.ReadAsStringAsync().Result);
+        }
+
+        [Fact]
+        public void PayorIsFoundByTheShortSearch()
+        {
+            string u = Unique();
+            var c = SignUp(u);
+            JToken found = Call("GetAllCustomerShortDetailBySearch?searchText=Payor" + u, null, c.token)["listCustomer"].Single();
+            Assert.Equal(new object[] { c.id, "Api" + u + " Payor" + u, false }, new object[] { (long)found["CID"], (string)found["FName"], (bool)found["IsBlacklisted"] });
+        }
+
+        [Fact]
         public void CustomerRegistersSignsInRecoversAndSignsOut()
         {
             string u = Unique();
@@ -153,6 +173,7 @@ namespace LANVOLIO.Tests
             Assert.Equal("Category" + u, (string)destination["LocationCategoryName"]);
             Assert.True(Call("GetAllTypeDestiantion", null, c.token)["ListLocation"].Any(x => (int)x["ID"] == k.location));
             Assert.Equal(7m, (decimal)Call("GetLocationByID?locationid=" + k.location, null, c.token)["TaxRate"]);
+            Assert.Equal(6.5m, (decimal)Call("GetLocationByID?locationid=2", null, c.token)["TaxRate"]);
             Assert.Equal(12.5m, (decimal)Call("GetDeliveryFeeByLocationID?LocationID=" + k.location, null, c.token));
             Assert.True(Call("GetAllState")["listState"].Any(x => (string)x["Abbreviation"] == "CA"));
             JToken pickup = Call("GetCustomerPickupLocationByDestination", new { destinationID = k.location, deviceTypeID = k.device }, c.token)["listCustomerPickupLocation"].Single();
