@@ -8,6 +8,38 @@
     </script>
     <uc1:TopControl ID="ucTopControl" runat="server" />
     <uc1:MenuControl ID="ucMenuControl" runat="server" />
+    <script src="Scripts/suggest.js" type="text/javascript"></script>
+    <script type="text/javascript">
+        // Search opens SearchCustomer with the payor text; Clear empties it.
+        function SearchCustomer() {
+            window.open('SearchCustomer.aspx?stext=' + encodeURIComponent(document.getElementById('<%= txtSearchText.ClientID %>').value), 'SearchCustomer', 'width=900,height=600,scrollbars=yes');
+            return false;
+        }
+        function ClearSearch() {
+            document.getElementById('<%= txtSearchText.ClientID %>').value = '';
+            return false;
+        }
+        // The popups hand back the payor (SearchCustomer, AddNewCustomer, AddQuickCustomerPop), operator (AddOperator)
+        // or occupant (AddNewOccupant) they chose or saved: its ID goes where the code-behind reads it, and the refresh
+        // button posts back.
+        function SetCustomer(id) {
+            document.getElementById('<%= hdfCustomerID.ClientID %>').value = id;
+            document.getElementById('<%= btnRefreshCustomer.ClientID %>').click();
+        }
+        function SetOperator(id) {
+            $('[id*=txtNewOperatorIDInsert], [id*=txtNewOperatorIDEdit]').val(id);
+            $('[id*=btnRefreshOperatorDataInsert], [id*=btnRefreshOperatorDataEdit]')[0].click();
+        }
+        function SetOccupant(id) {
+            $('[id*=txtNewOccupantIDInsert], [id*=txtNewOccupantIDEdit]').val(id);
+            $('[id*=btnRefreshOperatorDataInsert], [id*=btnRefreshOperatorDataEdit]')[0].click();
+        }
+        // Add Operator and Add Occupant open as popups, so that they have this page as their opener.
+        $(document).on('click', '[id*=hypAddNewOperatorInsert], [id*=hypAddNewOperatorEdit], [id*=hypAddNewOccupantInsert], [id*=hypAddNewOccupantEdit]', function () {
+            window.open(this.href, 'AddOperatorOccupant', 'width=900,height=600,scrollbars=yes');
+            return false;
+        });
+    </script>
     <asp:UpdatePanel ID="upMainPanel" runat="server">
         <ContentTemplate>
             <asp:HiddenField ID="hdnIsNewRecord" runat="server" />
@@ -26,11 +58,11 @@
             <div id="divSearchCustomer" runat="server">
                 <asp:Panel ID="pnlSearch" runat="server" DefaultButton="btnSearchCustomer">
                     Payor
-                    <asp:TextBox ID="txtSearchText" runat="server" />
+                    <asp:TextBox ID="txtSearchText" runat="server" list="payorNames" oninput="Suggest(this, 'AddCustomerOrder.aspx/BindAutoComplete')" /><datalist id="payorNames"></datalist>
                     <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ErrorMessage="Please select a payor from the list." Display="None" ValidationGroup="SearchCustomer" />
                     <ajaxToolkit:ValidatorCalloutExtender ID="valtxtSearchText" runat="server" TargetControlID="custtxtSearchText" />
-                    <asp:Button ID="btnSearchCustomer" runat="server" Text="Search" ValidationGroup="SearchCustomer" />
-                    <asp:Button ID="btnClear" runat="server" Text="Clear" CausesValidation="false" />
+                    <asp:Button ID="btnSearchCustomer" runat="server" Text="Search" ValidationGroup="SearchCustomer" OnClientClick="return SearchCustomer();" />
+                    <asp:Button ID="btnClear" runat="server" Text="Clear" CausesValidation="false" OnClientClick="return ClearSearch();" />
                 </asp:Panel>
             </div>
 

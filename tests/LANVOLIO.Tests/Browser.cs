@@ -22,6 +22,7 @@ namespace LANVOLIO.Tests
             driver.FindElement(By.Id("txtUsername")).SendKeys((user ?? Helpers.NewUser()).EmailAddress);
             driver.FindElement(By.Id("txtPassword")).SendKeys(Helpers.Password);
             driver.FindElement(By.Id("btnLogin")).Click();
+            driver.Wait(d => !d.Url.Contains("Login.aspx"));
             return driver;
         }
 

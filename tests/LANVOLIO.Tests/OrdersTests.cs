@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using OpenQA.Selenium;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -142,6 +143,92 @@ namespace LANVOLIO.Tests
             Assert.True(Directory.GetFiles(SiteClient.MailFolder, "*.eml").Any(m => File.ReadAllText(m).Contains("pat" + V(f, "s") + "@mail.example")));
             Assert.True(Directory.GetFiles("/tmp/lanvolio-run/outside", "*clickatell*").Any(m => File.ReadAllText(m).Contains("Dear Pat Payor" + V(f, "s"))));
             Assert.True(((string)Row(@"SELECT ""NotificationContent"" FROM ""OrderNotificationLog"" WHERE ""OrderID"" = @p0", order["ID"])["NotificationContent"]).Contains("You are the designated Recipient"));
+        }
+
+        /// <summary>The page's control of that ID (ASP.NET puts its containers' IDs around it).</summary>
+        private static IWebElement Control(IWebDriver driver, string id) => driver.FindElement(By.CssSelector("[id*=" + id + "]"));
+
+        /// <summary>The text of the option chosen in a dropdown.</summary>
+        private static string Chosen(IWebDriver driver, string id) =>
+            (string)((IJavaScriptExecutor)driver).ExecuteScript("var list = document.querySelector('[id*=" + id + "]'); return list && list.options[list.selectedIndex].text;");
+
+        /// <summary>Chooses a value of a dropdown that posts back, and waits for the page to come back.</summary>
+        private static void Choose(IWebDriver driver, string id, string value)
+        {
+            IWebElement list = Control(driver, id);
+            list.FindElement(By.CssSelector("option[value='" + value + "']")).Click();
+            driver.Wait(d => { try { return !list.Enabled; } catch (StaleElementReferenceException) { return true; } });
+        }
+
+        /// <summary>Clicks what opens a popup, does the popup's part in it, and comes back to the page once the popup has closed.</summary>
+        private static void InPopup(IWebDriver driver, string opener, Action<IWebDriver> inPopup)
+        {
+            string page = driver.CurrentWindowHandle;
+            Control(driver, opener).Click();
+            driver.SwitchTo().Window(driver.Wait(d => d.WindowHandles.FirstOrDefault(h => h != page)));
+            inPopup(driver);
+            driver.Wait(d => d.WindowHandles.Count == 1);
+            driver.SwitchTo().Window(page);
+        }
+
+        [Fact]
+        public void PayorFoundByTypingPartOfTheNameIsChosenForANewOrder()
+        {
+            var f = Fixture();
+            using (var driver = Browser.SignedIn())
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddCustomerOrder.aspx"));
+                IWebElement box = Control(driver, "txtSearchText");
+                box.SendKeys("Payor" + V(f, "s"));
+                string name = driver.Wait(d => d.FindElements(By.CssSelector("#payorNames option")).Select(o => o.GetDomProperty("value")).FirstOrDefault());
+                Assert.Equal("Pat Payor" + V(f, "s"), name);
+                box.Clear();
+                box.SendKeys(name);
+                InPopup(driver, "btnSearchCustomer", popup => popup.Wait(d => d.FindElement(By.LinkText(V(f, "cust")))).Click());
+                driver.Wait(d => Control(d, "ddlPickUpLocation").Displayed);
+                Assert.Equal(V(f, "cust"), Control(driver, "hdfCustomerID").GetDomProperty("value"));
+            }
+        }
+
+        [Fact]
+        public void PayorOperatorAndOccupantAddedInTheirPopupsAreChosenOnTheOrder()
+        {
+            var f = Fixture();
+            string s = V(f, "s");
+            using (var driver = Browser.SignedIn())
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddCustomerOrder.aspx"));
+                InPopup(driver, "btnSearchCustomer", popup =>
+                {
+                    Control(popup, "btnAddQuickCustomer").Click();
+                    Control(popup, "txtLastName").SendKeys("Quick" + s);
+                    Control(popup, "btnSubmit").Click();
+                });
+                driver.Wait(d => Control(d, "ddlPickUpLocation").Displayed);
+                Assert.Equal(Convert.ToString(Row(@"SELECT ""ID"" FROM ""Customer"" WHERE ""LastName"" = @p0", "Quick" + s)["ID"]), Control(driver, "hdfCustomerID").GetDomProperty("value"));
+
+                Choose(driver, "ddlPickUpLocation", V(f, "loc"));
+                Control(driver, "btnAddAnotherOperator").Click();
+                driver.Wait(d => d.FindElements(By.CssSelector("[id*=ddlEquipTypeInsert]")).Count > 0);
+                Choose(driver, "ddlEquipTypeInsert", V(f, "dt"));
+                InPopup(driver, "hypAddNewOperatorInsert", popup =>
+                {
+                    Control(popup, "txtOperatorFirstName").SendKeys("Otto");
+                    Control(popup, "txtOperatorLastName").SendKeys("Operator" + s);
+                    Control(popup, "txtOperatorEmailAddress").SendKeys("otto" + s + "@mail.example");
+                    Control(popup, "txtOperatorWeight").SendKeys("150");
+                    Control(popup, "btnSaveOperator").Click();
+                });
+                driver.Wait(d => Chosen(d, "ddlOperatorNameInsert") == "Otto Operator" + s);
+                InPopup(driver, "hypAddNewOccupantInsert", popup =>
+                {
+                    Control(popup, "txtOccupantFirstName").SendKeys("Olive");
+                    Control(popup, "txtOccupantLastName").SendKeys("Occupant" + s);
+                    Control(popup, "txtOccupantWeight").SendKeys("120");
+                    Control(popup, "btnSaveOccupant").Click();
+                });
+                driver.Wait(d => Chosen(d, "ddlOccupantNameInsert") == "Olive Occupant" + s);
+            }
         }
         [Fact]
         public void CardPaymentIsDeclinedByTheGatewayStandInAndTheOrderMarkedDeclined()
