@@ -1,5 +1,6 @@
 <%@ Page Title="Add Payor and/or Comp Recipient" Language="C#" MasterPageFile="~/LANVOLIOMaster.Master" AutoEventWireup="true" CodeBehind="AddCustomer.aspx.cs" Inherits="LANVOLIO.UI.AddCustomer" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="cphContent" runat="server">
+    <script src="Scripts/suggest.js" type="text/javascript"></script>
     <div id="container" runat="server">
         <h1><asp:Label ID="lblHeader" runat="server" /></h1>
         <asp:Button ID="btnBack" runat="server" Text="Back" OnClick="btnBack_Click" CausesValidation="false" />
@@ -25,7 +26,7 @@
                         <asp:RegularExpressionValidator ID="middlenamechk" runat="server" ControlToValidate="txtMiddleName" ValidationExpression="^[a-zA-Z0-9 .'\-]*$" ErrorMessage="Please enter a valid middle name." Display="None" />
                         <ajaxToolkit:ValidatorCalloutExtender ID="ValidatorCalloutExtender5" runat="server" TargetControlID="middlenamechk" /></td>
                     <td>Last Name</td>
-                    <td><asp:TextBox ID="txtLastName" runat="server" MaxLength="50" />
+                    <td><asp:TextBox ID="txtLastName" runat="server" MaxLength="50" list="lastNames" oninput="Suggest(this, 'AddCustomer.aspx/BindAutoCompleteLastName')" /><datalist id="lastNames"></datalist>
                         <asp:RequiredFieldValidator ID="regtxtLastName" runat="server" ControlToValidate="txtLastName" ErrorMessage="Please enter last name." Display="None" />
                         <ajaxToolkit:ValidatorCalloutExtender ID="valtxtLastName" runat="server" TargetControlID="regtxtLastName" />
                         <asp:CustomValidator ID="cvDuplicateCustomerName" runat="server" ControlToValidate="txtLastName" OnServerValidate="cvDuplicateCustomerName_ServerCustomerNameValidate" ErrorMessage="A payor with this name already exists." Display="None" />

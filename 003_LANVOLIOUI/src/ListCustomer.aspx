@@ -1,12 +1,13 @@
 <%@ Page Title="Payors" Language="C#" MasterPageFile="~/LANVOLIOMaster.Master" AutoEventWireup="true" CodeBehind="ListCustomer.aspx.cs" Inherits="LANVOLIO.UI.ListCustomer" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="cphContent" runat="server">
+    <script src="Scripts/suggest.js" type="text/javascript"></script>
     <h1>Payors</h1>
     <asp:UpdatePanel ID="upCustomers" runat="server">
         <ContentTemplate>
             <table class="form">
                 <tr>
                     <td>Search</td>
-                    <td><asp:TextBox ID="txtSearchText" runat="server" />
+                    <td><asp:TextBox ID="txtSearchText" runat="server" list="payorNames" oninput="Suggest(this, 'ListCustomer.aspx/BindAutoComplete')" /><datalist id="payorNames"></datalist>
                         <asp:RequiredFieldValidator ID="reqtxtSearchText" runat="server" ControlToValidate="txtSearchText" ErrorMessage="Please enter search text." Display="None" />
                         <ajaxToolkit:ValidatorCalloutExtender ID="valtxtSearchText" runat="server" TargetControlID="reqtxtSearchText" /></td>
                     <td><asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
