@@ -21,7 +21,9 @@
                 + '&guid=' + JSON.parse(request.responseText).d);
         }
         function EmvIDChange(buttonID) { document.getElementById(buttonID).click(); }
+        $(function () { AutoRefresh('Default.aspx', '<%= cbAutoRefresh.ClientID %>', '<%= txtAutoRefreshSeconds.ClientID %>', '<%= lblDashboardRefreshMsg.ClientID %>'); });
     </script>
+    <script src="Scripts/autorefresh.js" type="text/javascript"></script>
     <asp:Button ID="btnDownloadIndexCardHidden" runat="server" CssClass="btnDownloadIndexCardHidden" style="display: none" OnClick="btnDownloadIndexCard_Click" CausesValidation="false" />
     <asp:Button ID="btnExportToPDFHidden" runat="server" CssClass="btnExportToPDFHidden" style="display: none" OnClick="btnExportToPDF_Click" CausesValidation="false" />
     <uc:TopControl ID="ucTopControl" runat="server" />

@@ -1,5 +1,9 @@
 <%@ Page Title="Real Time Inventory" Language="C#" MasterPageFile="~/LANVOLIOMaster.Master" AutoEventWireup="true" CodeBehind="RealTimeInventory.aspx.cs" Inherits="LANVOLIO.UI.RealTimeInventory" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="cphContent" runat="server">
+    <script src="Scripts/autorefresh.js" type="text/javascript"></script>
+    <script type="text/javascript">
+        $(function () { AutoRefresh('RealTimeInventory.aspx', '<%= cbAutoRefresh.ClientID %>', '<%= txtAutoRefreshSeconds.ClientID %>', '<%= lblDashboardRefreshMsg.ClientID %>'); });
+    </script>
     <asp:UpdatePanel ID="upManageLocationRestriction" runat="server">
         <ContentTemplate>
             <h1>Real Time Inventory</h1>

@@ -8,6 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
+using OpenQA.Selenium;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -171,6 +172,22 @@ namespace LANVOLIO.Tests
             Assert.True(available.Contains("deviceTypeID=" + deviceType.ID));
             SitePage detail = c.Get(available);
             Assert.True(detail.Has(device.EMVID) && detail.Has("Available") && detail.Has("Main Rental Site"));
+        }
+
+        [Fact]
+        public void RealTimeInventorySavesTheAutoRefreshChoiceAndReloadsEveryNSeconds()
+        {
+            User user = NewUser();
+            using (var driver = Browser.SignedIn(user))
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "RealTimeInventory.aspx"));
+                driver.ExecuteScript("window.notReloaded = true;");
+                driver.FindElement(By.CssSelector("[id*=txtAutoRefreshSeconds]")).SendKeys("2");
+                driver.FindElement(By.CssSelector("[id*=cbAutoRefresh]")).Click();
+                driver.Wait(d => (bool)Row(@"SELECT ""AutoRefreshDashboard"" AND ""DashboardRefreshSeconds"" = 2 AS saved FROM ""User"" WHERE ""ID"" = @p0", user.ID)["saved"]);
+                driver.Wait(d => driver.ExecuteScript("return window.notReloaded") == null);
+                Assert.True(driver.FindElement(By.CssSelector("[id*=cbAutoRefresh]")).Selected);
+            }
         }
 
         [Fact]
