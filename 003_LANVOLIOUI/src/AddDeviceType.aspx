@@ -9,6 +9,11 @@
         function SetDefaultSetting() { SetChairPadPriceRequired(false); }
         function SetEditSetting() { SetChairPadPriceRequired(false); }
         function SetRemoveEditSetting() { SetChairPadPriceRequired(true); }
+        // Fills a text with its default template (16 terms and conditions, 19 training video, 20 rental agreement).
+        function ImportDefaultTemplate(templateID, text) {
+            $.ajax({ type: 'POST', url: 'AddDeviceType.aspx/ImportDefaultTemplate', contentType: 'application/json; charset=utf-8', data: JSON.stringify({ templateCodeID: templateID }) })
+                .done(function (r) { document.getElementById(text).value = r.d; });
+        }
     </script>
     <h1><asp:Label ID="lblHeader" runat="server" /></h1>
     <div id="divMsg" runat="server" visible="false"><asp:Label ID="lblMsg" runat="server" /></div>
@@ -52,15 +57,18 @@
         </tr>
         <tr>
             <td>Training Video Attestation</td>
-            <td><asp:TextBox ID="txtItemTrainingVideoAttestation" runat="server" TextMode="MultiLine" Rows="6" Columns="80" /></td>
+            <td><asp:TextBox ID="txtItemTrainingVideoAttestation" runat="server" TextMode="MultiLine" Rows="6" Columns="80" />
+                <input type="button" value="Import Default Template" onclick="ImportDefaultTemplate(19, '<%= txtItemTrainingVideoAttestation.ClientID %>')" /></td>
         </tr>
         <tr>
             <td>Rental &amp; Operating Safety Instructions</td>
-            <td><asp:TextBox ID="txtItemRentalOperatingSafety" runat="server" TextMode="MultiLine" Rows="6" Columns="80" /></td>
+            <td><asp:TextBox ID="txtItemRentalOperatingSafety" runat="server" TextMode="MultiLine" Rows="6" Columns="80" />
+                <input type="button" value="Import Default Template" onclick="ImportDefaultTemplate(20, '<%= txtItemRentalOperatingSafety.ClientID %>')" /></td>
         </tr>
         <tr>
             <td>Terms &amp; Conditions</td>
-            <td><asp:TextBox ID="txtItemTermsAndCondition" runat="server" TextMode="MultiLine" Rows="6" Columns="80" /></td>
+            <td><asp:TextBox ID="txtItemTermsAndCondition" runat="server" TextMode="MultiLine" Rows="6" Columns="80" />
+                <input type="button" value="Import Default Template" onclick="ImportDefaultTemplate(16, '<%= txtItemTermsAndCondition.ClientID %>')" /></td>
         </tr>
         <tr>
             <td></td>

@@ -13,9 +13,10 @@
         // Fills the form with the locations and device types of a sign-on file (0: a new one).
         function LoadSignOnFile(signOnFileID) {
             Field('<%= hdnOperatorIDOnSignOnFile.ClientID %>').value = signOnFileID;
-            var data = PageMethod('MergeLocationList', { operatorID: Field('<%= hdnOperatorID.ClientID %>').value, operatorSignOnFileID: signOnFileID,
-                IsSuperAdmin: Field('<%= hdnIsSuperAdmin.ClientID %>').value });
-            Field('<%= txtSignDate.ClientID %>').value = data.SignDate;
+            var args = { operatorID: Field('<%= hdnOperatorID.ClientID %>').value, operatorSignOnFileID: signOnFileID,
+                IsSuperAdmin: Field('<%= hdnIsSuperAdmin.ClientID %>').value };
+            var data = PageMethod('MergeLocationList', args);
+            Field('<%= txtSignDate.ClientID %>').value = PageMethod('GetOperationSignDate', args);
             var html = '<table class="grid"><tr><th>Location</th><th>Associated Company</th><th>Device Types</th></tr>';
             for (var i = 0; i < data.list.length; i++) {
                 var site = data.list[i], devices = '';

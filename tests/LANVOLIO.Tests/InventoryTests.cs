@@ -233,6 +233,19 @@ namespace LANVOLIO.Tests
             Assert.Equal(name + "X", new DeviceTypeEntity().GetDeviceTypeByID(deviceType.ID).DeviceTypeName);
         }
 
+        [Fact]
+        public void AddDeviceTypeImportsTheDefaultTemplateOfAText()
+        {
+            using (var driver = Browser.SignedIn())
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddDeviceType.aspx"));
+                IWebElement terms = driver.FindElement(By.CssSelector("[id*=txtItemTermsAndCondition]"));
+                terms.FindElement(By.XPath("following-sibling::input[@value='Import Default Template']")).Click();
+                string template = (string)Row(@"SELECT ""TemplateContent"" FROM ""ReceiptTemplate"" WHERE ""ID"" = 16")["TemplateContent"];
+                driver.Wait(d => terms.GetDomProperty("value") == template);
+            }
+        }
+
         [Theory]
         [InlineData("txtDeviceTypeName", "duplicate", "Device type name already exists.")]
         [InlineData("txtDeviceTypeShortName", "duplicate", "Device type short name already exists.")]
