@@ -8,6 +8,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
+using OpenQA.Selenium;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -174,6 +175,22 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
+        public void RealTimeInventorySavesTheAutoRefreshChoiceAndReloadsEveryNSeconds()
+        {
+            User user = NewUser();
+            using (var driver = Browser.SignedIn(user))
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "RealTimeInventory.aspx"));
+                driver.ExecuteScript("window.notReloaded = true;");
+                driver.FindElement(By.CssSelector("[id*=txtAutoRefreshSeconds]")).SendKeys("2");
+                driver.FindElement(By.CssSelector("[id*=cbAutoRefresh]")).Click();
+                driver.Wait(d => (bool)Row(@"SELECT ""AutoRefreshDashboard"" AND ""DashboardRefreshSeconds"" = 2 AS saved FROM ""User"" WHERE ""ID"" = @p0", user.ID)["saved"]);
+                driver.Wait(d => driver.ExecuteScript("return window.notReloaded") == null);
+                Assert.True(driver.FindElement(By.CssSelector("[id*=cbAutoRefresh]")).Selected);
+            }
+        }
+
+        [Fact]
         public void ListDeviceTypeSortsTicksSmsNotificationAndDeletes()
         {
             DeviceType deviceType = NewDeviceType(Unique("0Dev")); // first by name
@@ -214,6 +231,19 @@ namespace LANVOLIO.Tests
             page = c.Click(c.Get("AddDeviceType.aspx?id=" + deviceType.ID), "btnSubmit", new Dictionary<string, string> { { "txtDeviceTypeName", name + "X" } });
             Assert.EndsWith("ListDeviceType.aspx", page.Url.AbsolutePath);
             Assert.Equal(name + "X", new DeviceTypeEntity().GetDeviceTypeByID(deviceType.ID).DeviceTypeName);
+        }
+
+        [Fact]
+        public void AddDeviceTypeImportsTheDefaultTemplateOfAText()
+        {
+            using (var driver = Browser.SignedIn())
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddDeviceType.aspx"));
+                IWebElement terms = driver.FindElement(By.CssSelector("[id*=txtItemTermsAndCondition]"));
+                terms.FindElement(By.XPath("following-sibling::input[@value='Import Default Template']")).Click();
+                string template = (string)Row(@"SELECT ""TemplateContent"" FROM ""ReceiptTemplate"" WHERE ""ID"" = 16")["TemplateContent"];
+                driver.Wait(d => terms.GetDomProperty("value") == template);
+            }
         }
 
         [Theory]
