@@ -27,6 +27,7 @@
                         <td><%# Eval("Description") %></td>
                         <td><a href='AddAccessoryType.aspx?id=<%# Eval("ID") %>'>Edit</a>
                             <a href='ManageDeviceRestriction.aspx?restrictedFor=<%# Eval("ID") %>'>Device Types</a>
+                            <a href='ManageLocationRestriction.aspx?restrictedType=accessory&amp;restrictedFor=<%# Eval("ID") %>&amp;returnURL=ListAccessoryType.aspx'>Rental Sites</a>
                             <asp:LinkButton ID="lnkDelete" runat="server" Text="Delete" CommandName="CUSTOMDELETE" CommandArgument='<%# Eval("ID") %>' OnCommand="Custom_Command" CausesValidation="false" /></td>
                     </tr>
                 </ItemTemplate>

@@ -39,6 +39,7 @@
                         <td><%# Eval("FromHour") %></td>
                         <td><%# Eval("ToHour") %></td>
                         <td><asp:HyperLink ID="hypEdit" runat="server" Text="Edit" />
+                            <a href='ManageLocationRestriction.aspx?restrictedType=billing&amp;restrictedFor=<%# Eval("ID") %>&amp;returnURL=ListBillingProfile.aspx'>Rental Sites</a>
                             <asp:LinkButton ID="lnkDelete" runat="server" Text="Delete" CommandName="CUSTOMDELETE" CommandArgument='<%# Eval("ID") %>' OnCommand="Custom_Command" /></td>
                     </tr>
                 </ItemTemplate>

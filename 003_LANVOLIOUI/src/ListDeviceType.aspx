@@ -30,6 +30,7 @@
                         <td><%# Eval("DeviceTypeShortName") %></td>
                         <td><asp:CheckBox ID="chkSMSNotification" runat="server" data-DeviceID='<%# Eval("ID") %>' /></td>
                         <td><a href='AddDeviceType.aspx?id=<%# Eval("ID") %>'>Edit</a>
+                            <a href='ManageLocationRestriction.aspx?restrictedType=device&amp;restrictedFor=<%# Eval("ID") %>&amp;returnURL=ListDeviceType.aspx'>Rental Sites</a>
                             <asp:LinkButton ID="lnkDelete" runat="server" Text="Delete" CommandName="CUSTOMDELETE" CommandArgument='<%# Eval("ID") %>' OnCommand="Custom_Command" CausesValidation="false" /></td>
                     </tr>
                 </ItemTemplate>

@@ -24,7 +24,9 @@
                                     <asp:HiddenField ID="hfRentalSiteLocationID" runat="server" Value='<%# Eval("RentalSiteLocationID") %>' />
                                     <asp:HiddenField ID="hfDeviceVideoMaapingIDRental" runat="server" Value='<%# Eval("DMID") %>' />
                                     <asp:HiddenField ID="hfMappedVideoId" runat="server" Value='<%# Eval("VideoID") %>' /></td>
-                                <td><asp:CheckBox ID="chkLocationRestiction" runat="server" Checked='<%# Convert.ToBoolean(Eval("checkLocationRestiction")) %>' /></td>
+                                <td><asp:CheckBox ID="chkLocationRestiction" runat="server" Checked='<%# Convert.ToBoolean(Eval("checkLocationRestiction")) %>' />
+                                    <asp:HyperLink ID="hypPriceList" runat="server" Text="Price List" Visible='<%# hfrestrictedType.Value == "device" && Convert.ToBoolean(Eval("checkLocationRestiction")) && LANVOLIO.UI.Helper.Authentication.HasLoggedUserAsSuperAdmin() %>'
+                                        NavigateUrl='<%# "ListBillingProfileByDeviceAndLocation.aspx?deviceTypeID=" + hfrestrictedFor.Value + "&locationID=" + Eval("RentalSiteLocationID") %>' /></td>
                                 <td><asp:DropDownList ID="lstDeviceTrainingVideoLocation" runat="server" AppendDataBoundItems="true">
                                         <asp:ListItem Text="Select Video" Value="" />
                                     </asp:DropDownList></td>
@@ -49,7 +51,9 @@
                                 <asp:HiddenField ID="hfRentalSiteLocationID" runat="server" Value='<%# Eval("RentalSiteLocationID") %>' />
                                 <asp:HiddenField ID="hfDeviceVideoMaapingID" runat="server" Value='<%# Eval("DMID") %>' />
                                 <asp:HiddenField ID="hfMappedVideoId" runat="server" Value='<%# Eval("VideoID") %>' /></td>
-                            <td><asp:CheckBox ID="chkAnonymousLocationRestiction" runat="server" Checked='<%# Convert.ToBoolean(Eval("checkLocationRestiction")) %>' /></td>
+                            <td><asp:CheckBox ID="chkAnonymousLocationRestiction" runat="server" Checked='<%# Convert.ToBoolean(Eval("checkLocationRestiction")) %>' />
+                                <asp:HyperLink ID="hypPriceList" runat="server" Text="Price List" Visible='<%# hfrestrictedType.Value == "device" && Convert.ToBoolean(Eval("checkLocationRestiction")) %>'
+                                    NavigateUrl='<%# "ListBillingProfileByDeviceAndLocation.aspx?deviceTypeID=" + hfrestrictedFor.Value + "&locationID=" + Eval("RentalSiteLocationID") %>' /></td>
                             <td><asp:DropDownList ID="lstDeviceTrainingVideoAnonymous" runat="server" AppendDataBoundItems="true">
                                     <asp:ListItem Text="Select Video" Value="" />
                                 </asp:DropDownList></td>
