@@ -51,7 +51,6 @@
                 <li><a href="ListLocationCategory.aspx">Location Categories</a></li>
                 <li><a href="ListCustomerPickupLocation.aspx">Pick-up Locations</a></li>
                 <li><a href="ListPickupInstruction.aspx">Pick-up Instructions</a></li>
-                <li><a href="ManageLocationRestriction.aspx">Location Restrictions</a></li>
             </ul>
         </li>
         <li id="liPromotion" runat="server" visible="false"><a href="ListPromotions.aspx">Promotions</a></li>
@@ -59,7 +58,6 @@
             <ul>
                 <li><a href="ListBillingProfile.aspx">Billing Profiles</a></li>
                 <li><a href="BillingProfileSequence.aspx">Billing Profile Sequence</a></li>
-                <li><a href="BillingProfileDetailConfiguration.aspx">Billing Profile Configuration</a></li>
             </ul>
         </li>
         <li id="liReport" runat="server" visible="false"><a href="ReportArrivalList.aspx">Reports</a>
