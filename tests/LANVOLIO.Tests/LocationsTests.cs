@@ -200,6 +200,22 @@ namespace LANVOLIO.Tests
         }
 
         [Fact]
+        public void AccessoryTypeIsRestrictedToARentalSiteFromItsList()
+        {
+            SiteClient c = SignedIn();
+            AccessoryTypeEntity accessoryTypes = new AccessoryTypeEntity();
+            AccessoryType accessoryType = accessoryTypes.Create();
+            accessoryType.AccessoryTypeName = Unique("0Acc"); // first by name
+            accessoryTypes.Save(accessoryType);
+            Location site = NewLocation(Unique("Site "));
+            string link = "ManageLocationRestriction.aspx?restrictedType=accessory&restrictedFor=" + accessoryType.ID + "&returnURL=ListAccessoryType.aspx";
+            Assert.True(c.Get("ListAccessoryType.aspx").Has(link.Replace("&", "&amp;")));
+            SitePage p = c.Click(c.Get(link), "btnSave", new Dictionary<string, string> { { "hfAddedLocation", site.ID.ToString() } });
+            Assert.True(p.Has("Your changes have been saved.") && p.Has("RedirectURL(&#39;ListAccessoryType.aspx&#39;)"));
+            Assert.True(new LANVOLIOEntities().LocationRestrictions.Any(x => x.RestrictedType == "accessory" && x.RestrictedFor == accessoryType.ID && x.LocationID == site.ID));
+        }
+
+        [Fact]
         public void DeviceSequenceOfARentalSiteIsReordered()
         {
             SiteClient c = SignedIn();
