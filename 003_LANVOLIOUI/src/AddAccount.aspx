@@ -66,9 +66,11 @@
                 </div>
                 <div id="divOtherStateDropDown" runat="server">
                     <asp:DropDownList ID="ddlState" runat="server" />
-                    <asp:RequiredFieldValidator ID="regddlState" runat="server" ControlToValidate="ddlState" InitialValue="0" ErrorMessage="Please select state." Display="None" />
+                    <asp:RequiredFieldValidator ID="regddlState" runat="server" ControlToValidate="ddlState" InitialValue="0" Enabled="false" ErrorMessage="Please select state." Display="None" />
                     <ajaxToolkit:ValidatorCalloutExtender ID="valCallState" runat="server" TargetControlID="regddlState" />
-                </div></td>
+                </div>
+                <script src="Scripts/fields.js" type="text/javascript"></script>
+                <script type="text/javascript">CountryFields('<%= ddlOtherCountry.ClientID %>', '<%= divOtherCountryText.ClientID %>', '<%= divOtherStateText.ClientID %>', '<%= divOtherStateDropDown.ClientID %>');</script></td>
         </tr>
         <tr>
             <td>Zip</td>

@@ -101,7 +101,9 @@
                         <asp:ListItem Value="USA">USA</asp:ListItem>
                         <asp:ListItem Value="Other">Other</asp:ListItem>
                     </asp:DropDownList>
-                    <div id="divOtherBillCountryText" runat="server"><asp:TextBox ID="txtOtherBillCountry" runat="server" placeholder="Other country" /></div></td>
+                    <div id="divOtherBillCountryText" runat="server"><asp:TextBox ID="txtOtherBillCountry" runat="server" placeholder="Other country" /></div>
+                    <script src="Scripts/fields.js" type="text/javascript"></script>
+                    <script type="text/javascript">CountryFields('<%= ddlOtherBillCountry.ClientID %>', '<%= divOtherBillCountryText.ClientID %>', '<%= divOtherBillStateText.ClientID %>', '<%= divOtherBillStateDropDown.ClientID %>');</script></td>
             </tr>
         </table>
 
@@ -128,7 +130,8 @@
                         <asp:ListItem Value="USA">USA</asp:ListItem>
                         <asp:ListItem Value="Other">Other</asp:ListItem>
                     </asp:DropDownList>
-                    <div id="divOtherShipCountryText" runat="server"><asp:TextBox ID="txtOtherShipCountry" runat="server" placeholder="Other country" /></div></td>
+                    <div id="divOtherShipCountryText" runat="server"><asp:TextBox ID="txtOtherShipCountry" runat="server" placeholder="Other country" /></div>
+                    <script type="text/javascript">CountryFields('<%= ddlOtherShipCountry.ClientID %>', '<%= divOtherShipCountryText.ClientID %>', '<%= divOtherShipStateText.ClientID %>', '<%= divOtherShipStateDropDown.ClientID %>');</script></td>
             </tr>
         </table>
 

@@ -43,19 +43,21 @@
                 </asp:DropDownList>
                 <div id="divOtherCountryText" runat="server">Other country:
                     <asp:TextBox ID="txtOtherCountry" runat="server" MaxLength="100" />
-                    <asp:RequiredFieldValidator ID="rfvOtherCountry" runat="server" ControlToValidate="txtOtherCountry" ErrorMessage="Please enter country." Display="None" ValidationGroup="OtherCountry" />
+                    <asp:RequiredFieldValidator ID="rfvOtherCountry" runat="server" ControlToValidate="txtOtherCountry" Enabled="false" ErrorMessage="Please enter country." Display="None" />
                     <ajaxToolkit:ValidatorCalloutExtender ID="vceOtherCountry" runat="server" TargetControlID="rfvOtherCountry" /></div></td>
         </tr>
         <tr>
             <td>State</td>
             <td><div id="divOtherStateDropDown" runat="server">
                     <asp:DropDownList ID="ddlState" runat="server" />
-                    <asp:RequiredFieldValidator ID="regddlState" runat="server" ControlToValidate="ddlState" InitialValue="0" ErrorMessage="Please select state." Display="None" ValidationGroup="USA" />
+                    <asp:RequiredFieldValidator ID="regddlState" runat="server" ControlToValidate="ddlState" InitialValue="0" Enabled="false" ErrorMessage="Please select state." Display="None" />
                     <ajaxToolkit:ValidatorCalloutExtender ID="valCallState" runat="server" TargetControlID="regddlState" /></div>
                 <div id="divOtherStateText" runat="server">Other state:
                     <asp:TextBox ID="txtOtherState" runat="server" MaxLength="100" />
-                    <asp:RequiredFieldValidator ID="rfvOtherState" runat="server" ControlToValidate="txtOtherState" ErrorMessage="Please enter state." Display="None" ValidationGroup="OtherCountry" />
-                    <ajaxToolkit:ValidatorCalloutExtender ID="vceOtherState" runat="server" TargetControlID="rfvOtherState" /></div></td>
+                    <asp:RequiredFieldValidator ID="rfvOtherState" runat="server" ControlToValidate="txtOtherState" Enabled="false" ErrorMessage="Please enter state." Display="None" />
+                    <ajaxToolkit:ValidatorCalloutExtender ID="vceOtherState" runat="server" TargetControlID="rfvOtherState" /></div>
+                <script src="Scripts/fields.js" type="text/javascript"></script>
+                <script type="text/javascript">CountryFields('<%= ddlOtherCountry.ClientID %>', '<%= divOtherCountryText.ClientID %>', '<%= divOtherStateText.ClientID %>', '<%= divOtherStateDropDown.ClientID %>');</script></td>
         </tr>
         <tr>
             <td>Zip *</td>

@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
+using OpenQA.Selenium;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -129,6 +130,34 @@ namespace LANVOLIO.Tests
             Assert.Equal("Tampa", edited.City);
             Assert.Null(edited.ProvidedBy);
             Assert.Equal("(407)555-0101", edited.OfficePhoneNumber);
+        }
+
+        [Fact]
+        public void AccountOutsideTheUsaIsSavedInTheBrowser()
+        {
+            string name = Unique("Abroad");
+            using (var driver = Browser.SignedIn())
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddAccount.aspx"));
+                Func<string, IWebElement> field = id => driver.FindElement(By.Id("ctl00_cphContent_" + id));
+                foreach (var f in new Dictionary<string, string> { { "txtAccountName", name }, { "txtPONumber", Unique("PO") }, { "txtAddress1", "1 Rue Haute" },
+                    { "txtCity", "Lyon" }, { "txtZip", "69001" }, { "txtTaxRate", "5" }, { "txtEmailAddress", "office@abroad.local" },
+                    { "txtContactName", "Jean" }, { "txtContactPersonEmail", "jean@abroad.local" } })
+                {
+                    field(f.Key).SendKeys(f.Value);
+                }
+                driver.FindElement(By.CssSelector("#ctl00_cphContent_ddlLocation option[value='2']")).Click();
+                driver.FindElement(By.CssSelector("#ctl00_cphContent_ddlOtherCountry option[value='Other']")).Click();
+                Assert.False(field("ddlState").Displayed);
+                field("btnSubmit").Click();
+                Assert.Equal("Please enter country.", driver.FindElement(By.CssSelector("[data-validator$='rfvOtherCountry']")).Text);
+                field("txtOtherCountry").SendKeys("France");
+                field("txtOtherState").SendKeys("Rhone");
+                field("btnSubmit").Click();
+                driver.Wait(d => d.Url.Contains("ListAccount.aspx"));
+            }
+            Company added = new LANVOLIOEntities().Companies.Single(x => x.AccountName == name);
+            Assert.Equal(new object[] { "France", "Rhone", null }, new object[] { added.OtherCountry, added.OtherState, added.StateID });
         }
 
         [Fact]
