@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
+using OpenQA.Selenium;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -257,6 +258,28 @@ namespace LANVOLIO.Tests
             Promotion saved = new LANVOLIOEntities().Promotions.Single(x => x.PromotionCode == code);
             Assert.True(saved.PromotionType && saved.PromotionFigure == 15 && saved.Enable && saved.LocationID == Location);
             Assert.Equal(new DateTime(2030, 6, 1, 23, 59, 59), saved.ExpirationDate);
+        }
+
+        [Fact]
+        public void AddPromotionRefusesADollarAmountItCannotReadInTheBrowser()
+        {
+            using (var driver = Browser.SignedIn())
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddPromotion.aspx"));
+                Func<string, IWebElement> field = id => driver.FindElement(By.Id("ctl00_cphContent_" + id));
+                foreach (var f in new Dictionary<string, string> { { "txtName", "Autumn" }, { "txtCode", Unique("AUTUMN") }, { "txtDescription", "x" },
+                    { "txtActivationDate", "10/01/2030" }, { "txtExpirationDate", "10/31/2030" }, { "txtDollarAmount", "12.50" } })
+                {
+                    field(f.Key).SendKeys(f.Value);
+                }
+                field("rdDollarAmount").Click();
+                field("btnSubmit").Click();
+                Assert.Equal("Please enter the dollar amount in whole dollars.", driver.FindElement(By.CssSelector("[data-validator$='regDollarAmount']")).Text);
+                field("txtDollarAmount").Clear();
+                field("btnSubmit").Click();
+                Assert.Equal("Please enter dollar amount.", driver.FindElement(By.CssSelector("[data-validator$='reqDollarAmount']")).Text);
+                Assert.EndsWith("/AddPromotion.aspx", driver.Url);
+            }
         }
 
         [Theory]
