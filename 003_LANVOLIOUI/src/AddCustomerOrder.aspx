@@ -189,11 +189,17 @@
                     </EditItemTemplate>
                     <InsertItemTemplate>
                         <tr runat="server">
-                            <td runat="server"><asp:DropDownList ID="ddlBillingProfileInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="CommonDropdown_SelectedIndexChanged" /></td>
+                            <td runat="server"><asp:DropDownList ID="ddlBillingProfileInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="CommonDropdown_SelectedIndexChanged" />
+                                <asp:RequiredFieldValidator ID="reqddlBillingProfileInsert" runat="server" ControlToValidate="ddlBillingProfileInsert" InitialValue="0" ErrorMessage="Please select rate." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valddlBillingProfileInsert" runat="server" TargetControlID="reqddlBillingProfileInsert" /></td>
                             <td runat="server"><asp:DropDownList ID="ddlEquipTypeInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="EquipTypeDropDown_SelectedIndexChanged" />
+                                <asp:RequiredFieldValidator ID="reqddlEquipTypeInsert" runat="server" ControlToValidate="ddlEquipTypeInsert" InitialValue="0" ErrorMessage="Please select equip." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valddlEquipTypeInsert" runat="server" TargetControlID="reqddlEquipTypeInsert" />
                                 <asp:DropDownList ID="ddlAccessoryTypeInsert" runat="server" />
                                 <asp:DropDownList ID="ddlStyleInsert" runat="server" /></td>
                             <td runat="server"><asp:DropDownList ID="ddlOperatorNameInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="OperatorDropdown_SelectedIndexChanged" />
+                                <asp:RequiredFieldValidator ID="reqddlOperatorNameInsert" runat="server" ControlToValidate="ddlOperatorNameInsert" InitialValue="0" ErrorMessage="Please select operator." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valddlOperatorNameInsert" runat="server" TargetControlID="reqddlOperatorNameInsert" />
                                 <asp:HyperLink ID="hypAddNewOperatorInsert" runat="server" Text="Add Operator" Target="_blank" />
                                 <span id="spanRefreshOperatorDataIDInsert" runat="server" style="display:none"></span>
                                 <asp:Button ID="btnRefreshOperatorDataInsert" runat="server" Text="Refresh" OnClick="btnRefreshOperatorData_Click" CausesValidation="false" />
@@ -205,8 +211,16 @@
                                 <asp:HyperLink ID="hypAddNewOccupantInsert" runat="server" Text="Add Occupant" Target="_blank" />
                                 <asp:ImageButton ID="noteForOccupant" runat="server" AlternateText="?" CausesValidation="false" OnClientClick="window.open('QuestionMarkData.aspx?type=noteForOccupant'); return false;" /></td>
                             <td runat="server"><asp:Label ID="lblRiderRewardsInsert" runat="server" Text="0.0" /></td>
-                            <td runat="server"><asp:TextBox ID="txtArrivalDateInsert" runat="server" Width="80" /> <asp:TextBox ID="txtArrivalTimeInsert" runat="server" Width="60" /></td>
-                            <td runat="server"><asp:TextBox ID="txtDepartureDateInsert" runat="server" Width="80" /> <asp:TextBox ID="txtDepartureTimeInsert" runat="server" Width="60" /></td>
+                            <td runat="server"><asp:TextBox ID="txtArrivalDateInsert" runat="server" Width="80" /> <asp:TextBox ID="txtArrivalTimeInsert" runat="server" Width="60" />
+                                <asp:RequiredFieldValidator ID="reqtxtArrivalDateInsert" runat="server" ControlToValidate="txtArrivalDateInsert" ErrorMessage="Please enter arrival date." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valtxtArrivalDateInsert" runat="server" TargetControlID="reqtxtArrivalDateInsert" />
+                                <asp:RequiredFieldValidator ID="reqtxtArrivalTimeInsert" runat="server" ControlToValidate="txtArrivalTimeInsert" ErrorMessage="Please enter arrival time." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valtxtArrivalTimeInsert" runat="server" TargetControlID="reqtxtArrivalTimeInsert" /></td>
+                            <td runat="server"><asp:TextBox ID="txtDepartureDateInsert" runat="server" Width="80" /> <asp:TextBox ID="txtDepartureTimeInsert" runat="server" Width="60" />
+                                <asp:RequiredFieldValidator ID="reqtxtDepartureDateInsert" runat="server" ControlToValidate="txtDepartureDateInsert" ErrorMessage="Please enter departure date." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valtxtDepartureDateInsert" runat="server" TargetControlID="reqtxtDepartureDateInsert" />
+                                <asp:RequiredFieldValidator ID="reqtxtDepartureTimeInsert" runat="server" ControlToValidate="txtDepartureTimeInsert" ErrorMessage="Please enter departure time." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valtxtDepartureTimeInsert" runat="server" TargetControlID="reqtxtDepartureTimeInsert" /></td>
                             <td runat="server"><asp:Label ID="lblPriceInsert" runat="server" />
                                 <asp:TextBox ID="txtPriceInsert" runat="server" Text="0.00" style="display:none" /></td>
                             <td runat="server"><asp:DropDownList ID="ddlPromosInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="CommonDropdown_SelectedIndexChanged" />
@@ -215,7 +229,9 @@
                                 <asp:TextBox ID="txtPromoTypeInsert" runat="server" style="display:none" /></td>
                             <td runat="server"><asp:Label ID="lblExtPriceInsert" runat="server" />
                                 <asp:TextBox ID="txtExtPriceInsert" runat="server" Text="0.00" style="display:none" /></td>
-                            <td runat="server"><asp:DropDownList ID="ddlPaymentMethodInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="CommonDropdown_SelectedIndexChanged" /></td>
+                            <td runat="server"><asp:DropDownList ID="ddlPaymentMethodInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="CommonDropdown_SelectedIndexChanged" />
+                                <asp:RequiredFieldValidator ID="reqddlPaymentMethodInsert" runat="server" ControlToValidate="ddlPaymentMethodInsert" InitialValue="0" ErrorMessage="Please select payment method." Display="None" ValidationGroup="InsertItem" />
+                                <ajaxToolkit:ValidatorCalloutExtender ID="valddlPaymentMethodInsert" runat="server" TargetControlID="reqddlPaymentMethodInsert" /></td>
                             <td runat="server"><asp:DropDownList ID="ddlPickupLocationInsert" runat="server" AutoPostBack="true" OnSelectedIndexChanged="CommonDropdown_SelectedIndexChanged" />
                                 <span id="spnboxInsert" runat="server" visible="false">
                                     <asp:TextBox ID="txtPickupLocationAddress1Insert" runat="server" placeholder="Address 1" />
@@ -226,7 +242,7 @@
                                     <asp:TextBox ID="txtdeliveryNoteInsert" runat="server" placeholder="Delivery Note" />
                                 </span></td>
                             <td runat="server"><asp:TextBox ID="txtNotesInsert" runat="server" /></td>
-                            <td runat="server"><asp:Button ID="btnInsert" runat="server" Text="Save" CommandName="Insert" CausesValidation="false" />
+                            <td runat="server"><asp:Button ID="btnInsert" runat="server" Text="Save" CommandName="Insert" ValidationGroup="InsertItem" />
                                 <asp:Button ID="btnCancelInsert" runat="server" Text="Cancel" CommandName="Cancel" CausesValidation="false" /></td>
                         </tr>
                     </InsertItemTemplate>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using OpenQA.Selenium;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -159,6 +160,41 @@ namespace LANVOLIO.Tests
             Assert.False((bool)order["IsCreditBilled"]);
             Assert.Equal(55m, (decimal)order["CreditTotal"]);
         }
+        /// <summary>The page's control with that ID (a new line's controls end in "_0").</summary>
+        private static IWebElement Field(IWebDriver driver, string id) => driver.FindElement(By.CssSelector("[id$='_" + id + "'], [id$='_" + id + "_0']"));
+
+        /// <summary>Clicks the control, or the dropdown's option given, and waits until the panel around it has come back.</summary>
+        private static void PostBack(IWebDriver driver, string id, object option = null)
+        {
+            IWebElement control = Field(driver, id);
+            (option == null ? control : control.FindElement(By.CssSelector("option[value='" + option + "']"))).Click();
+            driver.Wait(d => { try { return control.Enabled && false; } catch (StaleElementReferenceException) { return true; } });
+        }
+
+        /// <summary>A new order in the browser for the fixture's payor, as the payor search hands it back, at its site, with a new line open.</summary>
+        private static void NewLineInBrowser(IWebDriver driver, Dictionary<string, object> f)
+        {
+            driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddCustomerOrder.aspx"));
+            ((IJavaScriptExecutor)driver).ExecuteScript("arguments[0].value = arguments[1]; arguments[2].click();", Field(driver, "hdfCustomerID"), V(f, "cust"), Field(driver, "btnRefreshCustomer"));
+            driver.Wait(d => d.FindElements(By.CssSelector("[id$='_btnAddAnotherOperator']")).Count > 0);
+            PostBack(driver, "ddlPickUpLocation", f["loc"]);
+            PostBack(driver, "btnAddAnotherOperator");
+        }
+
+        [Fact]
+        public void NewLineWithoutARateIsRefusedAndCancelClosesItInTheBrowser()
+        {
+            using (var driver = Browser.SignedIn())
+            {
+                NewLineInBrowser(driver, Fixture());
+                Field(driver, "btnInsert").Click();
+                Assert.Equal("Please select rate.", driver.FindElement(By.CssSelector("[data-validator$='_reqddlBillingProfileInsert_0']")).Text);
+                PostBack(driver, "btnCancelInsert");
+                Assert.Empty(driver.FindElements(By.CssSelector("[id$='_btnInsert_0']")));
+                Assert.True(Field(driver, "btnAddAnotherOperator").Enabled);
+            }
+        }
+
         [Fact]
         public void OrderBilledLaterIsSavedUnbilledThenEditedAndALineCancelled()
         {

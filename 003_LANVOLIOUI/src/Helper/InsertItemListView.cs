@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Web.UI.WebControls;
@@ -9,7 +10,8 @@ namespace LANVOLIO.UI.Helper
     /// rows. AddCustomerOrder opens the insert item in one request and works on it in the next ones (its
     /// dropdowns post back), but ListView keeps InsertItemPosition in no state; and Mono's ListView,
     /// bound to no rows, shows the empty data template instead of the insert item (.NET's shows the
-    /// insert item), so the first line of a new order could never be entered.
+    /// insert item), so the first line of a new order could never be entered. And Mono's ListView
+    /// raises no ItemCanceling for the insert item's Cancel, so the insert item could not be closed.
     /// </summary>
     public class InsertItemListView : ListView
     {
@@ -27,6 +29,17 @@ namespace LANVOLIO.UI.Helper
             // Mono clears the list when no data items come back; a null entry keeps the insert item.
             keptInsertItem = items.Count == 0 && insertPosition != InsertItemPosition.None;
             return keptInsertItem ? new List<ListViewDataItem> { null } : items;
+        }
+
+        protected override void OnItemCommand(ListViewCommandEventArgs e)
+        {
+            base.OnItemCommand(e);
+            // As .NET's ListView does for the insert item's Cancel (Mono's then passes it by); the page
+            // binds the list again itself.
+            if (string.Equals(e.CommandName, "Cancel", StringComparison.OrdinalIgnoreCase) && e.Item != null && e.Item.ItemType == ListViewItemType.InsertItem)
+            {
+                OnItemCanceling(new ListViewCancelEventArgs(-1, ListViewCancelMode.CancelingInsert));
+            }
         }
 
         protected override int CreateChildControls(IEnumerable dataSource, bool dataBinding)
