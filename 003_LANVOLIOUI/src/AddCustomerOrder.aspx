@@ -390,7 +390,9 @@
                                         <ajaxToolkit:ValidatorCalloutExtender ID="valtxtCity" runat="server" TargetControlID="reqtxtCity" /></td>
                                 </tr>
                             </table>
-                            <asp:UpdatePanel ID="upStateCountrySelection" runat="server">
+                            <%-- Conditional: Mono also names an Always panel among those to refresh when its parent panel refreshes, and
+                                 the browser's script stops when it is not yet on the page (the card fields shown for a card payment). --%>
+                            <asp:UpdatePanel ID="upStateCountrySelection" runat="server" UpdateMode="Conditional">
                                 <ContentTemplate>
                                     <table class="form">
                                         <tr>
