@@ -486,14 +486,27 @@
                     <asp:Button ID="btnSubmit" runat="server" Text="Submit Order" OnClick="btnSubmit_Click" />
                     <asp:Button ID="btnCancel" runat="server" Text="Cancel" OnClick="btnCancel_Click" CausesValidation="false" />
                 </div>
-                <div>
-                    <asp:Button ID="btnChangePaymentType" runat="server" Text="Pay by Cash Instead" OnClick="btnChangePaymentType_Click" CausesValidation="false" />
-                    <asp:Button ID="btnChangePaymentTypeYes" runat="server" Text="Yes" CausesValidation="false" />
-                    <asp:Button ID="btnChangePaymentTypeNo" runat="server" Text="No" CausesValidation="false" />
+                <div id="divChangePaymentType" style="display:none">Pay by Cash Instead?
+                    <asp:Button ID="btnChangePaymentType" runat="server" Text="Pay by Cash Instead" OnClick="btnChangePaymentType_Click" CausesValidation="false" style="display:none" />
+                    <asp:Button ID="btnChangePaymentTypeYes" runat="server" Text="Yes" CausesValidation="false" OnClientClick="ChangePaymentType(true); return false;" />
+                    <asp:Button ID="btnChangePaymentTypeNo" runat="server" Text="No" CausesValidation="false" OnClientClick="ChangePaymentType(false); return false;" />
                 </div>
             </div>
         </ContentTemplate>
     </asp:UpdatePanel>
+    <script type="text/javascript">
+        // The code-behind sets hdnCCPaymentFailed when the card is declined: only then is paying by cash
+        // instead offered, after each postback of the panel too.
+        Sys.Application.add_load(function () {
+            $('#divChangePaymentType').toggle($('#<%= hdnCCPaymentFailed.ClientID %>').val() == '1');
+        });
+        function ChangePaymentType(yes) {
+            if (yes) {
+                $('#<%= btnChangePaymentType.ClientID %>').click();
+            }
+            $('#divChangePaymentType').hide();
+        }
+    </script>
     <asp:UpdateProgress ID="UpdateProgress1" runat="server" AssociatedUpdatePanelID="upMainPanel">
         <ProgressTemplate>Please wait...</ProgressTemplate>
     </asp:UpdateProgress>

@@ -189,10 +189,38 @@ namespace LANVOLIO.Tests
                 NewLineInBrowser(driver, Fixture());
                 Field(driver, "btnInsert").Click();
                 Assert.Equal("Please select rate.", driver.FindElement(By.CssSelector("[data-validator$='_reqddlBillingProfileInsert_0']")).Text);
+                Assert.False(driver.FindElement(By.Id("divChangePaymentType")).Displayed);
                 PostBack(driver, "btnCancelInsert");
                 Assert.Empty(driver.FindElements(By.CssSelector("[id$='_btnInsert_0']")));
                 Assert.True(Field(driver, "btnAddAnotherOperator").Enabled);
             }
+        }
+
+        [Fact]
+        public void DeclinedCardOrderIsPaidByCashInsteadInTheBrowser()
+        {
+            var f = Fixture();
+            using (var driver = Browser.SignedIn())
+            {
+                NewLineInBrowser(driver, f);
+                foreach (var choice in new[] { ("ddlEquipTypeInsert", f["dt"]), ("ddlBillingProfileInsert", f["bp"]), ("ddlOperatorNameInsert", f["op"]), ("ddlPaymentMethodInsert", 1) })
+                    PostBack(driver, choice.Item1, choice.Item2);
+                string from = DateTime.Today.AddDays(1).ToString("MM/dd/yyyy"), to = DateTime.Today.AddDays(2).ToString("MM/dd/yyyy");
+                foreach (var text in new[] { ("txtArrivalDateInsert", from), ("txtArrivalTimeInsert", "10:00 am"), ("txtDepartureDateInsert", to), ("txtDepartureTimeInsert", "10:00 am") })
+                    Field(driver, text.Item1).SendKeys(text.Item2);
+                PostBack(driver, "btnInsert");
+                foreach (var text in new[] { ("txtFirstName", "Pat"), ("txtLastName", "Payor" + V(f, "s")), ("txtAddress1", "1 Main St"), ("txtCity", "Orlando"),
+                    ("txtZip", "32801"), ("txtCreditCardNumber", "4111111111111111"), ("txtCSV", "123") })
+                    Field(driver, text.Item1).SendKeys(text.Item2);
+                foreach (var choice in new[] { ("ddlState", "10"), ("ddlCreditCardType", "1"), ("ddlExpiryMonth", "12"), ("ddlExpiryYear", DateTime.Today.AddYears(2).Year.ToString()) })
+                    Field(driver, choice.Item1).FindElement(By.CssSelector("option[value='" + choice.Item2 + "']")).Click();
+                PostBack(driver, "btnSubmit");
+                Assert.True(driver.FindElement(By.Id("divChangePaymentType")).Displayed);
+                PostBack(driver, "btnChangePaymentTypeYes");
+            }
+            var order = Row(@"SELECT o.""IsCashBilled"", d.""PaymentMethodID"" FROM ""EquipmentOrder"" o JOIN ""EquipmentOrderDetail"" d ON d.""EquipmentOrderID"" = o.""ID"" WHERE o.""CustomerID"" = @p0", f["cust"]);
+            Assert.True((bool)order["IsCashBilled"]);
+            Assert.Equal(3, (int)order["PaymentMethodID"]);
         }
 
         [Fact]
