@@ -22,6 +22,8 @@ namespace LANVOLIO.Tests
             driver.FindElement(By.Id("txtUsername")).SendKeys((user ?? Helpers.NewUser()).EmailAddress);
             driver.FindElement(By.Id("txtPassword")).SendKeys(Helpers.Password);
             driver.FindElement(By.Id("btnLogin")).Click();
+            // A page asked for before the sign-in has come back would find no one signed in.
+            driver.Wait(d => !d.Url.Contains("Login.aspx"));
             return driver;
         }
 
