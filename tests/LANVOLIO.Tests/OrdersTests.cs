@@ -145,8 +145,8 @@ namespace LANVOLIO.Tests
             Assert.True(((string)Row(@"SELECT ""NotificationContent"" FROM ""OrderNotificationLog"" WHERE ""OrderID"" = @p0", order["ID"])["NotificationContent"]).Contains("You are the designated Recipient"));
         }
 
-        /// <summary>The page's control of that ID (ASP.NET puts its containers' IDs around it).</summary>
-        private static IWebElement Control(IWebDriver driver, string id) => driver.FindElement(By.CssSelector("[id*=" + id + "]"));
+        /// <summary>The page's control of that ID (ASP.NET puts its containers' IDs around it), once the page shows it.</summary>
+        private static IWebElement Control(IWebDriver driver, string id) => driver.Wait(d => d.FindElements(By.CssSelector("[id*=" + id + "]")).FirstOrDefault());
 
         /// <summary>The text of the option chosen in a dropdown.</summary>
         private static string Chosen(IWebDriver driver, string id) =>
