@@ -167,7 +167,7 @@
                                     <td><%# HttpUtility.HtmlEncode(Eval("Phone")) %></td>
                                     <td><asp:Literal ID="ltrAddress" runat="server" Mode="Encode" /></td>
                                     <td><asp:Literal ID="ltrCardTypeName" runat="server" /></td>
-                                    <td>XXXX<%# HttpUtility.HtmlEncode(Eval("CardLastFourDigit")) %></td>
+                                    <td><%# HttpUtility.HtmlEncode(Eval("CardLastFourDigit")) %></td>
                                     <td><%# Eval("CardExpDate", "{0:MM/yyyy}") %></td>
                                     <td id="tdDeleteCreditData" runat="server" visible="false">
                                         <asp:LinkButton ID="lnkDeleteCreditCard" runat="server" Text="Delete" CommandName="DeleteCreditCard" CommandArgument='<%# Eval("ID") %>' CausesValidation="false" /></td>
@@ -178,7 +178,7 @@
                             <td colspan="9">No credit cards on file.</td>
                         </tr>
                         <tr id="trAddNewCreditCard" runat="server" visible="false">
-                            <td colspan="9"><a id="lnkAddCreditCardlink" runat="server" target="_blank">Add Credit Card</a>
+                            <td colspan="9"><a id="lnkAddCreditCardlink" runat="server" target="_blank" rel="opener">Add Credit Card</a>
                                 <asp:Button ID="btnAddCreditCard" runat="server" Text="Add Credit Card" CausesValidation="false" /></td>
                         </tr>
                     </table>

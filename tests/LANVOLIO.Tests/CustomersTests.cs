@@ -229,6 +229,44 @@ namespace LANVOLIO.Tests
             Assert.Equal(1, new LANVOLIOEntities().Customers.Count(x => x.LastName == existing.LastName));
         }
 
+        // AddCustomerCreditCard, which the payor page's "Add Credit Card" opens
+
+        private static Dictionary<string, string> Card(string number) => new Dictionary<string, string>
+        {
+            { "txtFirstName", "Pat" }, { "txtLastName", "Holder" }, { "txtAddress1", "1 Main St" }, { "txtCity", "Orlando" }, { "ddlState", "10" },
+            { "txtZip", "32801" }, { "ddlCreditCardType", "1" }, { "txtCreditCardNumber", number }, { "txtCSV", "123" },
+            { "ddlExpiryMonth", "5" }, { "ddlExpiryYear", (DateTime.Now.Year + 3).ToString() }
+        };
+
+        [Fact]
+        public void AddCustomerCreditCardAddsACardThatThePayorPageLists()
+        {
+            Customer customer = NewCustomer(Unique("Card"), c => c.EmailAddress = "card@example.com");
+            // the site in this process, whose AuthorizeNet stand-in approves
+            var client = new SiteClient(InProcessSite.Root);
+            client.SignIn(NewUser().EmailAddress, Password);
+            SitePage page = client.Click(client.Get("AddCustomerCreditCard.aspx?id=" + customer.ID), "btnSubmit", Card("4111111111111111"));
+            Has("closeWindow();", page.Html);
+            Assert.NotNull(Reload(customer.ID).AuthorizedProfileID);
+
+            string html = SignedIn().Get("AddCustomer.aspx?id=" + customer.ID).Html;
+            Has("XXXX1111", html);
+            Has("05/" + (DateTime.Now.Year + 3), html);
+        }
+
+        [Fact]
+        public void AddCustomerCreditCardShowsTheGatewayRefusalAndSavesNothing()
+        {
+            Customer customer = NewCustomer(Unique("Card"));
+            SiteClient client = SignedIn();
+            SitePage page = client.Get("AddCustomerCreditCard.aspx?id=" + customer.ID);
+            Has("Please enter card number.", client.Click(page, "btnSubmit", Card("")).Html);
+            page = client.Click(page, "btnSubmit", Card("4111111111111111"));
+            Has("Error At Creating Customer Profile in Authorize.Net: Declined: this is the AuthorizeNet stand-in", page.Html);
+            Assert.Null(Reload(customer.ID).AuthorizedProfileID);
+            Assert.Empty(new LANVOLIOEntities().AuthorizedPaymentProfiles.Where(x => x.CustomerID == customer.ID));
+        }
+
         // AddNewCustomer
 
         [Fact]

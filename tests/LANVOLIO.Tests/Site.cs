@@ -48,8 +48,12 @@ namespace LANVOLIO.Tests
         public const string MailFolder = "/tmp/lanvolio-run/mail";
 
         private readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { Timeout = TimeSpan.FromMinutes(5) };
+        private readonly Uri root;
 
-        public SitePage Get(string path) => Read(http.GetAsync(new Uri(Root, path)).Result);
+        /// <summary>A client of the running site, or of another (InProcessSite.Root).</summary>
+        public SiteClient(Uri root = null) { this.root = root ?? Root; }
+
+        public SitePage Get(string path) => Read(http.GetAsync(new Uri(root, path)).Result);
 
         /// <summary>Posts the form back as a click of the button with that ID, with some fields changed (by control ID).</summary>
         public SitePage Click(SitePage page, string button, IDictionary<string, string> values = null) => Post(page, Form(page, values, button));
@@ -75,7 +79,7 @@ namespace LANVOLIO.Tests
 
         /// <summary>Calls a page's [WebMethod] as the page's script does; returns the JSON answer.</summary>
         public string PageMethod(string path, string json) =>
-            http.PostAsync(new Uri(Root, path), new StringContent(json, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
+            http.PostAsync(new Uri(root, path), new StringContent(json, Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result;
 
         /// <summary>Posts the form back as __doPostBack of the control with that ID (link buttons, auto postback).</summary>
         public SitePage PostBack(SitePage page, string control, string argument = "", IDictionary<string, string> values = null)
