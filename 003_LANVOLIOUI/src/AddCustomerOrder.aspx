@@ -3,6 +3,7 @@
 <%@ Register Src="~/UserControls/TopControl.ascx" TagPrefix="uc1" TagName="TopControl" %>
 <%@ Register Src="~/UserControls/MenuControl.ascx" TagPrefix="uc1" TagName="MenuControl" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="cphContentWide" runat="server">
+    <script src="Scripts/fields.js" type="text/javascript"></script>
     <script type="text/javascript">
         function RedirectURL(url) { window.location.href = url; }
     </script>
@@ -10,8 +11,9 @@
     <uc1:MenuControl ID="ucMenuControl" runat="server" />
     <script src="Scripts/suggest.js" type="text/javascript"></script>
     <script type="text/javascript">
-        // Search opens SearchCustomer with the payor text; Clear empties it.
+        // Search opens SearchCustomer with the payor text, once it has two characters; Clear empties it.
         function SearchCustomer() {
+            if (!Page_ClientValidate('SearchCustomer')) return false;
             window.open('SearchCustomer.aspx?stext=' + encodeURIComponent(document.getElementById('<%= txtSearchText.ClientID %>').value), 'SearchCustomer', 'width=900,height=600,scrollbars=yes');
             return false;
         }
@@ -59,7 +61,7 @@
                 <asp:Panel ID="pnlSearch" runat="server" DefaultButton="btnSearchCustomer">
                     Payor
                     <asp:TextBox ID="txtSearchText" runat="server" list="payorNames" oninput="Suggest(this, 'AddCustomerOrder.aspx/BindAutoComplete')" /><datalist id="payorNames"></datalist>
-                    <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ErrorMessage="Please select a payor from the list." Display="None" ValidationGroup="SearchCustomer" />
+                    <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ValidateEmptyText="true" ErrorMessage="Please enter at least two characters." Display="None" ValidationGroup="SearchCustomer" />
                     <ajaxToolkit:ValidatorCalloutExtender ID="valtxtSearchText" runat="server" TargetControlID="custtxtSearchText" />
                     <asp:Button ID="btnSearchCustomer" runat="server" Text="Search" ValidationGroup="SearchCustomer" OnClientClick="return SearchCustomer();" />
                     <asp:Button ID="btnClear" runat="server" Text="Clear" CausesValidation="false" OnClientClick="return ClearSearch();" />

@@ -1,4 +1,4 @@
-<%@ Page Title="Device Type" Language="C#" MasterPageFile="~/LANVOLIOMaster.Master" AutoEventWireup="true" CodeBehind="AddDeviceType.aspx.cs" Inherits="LANVOLIO.UI.AddDeviceType" %>
+<%@ Page Title="Device Type" Language="C#" MasterPageFile="~/LANVOLIOMaster.Master" AutoEventWireup="true" CodeBehind="AddDeviceType.aspx.cs" Inherits="LANVOLIO.UI.AddDeviceType" ValidateRequest="false" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="cphContent" runat="server">
     <script type="text/javascript">
         // The chair pad price is required only for a device type with the chair pad property.

@@ -32,8 +32,8 @@ namespace LANVOLIO.UI
                 if (!Page.IsPostBack)
                     hdnFor.Value = CommonLogic.QueryString("for");
 
-                if (!string.IsNullOrEmpty(CommonLogic.QueryString("searchText")))
-                    txtLastName.Text = CommonLogic.QueryString("searchText");
+                if (!string.IsNullOrEmpty(CommonLogic.QueryString("stext")))
+                    txtLastName.Text = CommonLogic.QueryString("stext");
 
                 hypSearchCustomer.NavigateUrl = "SearchCustomer.aspx" + Request.Url.Query;
 

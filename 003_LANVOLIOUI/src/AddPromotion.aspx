@@ -34,7 +34,7 @@
             <td><asp:TextBox ID="txtDollarAmount" runat="server" />
                 <asp:RequiredFieldValidator ID="reqDollarAmount" runat="server" ControlToValidate="txtDollarAmount" ErrorMessage="Please enter dollar amount." Display="None" Enabled="false" />
                 <ajaxToolkit:ValidatorCalloutExtender ID="valDollarAmount" runat="server" TargetControlID="reqDollarAmount" />
-                <asp:RegularExpressionValidator ID="regDollarAmount" runat="server" ControlToValidate="txtDollarAmount" ValidationExpression="\d{1,9}" ErrorMessage="Please enter the dollar amount in whole dollars." Display="None" />
+                <asp:RegularExpressionValidator ID="regDollarAmount" runat="server" ControlToValidate="txtDollarAmount" ValidationExpression="\d{1,9}" ErrorMessage="Please enter the dollar amount in whole dollars." Display="None" Enabled="false" />
                 <ajaxToolkit:ValidatorCalloutExtender ID="valregDollarAmount" runat="server" TargetControlID="regDollarAmount" />
                 <script src="Scripts/fields.js" type="text/javascript"></script>
                 <script type="text/javascript">
@@ -42,7 +42,7 @@
                     $(function () {
                         var change = function () {
                             EnableValidators('#<%= reqddlPercentage.ClientID %>', $('#<%= rdPercentage.ClientID %>').prop('checked'));
-                            EnableValidators('#<%= reqDollarAmount.ClientID %>', $('#<%= rdDollarAmount.ClientID %>').prop('checked'));
+                            EnableValidators('#<%= reqDollarAmount.ClientID %>, #<%= regDollarAmount.ClientID %>', $('#<%= rdDollarAmount.ClientID %>').prop('checked'));
                         };
                         $('#<%= rdPercentage.ClientID %>, #<%= rdDollarAmount.ClientID %>').change(change);
                         change();

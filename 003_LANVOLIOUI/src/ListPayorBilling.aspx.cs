@@ -59,6 +59,7 @@ namespace LANVOLIO.UI
                 // destination" entry.
                 BindLocation();
                 SetEncodedQueryStringDates();
+                encodedQueryStringData = GetEncodedQueryStringData();
                 BindPayorBilling();
                 lvPayorBilling.DataBind();
                 // Runs the client-side pageLoad function after the page renders.
@@ -547,8 +548,7 @@ namespace LANVOLIO.UI
 
         /// <summary>
         /// Static, so this value is shared by every request and user in the application domain, and
-        /// it is not thread-local. Nothing in this file assigns it, so the links get whatever value
-        /// it last held.
+        /// it is not thread-local. The list's load and its two searches assign it (GetEncodedQueryStringData).
         /// </summary>
         public static string encodedQueryStringData = string.Empty;
         /// <summary>
@@ -608,12 +608,14 @@ namespace LANVOLIO.UI
             // The data source reads this Session flag. "1" searches by text across all of the
             // user's locations and ignores the date and location filters.
             Session["IsTopSearch"] = "1";
+            encodedQueryStringData = GetEncodedQueryStringData();
             this.lvPayorBilling.DataBind();
         }
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
             Session["IsTopSearch"] = "0";
+            encodedQueryStringData = GetEncodedQueryStringData();
             this.lvPayorBilling.DataBind();
         }
 
@@ -831,6 +833,23 @@ namespace LANVOLIO.UI
                 }
             }
             return AllLocationIds;
+        }
+
+        /// <summary>
+        /// The returnURL that the order links and the refund carry: this list with the search that
+        /// the data source applies, by text or by dates and location, as SetEncodedQueryStringDates reads it.
+        /// </summary>
+        private string GetEncodedQueryStringData()
+        {
+            string url = "ListPayorBilling.aspx?IsTopSearch=1&searchtext=" + txtSearchText.Text.Trim();
+            if (Convert.ToString(Session["IsTopSearch"]) != "1")
+            {
+                DateTime fromDate = rdlTomorrowArrival.Checked ? DateTime.Now.Date.AddDays(1) : DateTime.Now.Date;
+                url = "ListPayorBilling.aspx?locationID=" + ddlLocation.SelectedValue + "&fromdate=" + (rdlDateRange.Checked
+                    ? Convert.ToDateTime(txtFromDate.Text.Trim()).ToString("MM/dd/yyyy") + "&todate=" + Convert.ToDateTime(txtToDate.Text.Trim()).ToString("MM/dd/yyyy")
+                    : fromDate.ToString("MM/dd/yyyy"));
+            }
+            return "&returnURL=" + HttpUtility.UrlEncode(url);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 <%@ Page Title="Search Account" Language="C#" MasterPageFile="~/LANVOLIOPopMaster.Master" AutoEventWireup="true" CodeBehind="SearchCompany.aspx.cs" Inherits="LANVOLIO.UI.SearchCompany" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script src="Scripts/fields.js" type="text/javascript"></script>
     <h1>Search Account</h1>
     <asp:UpdatePanel ID="upRateInformation" runat="server">
         <ContentTemplate>
@@ -7,7 +8,7 @@
                 <tr>
                     <td>Search</td>
                     <td><asp:TextBox ID="txtSearchText" runat="server" />
-                        <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ErrorMessage="Please enter at least two characters." Display="None" />
+                        <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ValidateEmptyText="true" ErrorMessage="Please enter at least two characters." Display="None" />
                         <ajaxToolkit:ValidatorCalloutExtender ID="valcusttxtSearchText" runat="server" TargetControlID="custtxtSearchText" /></td>
                     <td><asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" /></td>
                 </tr>

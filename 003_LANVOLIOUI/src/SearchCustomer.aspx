@@ -1,5 +1,6 @@
 <%@ Page Title="Search Payor" Language="C#" MasterPageFile="~/LANVOLIOPopMaster.Master" AutoEventWireup="true" CodeBehind="SearchCustomer.aspx.cs" Inherits="LANVOLIO.UI.SearchCustomer" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script src="Scripts/fields.js" type="text/javascript"></script>
     <script src="Scripts/suggest.js" type="text/javascript"></script>
     <asp:HiddenField ID="hdnFor" runat="server" />
     <h1>Search Payor</h1>
@@ -9,7 +10,7 @@
                 <tr>
                     <td>Search</td>
                     <td><asp:TextBox ID="txtSearchText" runat="server" list="payorNames" oninput="Suggest(this, 'SearchCustomer.aspx/BindAutoComplete')" /><datalist id="payorNames"></datalist>
-                        <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ErrorMessage="Please enter at least two characters." Display="None" />
+                        <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ValidateEmptyText="true" ErrorMessage="Please enter at least two characters." Display="None" />
                         <ajaxToolkit:ValidatorCalloutExtender ID="valcusttxtSearchText" runat="server" TargetControlID="custtxtSearchText" /></td>
                     <td><asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
                         <asp:Button ID="btnAddQuickCustomer" runat="server" Text="Quick Add Payor" OnClick="btnAddQuickCustomer_Click" CausesValidation="false" />

@@ -1,5 +1,6 @@
 <%@ Page Title="Search Occupant" Language="C#" MasterPageFile="~/LANVOLIOPopMaster.Master" AutoEventWireup="true" CodeBehind="SearchOccupant.aspx.cs" Inherits="LANVOLIO.UI.SearchOccupant" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script src="Scripts/fields.js" type="text/javascript"></script>
     <script type="text/javascript">
         // Hands the chosen occupant to the occupant page that opened this popup, then closes it.
         function ChooseOccupant(occupantID) {
@@ -15,7 +16,7 @@
             <h1>Search Occupant</h1>
             <div>
                 <asp:TextBox ID="txtSearchText" runat="server" />
-                <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ErrorMessage="Please enter at least two characters." Display="None" />
+                <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ValidateEmptyText="true" ErrorMessage="Please enter at least two characters." Display="None" />
                 <ajaxToolkit:ValidatorCalloutExtender ID="valcusttxtSearchText" runat="server" TargetControlID="custtxtSearchText" />
                 <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
             </div>

@@ -1,12 +1,13 @@
 <%@ Page Title="Search Operator" Language="C#" MasterPageFile="~/LANVOLIOPopMaster.Master" AutoEventWireup="true" CodeBehind="SearchOperator.aspx.cs" Inherits="LANVOLIO.UI.SearchOperator" %>
 <asp:Content ID="Content1" ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
+    <script src="Scripts/fields.js" type="text/javascript"></script>
     <asp:HiddenField ID="hdfOperator" runat="server" />
     <asp:UpdatePanel ID="upRateInformation" runat="server">
         <ContentTemplate>
             <h1>Search Operator</h1>
             <div>
                 <asp:TextBox ID="txtSearchText" runat="server" />
-                <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ErrorMessage="Please enter at least two characters." Display="None" />
+                <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ValidateEmptyText="true" ErrorMessage="Please enter at least two characters." Display="None" />
                 <ajaxToolkit:ValidatorCalloutExtender ID="valcusttxtSearchText" runat="server" TargetControlID="custtxtSearchText" />
                 <asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
             </div>

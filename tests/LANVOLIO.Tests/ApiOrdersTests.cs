@@ -239,7 +239,7 @@ namespace LANVOLIO.Tests
         {
             var f = new Fixture();
             long order = CashOrder(f, 0, 1);
-            Sql(@"INSERT INTO ""GPSTrackingMaster"" (""UserID"",""InventoryID"",""GUID"",""ExpirationDateTime"",""CreatedDateTime"") VALUES (@p0, @p1, 'G' || @p2, now() + interval '30 minutes', now())", f.Customer, f.Inventory, f.U);
+            Sql(@"INSERT INTO ""GPSTrackingMaster"" (""UserID"",""InventoryID"",""GUID"",""ExpirationDateTime"",""CreatedDateTime"") VALUES (@p0, @p1, 'G' || @p2, now() + interval '30 minutes', now())", NewUser().ID, f.Inventory, f.U);
             Assert.Equal("SP" + f.U, (string)Call("CheckDeviceTrackAUTH", new { RequestFrom = "SP", GUID = "G" + f.U })["deviceUniqueID"]);
             Assert.Equal("401", (string)Call("CheckDeviceTrackAUTH", new { RequestFrom = "App", GUID = "G" + f.U })["StatusCode"]);
             Assert.Equal("200", (string)Call("CheckOrderById", new { RequestFrom = "SP", GUID = order.ToString() })["StatusCode"]);

@@ -263,11 +263,12 @@ namespace LANVOLIO.Tests
         [Fact]
         public void AddPromotionRefusesADollarAmountItCannotReadInTheBrowser()
         {
+            string code = Unique("AUTUMN");
             using (var driver = Browser.SignedIn())
             {
                 driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "AddPromotion.aspx"));
                 Func<string, IWebElement> field = id => driver.FindElement(By.Id("ctl00_cphContent_" + id));
-                foreach (var f in new Dictionary<string, string> { { "txtName", "Autumn" }, { "txtCode", Unique("AUTUMN") }, { "txtDescription", "x" },
+                foreach (var f in new Dictionary<string, string> { { "txtName", "Autumn" }, { "txtCode", code }, { "txtDescription", "x" },
                     { "txtActivationDate", "10/01/2030" }, { "txtExpirationDate", "10/31/2030" }, { "txtDollarAmount", "12.50" } })
                 {
                     field(f.Key).SendKeys(f.Value);
@@ -279,7 +280,15 @@ namespace LANVOLIO.Tests
                 field("btnSubmit").Click();
                 Assert.Equal("Please enter dollar amount.", driver.FindElement(By.CssSelector("[data-validator$='reqDollarAmount']")).Text);
                 Assert.EndsWith("/AddPromotion.aspx", driver.Url);
+                // a percentage saves whatever the dollar box holds
+                field("txtDollarAmount").SendKeys("7.25");
+                field("rdPercentage").Click();
+                field("ddlPercentage").FindElement(By.CssSelector("option[value='25']")).Click();
+                field("btnSubmit").Click();
+                driver.Wait(d => d.Url.Contains("ListPromotions.aspx"));
             }
+            Promotion saved = new LANVOLIOEntities().Promotions.Single(x => x.PromotionCode == code);
+            Assert.True(!saved.PromotionType && saved.PromotionFigure == 25);
         }
 
         [Theory]

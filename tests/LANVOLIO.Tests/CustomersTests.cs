@@ -6,6 +6,7 @@ using System.Text;
 using LANVOLIO.BAL;
 using LANVOLIO.DAL;
 using LANVOLIO.Utility;
+using OpenQA.Selenium;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -274,7 +275,7 @@ namespace LANVOLIO.Tests
         {
             string lastName = Unique("New");
             SiteClient client = SignedIn();
-            SitePage page = client.Click(client.Get("AddNewCustomer.aspx?for=order&searchText=" + lastName), "btnAddAnotherOperator");
+            SitePage page = client.Click(client.Get("AddNewCustomer.aspx?for=order&stext=" + lastName), "btnAddAnotherOperator");
             string item = "ctl00$ContentPlaceHolder1$rptAnotherOperator$ctl00$";
             page = client.Click(page, "btnSubmit", new Dictionary<string, string>
             {
@@ -367,6 +368,22 @@ namespace LANVOLIO.Tests
             Has("AddNewCustomer.aspx?for=order&amp;stext=" + customer.LastName, page.Html);
             page = client.Click(page, "btnAddQuickCustomer");
             Assert.EndsWith("/AddQuickCustomerPop.aspx", page.Url.AbsolutePath);
+        }
+
+        [Fact]
+        public void SearchCustomerSearchesFromTwoCharactersInTheBrowser()
+        {
+            Customer customer = NewCustomer(Unique("Few"));
+            using (var driver = Browser.SignedIn())
+            {
+                driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "SearchCustomer.aspx"));
+                driver.FindElement(By.CssSelector("[id$=txtSearchText]")).SendKeys(customer.LastName.Substring(0, 1));
+                driver.FindElement(By.CssSelector("[id$=btnSearch]")).Click();
+                Assert.Equal("Please enter at least two characters.", driver.FindElement(By.CssSelector("[data-validator$='custtxtSearchText']")).Text);
+                driver.FindElement(By.CssSelector("[id$=txtSearchText]")).SendKeys(customer.LastName.Substring(1));
+                driver.FindElement(By.CssSelector("[id$=btnSearch]")).Click();
+                driver.Wait(d => d.PageSource.Contains("closeWindow(" + customer.ID + ")"));
+            }
         }
 
         [Fact]

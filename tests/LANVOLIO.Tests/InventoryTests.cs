@@ -182,7 +182,7 @@ namespace LANVOLIO.Tests
             {
                 driver.Navigate().GoToUrl(new Uri(SiteClient.Root, "RealTimeInventory.aspx"));
                 driver.ExecuteScript("window.notReloaded = true;");
-                driver.FindElement(By.CssSelector("[id*=txtAutoRefreshSeconds]")).SendKeys("2");
+                driver.FindElement(By.CssSelector("[id*=txtAutoRefreshSeconds]")).SendKeys("x2"); // the box takes digits only
                 driver.FindElement(By.CssSelector("[id*=cbAutoRefresh]")).Click();
                 driver.Wait(d => (bool)Row(@"SELECT ""AutoRefreshDashboard"" AND ""DashboardRefreshSeconds"" = 2 AS saved FROM ""User"" WHERE ""ID"" = @p0", user.ID)["saved"]);
                 driver.Wait(d => driver.ExecuteScript("return window.notReloaded") == null);
@@ -217,12 +217,18 @@ namespace LANVOLIO.Tests
         public void AddDeviceTypeSavesImageAndVersionedTextsThenEdits()
         {
             string name = Unique("Chair");
+            // the three texts as Import Default Template fills them: the default templates' HTML
+            Func<int, string> template = id => (string)Row(@"SELECT ""TemplateContent"" FROM ""ReceiptTemplate"" WHERE ""ID"" = @p0", id)["TemplateContent"];
+            Dictionary<string, string> form = DeviceTypeForm(name);
+            form["txtItemTrainingVideoAttestation"] = template(19);
+            form["txtItemRentalOperatingSafety"] = template(20);
+            form["txtItemTermsAndCondition"] = template(16);
             SiteClient c = SignedIn();
-            SitePage page = c.Upload(c.Get("AddDeviceType.aspx"), "btnSubmit", "fuDeviceImage", "chair.png", Png, DeviceTypeForm(name));
+            SitePage page = c.Upload(c.Get("AddDeviceType.aspx"), "btnSubmit", "fuDeviceImage", "chair.png", Png, form);
             Assert.EndsWith("ListDeviceType.aspx", page.Url.AbsolutePath);
             var db = new LANVOLIOEntities();
             DeviceType deviceType = db.DeviceTypes.Single(x => x.DeviceTypeName == name);
-            Assert.Equal(new object[] { "Full description", "Short", "Watch", "Be safe", "Terms" },
+            Assert.Equal(new object[] { "Full description", "Short", template(19), template(20), template(16) },
                 new object[] { deviceType.ItemFullDescription, deviceType.ItemShortDescription, deviceType.VideoText, deviceType.RentalAgreementText, deviceType.TermsAndConditionText });
             Assert.StartsWith("ItemImage/", deviceType.ItemImagePath);
             Assert.Equal(Png, new HttpClient().GetByteArrayAsync(new Uri(SiteClient.Root, deviceType.ItemImagePath)).Result);

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Text.RegularExpressions;
 using Xunit;
 using static LANVOLIO.Tests.Helpers;
 
@@ -90,6 +92,26 @@ namespace LANVOLIO.Tests
             SitePage p = c.Click(c.Get("ListPayorBilling.aspx"), "btnSubmit", new Dictionary<string, string> {
                 { "Arrival", "rdlDateRange" }, { "txtFromDate", today }, { "txtToDate", today }, { "ddlLocation", Convert.ToString(f["loc"]) } });
             Assert.True(p.Has(">" + Number(order) + "</a>") && p.Has("Pat Payor" + s) && p.Has("$55.00") && p.Has("value=\"COD\""), p.Html);
+        }
+
+        [Fact]
+        public void PayorBillingSearchesComeBackAfterBackFromAnOrder()
+        {
+            long order = Order(cash: 55);
+            string today = DateTime.Today.ToString("MM/dd/yyyy");
+            // the order's link on the list, then its Back
+            Func<SitePage, SitePage> back = list =>
+            {
+                string link = WebUtility.HtmlDecode(Regex.Match(list.Html, "href=\"(AddCustomerOrder.aspx\\?oid=" + order + "[^\"]*)\"").Groups[1].Value);
+                SitePage p = c.Get(Regex.Match(WebUtility.HtmlDecode(c.Get(link).Html), "RedirectURL\\('([^']+)'\\)").Groups[1].Value);
+                Assert.True(p.Has(">" + Number(order) + "</a>"), p.Url.ToString());
+                return p;
+            };
+            SitePage byText = back(Billing("Payor" + s));
+            Assert.Equal("Payor" + s, byText.Fields[byText.Name("txtSearchText")]);
+            SitePage byDate = back(c.Click(c.Get("ListPayorBilling.aspx"), "btnSubmit", new Dictionary<string, string> {
+                { "Arrival", "rdlDateRange" }, { "txtFromDate", today }, { "txtToDate", today }, { "ddlLocation", Convert.ToString(f["loc"]) } }));
+            Assert.Equal(new[] { today, Convert.ToString(f["loc"]) }, new[] { byDate.Fields[byDate.Name("txtFromDate")], byDate.Fields[byDate.Name("ddlLocation")] });
         }
 
         [Fact]

@@ -24,3 +24,8 @@ function CountryFields(ddl, otherCountry, otherState, stateDropDown) {
     $('#' + ddl).change(change);
     $(change);
 }
+
+// The search boxes' custtxtSearchText: their code-behinds search only from two characters on.
+function ValidateSearchText(source, args) {
+    args.IsValid = $.trim(args.Value).length > 1;
+}
