@@ -61,7 +61,7 @@
                 <asp:Panel ID="pnlSearch" runat="server" DefaultButton="btnSearchCustomer">
                     Payor
                     <asp:TextBox ID="txtSearchText" runat="server" list="payorNames" oninput="Suggest(this, 'AddCustomerOrder.aspx/BindAutoComplete')" /><datalist id="payorNames"></datalist>
-                    <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ValidateEmptyText="true" ErrorMessage="Please enter at least two characters." Display="None" ValidationGroup="SearchCustomer" />
+                    <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ErrorMessage="Please enter at least two characters." Display="None" ValidationGroup="SearchCustomer" />
                     <ajaxToolkit:ValidatorCalloutExtender ID="valtxtSearchText" runat="server" TargetControlID="custtxtSearchText" />
                     <asp:Button ID="btnSearchCustomer" runat="server" Text="Search" ValidationGroup="SearchCustomer" OnClientClick="return SearchCustomer();" />
                     <asp:Button ID="btnClear" runat="server" Text="Clear" CausesValidation="false" OnClientClick="return ClearSearch();" />

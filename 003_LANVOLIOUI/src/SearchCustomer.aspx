@@ -10,7 +10,7 @@
                 <tr>
                     <td>Search</td>
                     <td><asp:TextBox ID="txtSearchText" runat="server" list="payorNames" oninput="Suggest(this, 'SearchCustomer.aspx/BindAutoComplete')" /><datalist id="payorNames"></datalist>
-                        <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ValidateEmptyText="true" ErrorMessage="Please enter at least two characters." Display="None" />
+                        <asp:CustomValidator ID="custtxtSearchText" runat="server" ControlToValidate="txtSearchText" ClientValidationFunction="ValidateSearchText" ErrorMessage="Please enter at least two characters." Display="None" />
                         <ajaxToolkit:ValidatorCalloutExtender ID="valcusttxtSearchText" runat="server" TargetControlID="custtxtSearchText" /></td>
                     <td><asp:Button ID="btnSearch" runat="server" Text="Search" OnClick="btnSearch_Click" />
                         <asp:Button ID="btnAddQuickCustomer" runat="server" Text="Quick Add Payor" OnClick="btnAddQuickCustomer_Click" CausesValidation="false" />

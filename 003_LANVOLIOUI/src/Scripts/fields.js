@@ -25,7 +25,8 @@ function CountryFields(ddl, otherCountry, otherState, stateDropDown) {
     $(change);
 }
 
-// The search boxes' custtxtSearchText: their code-behinds search only from two characters on.
+// The search boxes' custtxtSearchText: their code-behinds search only from two characters on (an empty box, which
+// a CustomValidator leaves unchecked, opens the search with nothing found).
 function ValidateSearchText(source, args) {
     args.IsValid = $.trim(args.Value).length > 1;
 }
