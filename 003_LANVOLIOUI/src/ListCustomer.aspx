@@ -56,7 +56,7 @@
                         <td id="tdRewardsAdjuLink" runat="server" visible="false">
                             <asp:HyperLink ID="hypRewardsAdjust" runat="server" Text="Adjust" Target="_blank" NavigateUrl='<%# "CustomerRewardPoint.aspx?cid=" + Eval("ID") %>' /></td>
                         <td id="tdBlockUnblockCustomer" runat="server" visible="false">
-                            <asp:HyperLink ID="BlockCustomer" runat="server" Text="Block" Visible="false" Target="_blank" NavigateUrl='<%# "AddCustomerToBlackList.aspx?cid=" + Eval("ID") %>' />
+                            <asp:HyperLink ID="BlockCustomer" runat="server" Text="Block" Visible="false" Target="_blank" rel="opener" NavigateUrl='<%# "AddCustomerToBlackList.aspx?cid=" + Eval("ID") %>' />
                             <asp:ImageButton ID="UnBlockCustomer" runat="server" AlternateText="Unblock" Visible="false" CommandName="UNBLOCKCUSTOMER" CommandArgument='<%# Eval("ID") %>' OnCommand="Custom_Command" CausesValidation="false" /></td>
                         <td><asp:HyperLink ID="hypEdit" runat="server" Text="Edit" /></td>
                         <td><asp:LinkButton ID="lnkDelete" runat="server" Text="Delete" CommandName="CUSTOMDELETE" CommandArgument='<%# Eval("ID") %>' OnCommand="Custom_Command" CausesValidation="false" /></td>

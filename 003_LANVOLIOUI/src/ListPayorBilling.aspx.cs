@@ -37,7 +37,7 @@ namespace LANVOLIO.UI
             if (!this.Page.IsPostBack)
             {
                 // This ViewState flag is what GetQueryStringData reads. The data source reads the
-                // Session flag of the same name instead, and only the search buttons set that one.
+                // Session flag of the same name instead; the search buttons set both.
                 this.ViewState["IsTopSearch"] = "0";
                 if (!string.IsNullOrEmpty(CommonLogic.QueryString("status")))
                 {
@@ -607,14 +607,14 @@ namespace LANVOLIO.UI
         {
             // The data source reads this Session flag. "1" searches by text across all of the
             // user's locations and ignores the date and location filters.
-            Session["IsTopSearch"] = "1";
+            this.ViewState["IsTopSearch"] = Session["IsTopSearch"] = "1";
             encodedQueryStringData = GetEncodedQueryStringData();
             this.lvPayorBilling.DataBind();
         }
 
         protected void btnSubmit_Click(object sender, EventArgs e)
         {
-            Session["IsTopSearch"] = "0";
+            this.ViewState["IsTopSearch"] = Session["IsTopSearch"] = "0";
             encodedQueryStringData = GetEncodedQueryStringData();
             this.lvPayorBilling.DataBind();
         }
@@ -836,20 +836,12 @@ namespace LANVOLIO.UI
         }
 
         /// <summary>
-        /// The returnURL that the order links and the refund carry: this list with the search that
-        /// the data source applies, by text or by dates and location, as SetEncodedQueryStringDates reads it.
+        /// The returnURL that the order links and the refund carry: this list with its search, by text
+        /// or by dates and location (GetQueryStringData), as SetEncodedQueryStringDates reads it.
         /// </summary>
         private string GetEncodedQueryStringData()
         {
-            string url = "ListPayorBilling.aspx?IsTopSearch=1&searchtext=" + txtSearchText.Text.Trim();
-            if (Convert.ToString(Session["IsTopSearch"]) != "1")
-            {
-                DateTime fromDate = rdlTomorrowArrival.Checked ? DateTime.Now.Date.AddDays(1) : DateTime.Now.Date;
-                url = "ListPayorBilling.aspx?locationID=" + ddlLocation.SelectedValue + "&fromdate=" + (rdlDateRange.Checked
-                    ? Convert.ToDateTime(txtFromDate.Text.Trim()).ToString("MM/dd/yyyy") + "&todate=" + Convert.ToDateTime(txtToDate.Text.Trim()).ToString("MM/dd/yyyy")
-                    : fromDate.ToString("MM/dd/yyyy"));
-            }
-            return "&returnURL=" + HttpUtility.UrlEncode(url);
+            return "&returnURL=" + HttpUtility.UrlEncode("ListPayorBilling.aspx?IsTopSearch=" + this.ViewState["IsTopSearch"] + "&locationID=" + ddlLocation.SelectedValue + GetQueryStringData());
         }
 
         /// <summary>

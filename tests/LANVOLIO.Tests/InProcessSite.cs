@@ -29,7 +29,8 @@ namespace LANVOLIO.Tests
                 var setup = new AppDomainSetup { ApplicationName = Path.GetFileName(temp), ApplicationBase = web, ConfigurationFile = web + "Web.config", PrivateBinPath = web + "bin", PrivateBinPathProbe = "*", DynamicBase = temp, CachePath = temp };
                 AppDomain domain = AppDomain.CreateDomain(setup.ApplicationName, null, setup);
                 // the data Mono's System.Web reads to find the application, as its ApplicationHost sets them
-                foreach (var key in new[] { ".appDomain", ".:!MonoAspNetHostedApp!:." }) domain.SetData(key, key == ".appDomain" ? "*" : "yes");
+                domain.SetData(".appDomain", "*");
+                domain.SetData(".:!MonoAspNetHostedApp!:.", "yes");
                 domain.SetData(".appPath", web);
                 domain.SetData(".appVPath", "/");
                 domain.SetData(".hostingVirtualPath", "/");
@@ -84,7 +85,6 @@ namespace LANVOLIO.Tests
             public override string GetKnownRequestHeader(int index) => context.Request.Headers[GetKnownRequestHeaderName(index)];
             public override string GetUnknownRequestHeader(string name) => context.Request.Headers[name];
             public override byte[] GetPreloadedEntityBody() => body;
-            public override int GetPreloadedEntityBodyLength() => body.Length;
             public override int GetTotalEntityBodyLength() => body.Length;
             public override bool IsEntireEntityBodyIsPreloaded() => true;
             public override string GetServerName() => "127.0.0.1";
@@ -102,7 +102,6 @@ namespace LANVOLIO.Tests
 
             public override void SendUnknownResponseHeader(string name, string value) => context.Response.AppendHeader(name, value);
             public override void SendResponseFromMemory(byte[] data, int length) => context.Response.OutputStream.Write(data, 0, length);
-            public override void FlushResponse(bool finalFlush) { }
             public override void EndOfRequest() => context.Response.Close();
         }
     }
