@@ -16,7 +16,7 @@ namespace LANVOLIO.BAL
                 idanalyzerApiKey = CommonLogic.GetConfigValue("idanalyzerApiKey"),
                 minimumAndroidVersion = Convert.ToString(ConfigurationManager.AppSettings["minimumAndroidVersion"].ToString()),
                 minimumIOSVersion = Convert.ToString(ConfigurationManager.AppSettings["minimumIOSVersion"].ToString()),
-                timeZoneOffset = Convert.ToInt32(tZone.BaseUtcOffset.TotalMilliseconds),
+                timeZoneOffset = Convert.ToInt32(tZone.GetUtcOffset(DateTime.UtcNow).TotalMilliseconds),
                 StatusCode = ServicesConstant.StatusCode,
             };
         }
