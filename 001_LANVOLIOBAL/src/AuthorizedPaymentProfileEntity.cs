@@ -86,8 +86,8 @@ namespace LANVOLIO.BAL
         /// <param name="authorizedPaymentProfile"></param>
         public void Delete(AuthorizedPaymentProfile authorizedPaymentProfile)
         {
-            // This sets IsActive to true and saves; IsDeleted is left as it is.
-            authorizedPaymentProfile.IsActive = true;
+            // This sets IsDeleted to true and saves.
+            authorizedPaymentProfile.IsDeleted = true;
             Save(authorizedPaymentProfile);
         }
 
