@@ -228,7 +228,7 @@ namespace LANVOLIO.BAL
             int CurrentHour = Convert.ToInt32(db.BillingProfiles.Where(x => x.ID == PrimaryOrderBillingProfileId).FirstOrDefault().ToHour);
 
             // Extension orders point back to the primary order through PrimaryOrderId.
-            List<EquipmentOrder> Equipmentorder = db.EquipmentOrders.Where(x => x.PrimaryOrderId == OrderId).ToList();
+            List<EquipmentOrder> Equipmentorder = db.EquipmentOrders.Where(x => x.PrimaryOrderId == OrderId).OrderBy(x => x.ID).ToList();
             if (Equipmentorder != null && Equipmentorder.Count > 0)
             {
                 // If extensions exist, the hours come from the last one in the list and the
