@@ -121,7 +121,7 @@ namespace LANVOLIO.BAL
 
         public Company GetCompanyByEmailAndPassword(string email, string password)
         {
-            return db.Companies.Where(x => x.CompanyEmail == email && x.Password == password).FirstOrDefault();
+            return db.Companies.Where(x => x.CompanyEmail == email && x.Password == password && x.IsDeleted == false).FirstOrDefault();
         }
 
         public string ChangePassword(long companyID, string oldPassword, string newPassword)
