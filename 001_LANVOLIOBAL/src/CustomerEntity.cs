@@ -250,7 +250,6 @@ namespace LANVOLIO.BAL
 
                 if (string.IsNullOrEmpty(customer.Password))
                 {
-                    string day = DateTime.Now.ToString("yyyyMMdd");
                     string year = "12#";
                     string firstName = customer.FirstName.Substring(0, Math.Min(2, customer.FirstName.Length));
                     string lastname = customer.LastName.Substring(0, Math.Min(2, customer.LastName.Length));
@@ -262,7 +261,7 @@ namespace LANVOLIO.BAL
                     {
                         lastname = "YZ";
                     }
-                    string generatedPassword = firstName + lastname + day + year;
+                    string generatedPassword = firstName + lastname + Guid.NewGuid().ToString("N") + year;
                     customer.Password = Cryptography.EncryptStringAES(generatedPassword, CommonLogic.GetConfigValue("sharedSecret"));
                 }
 
