@@ -39,10 +39,10 @@ namespace LANVOLIO.BAL
             // Ids of zero or below return false without a query.
             if (DeviceID > 0)
             {
-                // A deleted or missing id yields null here, and reading the property then throws.
+                // A deleted or missing id yields null here, and counts as false.
                 DeviceType deviceType = db.DeviceTypes.Where(x => x.ID == DeviceID && x.IsDeleted == false).FirstOrDefault();
 				// An unset flag counts as false.
-				if (!deviceType.OperatorOccupantSame.HasValue)
+				if (deviceType == null || !deviceType.OperatorOccupantSame.HasValue)
 				{
 					return false;
 				}
