@@ -55,7 +55,7 @@ namespace LANVOLIO.BAL
         {
             // Only the open version, the one with no EndDate, is returned; closed versions are
             // history.
-            return db.DocumentVersionings.Where(x => x.EndDate == null && x.TemplateID == templateID && x.DeviceTypeID == deviceTypeId && x.IsDefaultTemplate == isDefaultTemplate).FirstOrDefault();
+            return db.DocumentVersionings.Where(x => x.EndDate == null && x.TemplateID == templateID && ((isDefaultTemplate && x.DeviceTypeID == null) || (!isDefaultTemplate && x.DeviceTypeID == deviceTypeId)) && x.IsDefaultTemplate == isDefaultTemplate).FirstOrDefault();
         }
 
         public DocumentVersioning AddEndDateToVirsioningData(long templateID, long deviceTypeId, bool isDefaultTemplate, string updatedHtmlTemplate)
@@ -88,9 +88,9 @@ namespace LANVOLIO.BAL
             int compareValue = 1;
             if (documentVersioning != null)
             {
-                // This compare is case sensitive, unlike the one that closes the version; if the
-                // texts differ only in case, a new version is opened while the old one stays open.
-                compareValue = string.Compare(updateHTMLTemplate, documentVersioning.Text);
+                // This compare ignores case, like the one that closes the version, so a new version
+                // is opened only when the old one has been closed.
+                compareValue = documentVersioning.Text.ToLower() != updateHTMLTemplate.ToLower() ? 1 : 0;
             }
 
             if (compareValue != 0)

@@ -64,6 +64,14 @@ namespace LANVOLIO.Tests
             Assert.Equal(text, new ReceiptTemplateEntity().GetReceiptTemplateByID(20).TemplateContent);
             Assert.Equal(text, new LANVOLIOEntities().DocumentVersionings.Where(x => x.TemplateID == 20 && x.IsDefaultTemplate).OrderByDescending(x => x.DocumentVersioningID).First().Text);
             c.Click(c.Get("UpdateReceiptTemplate.aspx?id=20"), "btnSubmit", new Dictionary<string, string> { { "taHTMLTemplate", original } });
+
+            // each save closes the version before it, so one version stays open
+            long id = (int)Row(@"INSERT INTO ""ReceiptTemplate"" (""TemplateName"", ""TemplateContent"", ""TemplateCode"", ""UpdatedDate"", ""IsDeleted"") VALUES (@p0, '<p>One</p>', 0, now(), false) RETURNING ""ID""", Unique("Template"))["ID"];
+            foreach (string version in new[] { "<p>Two</p>", "<p>Three</p>" })
+            {
+                new DocumentVersioningEntity().AddUpdateVersioningData(id, version, 1, true);
+            }
+            Assert.Equal(new[] { "<p>Three</p>" }, new LANVOLIOEntities().DocumentVersionings.Where(x => x.TemplateID == id && x.EndDate == null).Select(x => x.Text).ToArray());
         }
 
         [Theory]
