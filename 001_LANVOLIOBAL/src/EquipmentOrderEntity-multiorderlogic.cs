@@ -183,9 +183,9 @@ namespace LANVOLIO.BAL
                                     .FirstOrDefault().DevicePropertyName;
                             }
 
-                            // The destination is read from equipmentOrderList by the same index as
-                            // the sorted detail list.
-                            string destination = Convert.ToString(equipmentOrderList[i].Location.LocationName);
+                            // The destination is read from the order in equipmentOrderList that
+                            // this detail belongs to.
+                            string destination = Convert.ToString(equipmentOrderList.First(o => o.ID == _equipmentOrderDetailList[i].EquipmentOrderID).Location.LocationName);
                             CustomerPickupLocation _customerPickupLocation =
                                 new CustomerPickupLocationEntity().GetCustomerPickupLocationByID(
                                     Convert.ToInt64(_equipmentOrderDetailList[i].PickupLocationID));
@@ -326,11 +326,11 @@ namespace LANVOLIO.BAL
                             }
 
                             // These requests later decide which training documents are attached.
-                            // The location comes from equipmentOrderList by the same index i.
+                            // The location comes from the order this detail belongs to.
                             DeviceTrainingAndVideoRequest request = new DeviceTrainingAndVideoRequest();
                             request.DeviceTypeID = _equipmentOrderDetailList[i].DeviceTypeID;
                             request.LocationID = Convert
-                                .ToInt64(equipmentOrderList[i].PickupLocationID);
+                                .ToInt64(equipmentOrderList.First(o => o.ID == _equipmentOrderDetailList[i].EquipmentOrderID).PickupLocationID);
                             request.CustomerID = Convert
                                 .ToInt64(equipmentOrderList[0].CustomerID);
                             request.OperatorID = _operator.ID;
