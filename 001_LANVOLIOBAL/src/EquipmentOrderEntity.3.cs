@@ -23,9 +23,10 @@ namespace LANVOLIO.BAL
         /// </summary>
         public void OrderInformationEmail(EquipmentOrder equipmentOrder)
         {
-            // Set on every pass of the detail loop, so after the loop it holds the device type of
-            // the last row. The attestation PDF later looks up terms, rental agreement and video
-            // for that device type only.
+            // Set on each pass of the detail loop until the first row with an attested device
+            // type, so after the loop it holds that row's device type when one exists. The
+            // attestation PDF later looks up terms, rental agreement and video for that device
+            // type only.
             long DeviceTypeID = 0;
             // This outer try exists only to catch the exception rethrown below and log it with the
             // order ID through Logger. Because of it, a failed send never propagates to the
@@ -114,7 +115,8 @@ namespace LANVOLIO.BAL
                             string strOccupantName = new OccupantEntity().GetOperatorOccupantName(Convert.ToInt64(equipmentOrder.CustomerID), listEquipOrderDetails[i].OperatorID, listEquipOrderDetails[i].OccupantID);
                             operatorentity = new OperatorEntity().GetOperatorByID(listEquipOrderDetails[i].Operator.ID);
 
-                            DeviceTypeID = listEquipOrderDetails[i].DeviceTypeID;
+                            if (!chckIsPathway)
+                                DeviceTypeID = listEquipOrderDetails[i].DeviceTypeID;
                             string strDeviceWithProperty = Convert.ToString(listEquipOrderDetails[i].DeviceType.DeviceTypeName);
                             // A null and a zero ID both mean no property selected. Each selected
                             // property adds one line under the device name, separated by <br />.
@@ -549,8 +551,8 @@ namespace LANVOLIO.BAL
                         // attachment stays null and those placeholders remain in the body.
                         if (!equipmentOrder.IsCompanyOrder.GetValueOrDefault() && equipmentOrder.IsOnlineOrdered.GetValueOrDefault())
                         {
-                            // This uses the device type of the last detail row, whatever type the
-                            // other rows have.
+                            // This uses the device type of the first detail row with one of the
+                            // five listed device types, whatever type the other rows have.
                             DeviceType deviceType = new DeviceTypeEntity().GetDeviceTypeByID(DeviceTypeID);
                             string strTermsAndCondition = string.Empty;
                             string strRentalAgreement = string.Empty;
