@@ -117,35 +117,35 @@ namespace LANVOLIO.BAL
                         // chosen options, each on its own line.
                         string DestinationCity = Convert.ToString(lstEquipmentOrderDetail[i].DeviceType.DeviceTypeName);
 
-                        if (lstEquipmentOrderDetail[0].ChairpadID != null && Convert.ToInt32(lstEquipmentOrderDetail[0].ChairpadID) > 0)
+                        if (lstEquipmentOrderDetail[i].ChairpadID != null && Convert.ToInt32(lstEquipmentOrderDetail[i].ChairpadID) > 0)
                         {
                             DevicePropertyOptionsEntity dsObj = new DevicePropertyOptionsEntity();
-                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[0].ChairpadID)).ToList();
+                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[i].ChairpadID)).ToList();
 
                             // Each selected option adds the name of its first property-option
                             // record, separated by an HTML line break.
                             DestinationCity = DestinationCity + "<br />" + lstDevicePropertyOptionsDetail.FirstOrDefault().DevicePropertyName;
                         }
-                        if (lstEquipmentOrderDetail[0].JoystickID != null && Convert.ToInt32(lstEquipmentOrderDetail[0].JoystickID) > 0)
+                        if (lstEquipmentOrderDetail[i].JoystickID != null && Convert.ToInt32(lstEquipmentOrderDetail[i].JoystickID) > 0)
                         {
                             DevicePropertyOptionsEntity dsObj = new DevicePropertyOptionsEntity();
-                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[0].JoystickID)).ToList();
+                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[i].JoystickID)).ToList();
 
                             // The word "Hand" is removed from the joystick option name before it
                             // is shown.
                             DestinationCity = DestinationCity + "<br />" + lstDevicePropertyOptionsDetail.FirstOrDefault().DevicePropertyName.Replace("Hand", "");
                         }
-                        if (lstEquipmentOrderDetail[0].WheelchairSizeID != null && Convert.ToInt32(lstEquipmentOrderDetail[0].WheelchairSizeID) > 0)
+                        if (lstEquipmentOrderDetail[i].WheelchairSizeID != null && Convert.ToInt32(lstEquipmentOrderDetail[i].WheelchairSizeID) > 0)
                         {
                             DevicePropertyOptionsEntity dsObj = new DevicePropertyOptionsEntity();
-                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[0].WheelchairSizeID)).ToList();
+                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[i].WheelchairSizeID)).ToList();
 
                             DestinationCity = DestinationCity + "<br />" + lstDevicePropertyOptionsDetail.FirstOrDefault().DevicePropertyName;
                         }
-                        if (lstEquipmentOrderDetail[0].HandControllerID != null && Convert.ToInt32(lstEquipmentOrderDetail[0].HandControllerID) > 0)
+                        if (lstEquipmentOrderDetail[i].HandControllerID != null && Convert.ToInt32(lstEquipmentOrderDetail[i].HandControllerID) > 0)
                         {
                             DevicePropertyOptionsEntity dsObj = new DevicePropertyOptionsEntity();
-                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[0].HandControllerID)).ToList();
+                            lstDevicePropertyOptionsDetail = dsObj.GetDevicePropertyOptionsDetail(Convert.ToInt32(lstEquipmentOrderDetail[i].HandControllerID)).ToList();
 
                             // The phrase "Hand Side" is removed from the hand controller option
                             // name before it is shown.
