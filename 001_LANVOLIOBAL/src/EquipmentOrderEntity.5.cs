@@ -179,10 +179,11 @@ namespace LANVOLIO.BAL
                                 sb.Append(cellWidthSize.Replace("##content##", DepartureDate.Split(' ')[1].Trim() + " " + DepartureDate.Split(' ')[2].Trim()));
 
                                 sb.Append("</tr>");
-                                // Credit rows count as scooter or wheelchair only for the exact
-                                // names "scooter", "power wheelchair" and "wheelchair", compared
-                                // case-insensitively. One match is enough for the whole order.
-                                if (orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "scooter" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "power wheelchair" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "wheelchair")
+                                // Credit rows count as scooter or wheelchair for the exact names
+                                // "scooter", "power wheelchair" and "wheelchair", and for the same
+                                // names the cash branch matches, compared case-insensitively. One
+                                // match is enough for the whole order.
+                                if (orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "scooter" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "power wheelchair" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "wheelchair" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "standard scooter" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "bariatric scooter" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "portable travel scooter" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "standard power wheelchair" || orderItemsDetail[itemListCount].DeviceType.DeviceTypeName.ToLower() == "bariatric power wheelchair")
                                 {
                                     isScooterWheelchair = true;
                                 }
