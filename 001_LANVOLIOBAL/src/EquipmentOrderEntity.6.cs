@@ -68,10 +68,9 @@ namespace LANVOLIO.BAL
                             {
                                 CustomerPickupLocation customerPickupLocationByID = new CustomerPickupLocationEntity().GetCustomerPickupLocationByID(Convert.ToInt64(objRefundingItems[i].PickupLocationID));
                                 StringBuilder item2 = new StringBuilder();
-                                // A missing pickup location shows "-" even when the row has a
-                                // shipping address, because this null check runs before
-                                // IsShippingAddress is tested.
-                                if (customerPickupLocationByID == null)
+                                // A missing pickup location shows "-" unless the row has a
+                                // shipping address.
+                                if (customerPickupLocationByID == null && !objRefundingItems[i].IsShippingAddress)
                                 {
                                     item2.Append("-");
                                 }
