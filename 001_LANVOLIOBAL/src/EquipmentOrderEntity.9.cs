@@ -123,8 +123,8 @@ namespace LANVOLIO.BAL
 
                             if (!string.IsNullOrEmpty(customer.EmailAddress))
                             {
-                                // Every attestation e-mail also carries this fixed CC address.
-                                var cc1 = new MailAddress("qa.reviewer@mail.example", "QA Reviewer");
+                                // Attestation e-mails carry no CC address.
+                                MailAddress cc1 = null;
                                 MailAddress aToAddress = new MailAddress(customer.EmailAddress, customer.FirstName + " " + customer.LastName);
                                 CommonLogic.SendMail(aFromAddress, aToAddress, null, cc1, body, CommonLogic.GetConfigValue("LANVOLIOMailSubject") + " – Electronic Attestation Required", "Electronic Attestation To Recepient Email", OrderId);
                             }
