@@ -115,6 +115,7 @@ namespace LANVOLIO.BAL
                 OrderNotificationLogEntity orderNotificationLogEntity = new OrderNotificationLogEntity();
                 var orderNotificationLog = orderNotificationLogEntity.GetOrderNotificationLogByType((int)NotificationType.RentalDevivceReturned, returnRenatalMapper.OrderId);
                 var headerValue = new UserAuthorizationEntity().GetHeaderValue();
+                bool imageSaved = false;
                 if (orderNotificationLog == null)
                 {
                     if (headerValue.Loggedon == 3 || headerValue.Loggedon == 2)
@@ -126,6 +127,7 @@ namespace LANVOLIO.BAL
                             {
                                 string Image = returnRenatalMapper.OrderId + extension;
                                 File.WriteAllBytes(WebConfigurationManager.AppSettings["ReturnRentalDeviceImages"].ToString() + Image, Convert.FromBase64String(returnRenatalMapper.RentalImage));
+                                imageSaved = true;
                             }
                             else
                             {
@@ -138,7 +140,7 @@ namespace LANVOLIO.BAL
                 string clickatellPayerMsisdn = string.Empty;
 
                 var clickatellPushProperties = new ClickatellRequest();
-                if (orderNotificationLog == null)
+                if (orderNotificationLog == null && imageSaved)
                 {
                     var equipmentOrder = db.EquipmentOrders.Where(x => x.ID == returnRenatalMapper.OrderId).FirstOrDefault();
                     if (equipmentOrder != null)
@@ -149,12 +151,13 @@ namespace LANVOLIO.BAL
                         this.Save(equipmentOrder);
 
                         //send notification
-                        var customer = equipmentOrder.Customer != null ? equipmentOrder.Customer : new EquipmentOrderDetailEntity().GetEquipmentOrderDetailByOrderID(equipmentOrder.ID).Customer;
-                        var operators = new EquipmentOrderDetailEntity().GetEquipmentOrderDetailByOrderID(equipmentOrder.ID).Operator;
+                        var orderDetail = new EquipmentOrderDetailEntity().GetEquipmentOrderDetailByOrderID(equipmentOrder.ID);
+                        var customer = equipmentOrder.Customer != null ? equipmentOrder.Customer : (orderDetail != null ? orderDetail.Customer : null);
+                        var operators = orderDetail != null ? orderDetail.Operator : null;
 
                         var template = new ReceiptTemplateEntity().GetReceiptTemplateByTemplateCode(25);
                         string renatalDevicereturnSucess = template.TemplateContent;
-                        renatalDevicereturnSucess = renatalDevicereturnSucess.Replace("##CustomerName##", customer.FirstName + ' ' + customer.LastName);
+                        renatalDevicereturnSucess = renatalDevicereturnSucess.Replace("##CustomerName##", customer != null ? customer.FirstName + ' ' + customer.LastName : string.Empty);
                         renatalDevicereturnSucess = renatalDevicereturnSucess.Replace("##OrderId##", Convert.ToString(equipmentOrder.ID));
                         renatalDevicereturnSucess = renatalDevicereturnSucess.Replace("##ReturnTime##", DateTime.Now.ToString("hh:mm tt"));
                         renatalDevicereturnSucess = renatalDevicereturnSucess.Replace("##ReturnDate##", DateTime.Now.ToString("MM-dd-yy"));
@@ -217,7 +220,7 @@ namespace LANVOLIO.BAL
                                 DAL.OrderNotificationLog orderNotification = new DAL.OrderNotificationLog();
                                 orderNotification.CreatedDateTime = DateTime.Now;
                                 orderNotification.PayorId = customer.ID;
-                                orderNotification.OperatorId = operators.IsDefault == true ? operators.ID : 0;
+                                orderNotification.OperatorId = operators != null && operators.IsDefault == true ? operators.ID : 0;
                                 orderNotification.OrderID = equipmentOrder.ID;
                                 orderNotification.NotificationType = Convert.ToInt32(Convert.ToInt32(NotificationType.RentalDevivceReturned));
                                 orderNotification.NotificationContent = renatalDevicereturnSucess;
@@ -477,10 +480,18 @@ namespace LANVOLIO.BAL
                 {
                     lockOrderProcessEntity.LockOrderProcessRecord(equipmentOrderID, loggedUserID, "Charge PO Processing");
 
-                    equipmentOrder.IsPOCharged = true;
-                    this.Save(equipmentOrder);
+                    try
+                    {
+                        equipmentOrder.IsPOCharged = true;
+                        this.Save(equipmentOrder);
 
-                    lockOrderProcessEntity.UnlockOrderProcessRecord(equipmentOrderID, true, 6, "Completed", "Charge PO");
+                        lockOrderProcessEntity.UnlockOrderProcessRecord(equipmentOrderID, true, 6, "Completed", "Charge PO");
+                    }
+                    catch (Exception Ex)
+                    {
+                        lockOrderProcessEntity.UnlockOrderProcessRecord(equipmentOrderID, false, null, "Error At Payment", Ex.Message);
+                        throw;
+                    }
                 }
             }
             else
@@ -508,14 +519,22 @@ namespace LANVOLIO.BAL
                 {
                     lockOrderProcessEntity.LockOrderProcessRecord(equipmentOrderID, loggedUserID, "COD Processing");
 
-                    var orderBilledStatus = equipmentOrder.IsCompanyOrder.Value || equipmentOrder.IsCashBilled || equipmentOrder.IsCreditBilled;
+                    try
+                    {
+                        var orderBilledStatus = equipmentOrder.IsCompanyOrder == true || equipmentOrder.IsCashBilled || equipmentOrder.IsCreditBilled;
 
-                    equipmentOrder.IsCashBilled = true;
-                    this.Save(equipmentOrder);
+                        equipmentOrder.IsCashBilled = true;
+                        this.Save(equipmentOrder);
 
-                    RemoveDeclined(equipmentOrderID);
+                        RemoveDeclined(equipmentOrderID);
 
-                    lockOrderProcessEntity.UnlockOrderProcessRecord(equipmentOrderID, true, 3, "Completed", "COD");
+                        lockOrderProcessEntity.UnlockOrderProcessRecord(equipmentOrderID, true, 3, "Completed", "COD");
+                    }
+                    catch (Exception Ex)
+                    {
+                        lockOrderProcessEntity.UnlockOrderProcessRecord(equipmentOrderID, false, null, "Error At Payment", Ex.Message);
+                        throw;
+                    }
                 }
             }
             else

@@ -143,6 +143,12 @@ namespace LANVOLIO.Tests
             SitePage p = c.Click(Billing("Payor" + s), "btnCODOrChargePO");
             Assert.True(p.Has("value=\"COD Paid\""), p.Html);
             Assert.True((bool)OrderRow(order)["IsCashBilled"]);
+
+            // an order whose company flag is not set is taken as well
+            long unflagged = Order(cash: 20);
+            Sql(@"UPDATE ""EquipmentOrder"" SET ""IsCompanyOrder"" = NULL WHERE ""ID"" = @p0", unflagged);
+            new LANVOLIO.BAL.EquipmentOrderEntity().ProcessCOD(unflagged, 1);
+            Assert.True((bool)OrderRow(unflagged)["IsCashBilled"]);
         }
 
         [Fact]
