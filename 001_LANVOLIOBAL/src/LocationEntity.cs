@@ -285,9 +285,9 @@ namespace LANVOLIO.BAL
             LANVOLIO.DAL.User user = usersEntity.GetUserByLocationID(location.ID);
             DriverParentalLocationMappingEntity driverParentalLocationMappingEntity = new DriverParentalLocationMappingEntity();
             LANVOLIO.DAL.DriverParentalLocationMapping driverParentalLocationMapping = driverParentalLocationMappingEntity.GetLocationMappingByLocationId(location.ID);
-            // Deletion is refused here only when both a user and a driver parent-site mapping
-            // reference the site; either one alone does not block the soft delete.
-            if (user != null && driverParentalLocationMapping != null)
+            // Deletion is refused here when a user or a driver parent-site mapping
+            // references the site; either one alone blocks the soft delete.
+            if (user != null || driverParentalLocationMapping != null)
             {
                 throw new Exception("Record not deleted successfully due to it's reference in User record.");
             }

@@ -92,6 +92,14 @@ namespace LANVOLIO.Tests
             p = c.PostBack(p, p.InRow(location.LocationName, "lnkDelete"));
             Assert.True(p.Has("Record deleted successfully."));
             Assert.Null(new LocationEntity().GetByLocationID(location.ID));
+
+            // a destination that a user's parent location names stays
+            Location used = NewLocation(Unique("zzzz Used "));
+            NewUser(set: user => user.ParentLocationID = used.ID);
+            p = c.PostBack(c.Get("ListLocation.aspx"), "lnkSortLocation");
+            p = c.PostBack(p, p.InRow(used.LocationName, "lnkDelete"));
+            Assert.True(p.Has("reference in User record"));
+            Assert.NotNull(new LocationEntity().GetByLocationID(used.ID));
         }
 
         [Fact]
