@@ -272,11 +272,11 @@ namespace LANVOLIO.BAL
             long operatorID = 0;
             try
             {
-                // SingleOrDefault throws on duplicate names, and the empty catch turns that or any
-                // other failure into 0, same as not found.
+                // Duplicate names return the first matching ID; the empty catch turns any other
+                // failure into 0, same as not found.
                 operatorID = db.Operators.Where(x => x.FirstName.Equals(FirstName, StringComparison.OrdinalIgnoreCase)
                                              && x.LastName.Equals(LastName, StringComparison.OrdinalIgnoreCase) && x.CustomerID == customerID
-                                             && x.IsDeleted == false).Select(x => x.ID).SingleOrDefault();
+                                             && x.IsDeleted == false).Select(x => x.ID).FirstOrDefault();
 
             }
             catch (Exception)
