@@ -691,9 +691,13 @@ namespace LANVOLIO.BAL
 
                         if (equipment.IsPOCharged == true)
                         {
-                            RefundPO(equipment, cancelOrderModel.ComporId);
+                            string poMessage = RefundPO(equipment, cancelOrderModel.ComporId);
+                            if (poMessage != ServicesConstant.SuccessCancellation)
+                            {
+                                return poMessage;
+                            }
                         }
-                        else
+                        else if (equipment.IsCreditBilled != true)
                         {
                             Message = (ServicesConstant.PaymentPanding).Replace("##OrderId##", Convert.ToString(equipment.ID));
                             return Message;
@@ -792,6 +796,7 @@ namespace LANVOLIO.BAL
                 }
                 catch (Exception exception)
                 {
+                    WriteLog("Error at " + equipmentOrder.ID + " refund PO " + exception.Message);
                     message = ServicesConstant.SomeErrorOccure;
                 }
             }
@@ -916,8 +921,7 @@ namespace LANVOLIO.BAL
                         RefundTransactionEntity refundTransactionEntity = new RefundTransactionEntity();
                         refundTransactionEntity.Save(refundTransaction);
 
-                        EquipmentOrder equipmentOrder1 = equipmentOrderEntity.GetCustomerEquipmentOrderByID(equipmentOrder.ID);
-                        equipmentOrder1.IsRefundCredit = true;
+                        equipmentOrder.IsRefundCredit = true;
                         if (equipmentOrder.DeliveryFee > 0)
                         {
                             equipmentOrder.IsRefundDeliveryFee = true;
