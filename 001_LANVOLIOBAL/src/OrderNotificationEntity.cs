@@ -676,10 +676,9 @@ namespace LANVOLIO.BAL
 
                                 clickatellRequest = new ServiceClass.ClickatellRequest();
                                 clickatellRequest.ClickatellApiKey = CommonLogic.GetConfigValue("ClickatellApiKey").ToString();
-                                // The customer and operator numbers are sent as stored. Unlike the
-                                // other recipients, they get no country code prefix and no
-                                // RemoveSpecialChars.
-                                clickatellRequest.toPhoneNumber = EquipmentOrderDetailEntityData.Customer.CellNumber;
+                                // The customer and operator numbers get the country code prefix and
+                                // RemoveSpecialChars, like the other recipients.
+                                clickatellRequest.toPhoneNumber = CommonLogic.GetConfigValue("CountryCodeForSmsClickatell").ToString() + CommonLogic.RemoveSpecialChars(EquipmentOrderDetailEntityData.Customer.CellNumber);
                                 clickatellRequest.messageContent = ServicesConstants.URLForwardedToCompor;
                                 clickatellRequest.fromPhoneNumber = CommonLogic.GetConfigValue("FromPhoneNoClickatell").ToString();
                                  baseCall.CallClickatell(clickatellRequest);
@@ -719,7 +718,7 @@ namespace LANVOLIO.BAL
 
                                 clickatellRequest = new ServiceClass.ClickatellRequest();
                                 clickatellRequest.ClickatellApiKey = CommonLogic.GetConfigValue("ClickatellApiKey").ToString();
-                                clickatellRequest.toPhoneNumber = EquipmentOrderDetailEntityData.Operator.CellNumber;
+                                clickatellRequest.toPhoneNumber = CommonLogic.GetConfigValue("CountryCodeForSmsClickatell").ToString() + CommonLogic.RemoveSpecialChars(EquipmentOrderDetailEntityData.Operator.CellNumber);
                                 clickatellRequest.messageContent = ServicesConstants.URLForwardedToCompor;
                                 clickatellRequest.fromPhoneNumber = CommonLogic.GetConfigValue("FromPhoneNoClickatell").ToString();
 
