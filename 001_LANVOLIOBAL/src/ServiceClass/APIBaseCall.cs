@@ -23,6 +23,8 @@ namespace LANVOLIO.BAL.ServiceClass
 
         public async void SaveCustomerToWP(WordPressRegistrationRequest wordPressRegistrationRequest)
         {
+            try
+            {
             string wpNonceGetURL = string.Empty;
             if (CommonLogic.GetConfigValue("RequestMode") == "local"|| CommonLogic.GetConfigValue("RequestMode") == "dev")
             {
@@ -69,6 +71,11 @@ namespace LANVOLIO.BAL.ServiceClass
                 {
                     Logger.Info("Error at creating customer for Wp Error Detail :" + result);
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error("Error at SaveCustomerToWP()", ex);
             }
         }
 
