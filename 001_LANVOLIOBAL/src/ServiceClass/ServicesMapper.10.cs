@@ -214,9 +214,13 @@ namespace LANVOLIO.BAL.ServiceClass
                 equipmentOrderDetail.DeviceInventoryID = availDevice.ID;
                 equipmentOrderDetail.Issued = true;
                 new EquipmentOrderDetailEntity().Save(equipmentOrderDetail);
+                resp.StatusCode = ServicesConstant.StatusCode;
+                resp.Message = "Sucess";
             }
-            resp.StatusCode = ServicesConstant.StatusCode;
-            resp.Message = "Sucess";
+            else
+            {
+                resp.Message = ServicesConstant.SomeErrorOccure;
+            }
             return resp;
         }
     }
