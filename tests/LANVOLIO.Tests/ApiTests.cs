@@ -113,7 +113,9 @@ namespace LANVOLIO.Tests
             Assert.Equal(compor, (long)comporLogin["ID"]);
             Assert.Equal(company, (long)comporLogin["CompanyID"]);
             Assert.Equal("Pass@1", (string)Call("GetComporByEmail?email=compor" + u + "@test.local")["Password"]);
-            // a deleted company gets no sign-in
+            // an inactive compor gets no token, and a deleted company no sign-in
+            Sql(@"UPDATE ""Compor"" SET ""InActive"" = true WHERE ""ID"" = @p0", compor);
+            Assert.Null((string)Call("ComporLogin", new { Email = "compor" + u + "@test.local", Password = "Pass@1" })["Token"]);
             Sql(@"UPDATE ""Company"" SET ""IsDeleted"" = true WHERE ""ID"" = @p0", company);
             Assert.Equal("", (string)Call("CompanyLogin", new { Email = "company" + u + "@test.local", Password = "Pass@1" })["StatusCode"]);
             Assert.Equal(1, (int)Call("AppVersionValidate")["AndroidAppVersionRequired"]);

@@ -101,7 +101,7 @@ namespace LANVOLIO.BAL.ServiceClass
                     objCompany.Address1 = companyRequest.Address1;
                     objCompany.Address2 = companyRequest.Address2;
                     objCompany.City = companyRequest.City;
-                    if (objCompany.StateID != 0)
+                    if (companyRequest.StateID != 0)
                     {
                         objCompany.StateID = companyRequest.StateID;
                     }
@@ -722,7 +722,10 @@ namespace LANVOLIO.BAL.ServiceClass
                         ComporAccountDetailEntity comporAccountDetailEntity = new ComporAccountDetailEntity();
                         var comporAccountDetail = comporAccountDetailEntity.GetComporAccountDetailByComporID(objCompor.ID);
                         response.CompanyID = comporAccountDetail.CompanyID;
-                        response.Token = new UserAuthorizationEntity().GenerateToken(response.ID, Convert.ToInt32(UserAccessType.CompanyEmployee));
+                        if (response.InActive != true)
+                        {
+                            response.Token = new UserAuthorizationEntity().GenerateToken(response.ID, Convert.ToInt32(UserAccessType.CompanyEmployee));
+                        }
                     }
                 }
                 if (response.InActive==true)
