@@ -126,9 +126,10 @@ namespace LANVOLIO.BAL.ServiceClass
                 CustomerDocument customerDocument = customerDocumentEntity.GetAllCustomerDocumentsByCustomerId(operatorRequest.CustomerID).Where(x => x.OperatorId == null).FirstOrDefault();
                 if (customerDocument != null)
                 {
-                    CustomerDocument cd = new CustomerDocument();
-                    if (customerDocumentEntity.GetOperatorDocument(operatorRequest.CustomerID, opeatorID) == null) //if not exist for operator then add new
+                    CustomerDocument cd = customerDocumentEntity.GetOperatorDocument(operatorRequest.CustomerID, opeatorID);
+                    if (cd == null) //if not exist for operator then add new
                     {
+                        cd = new CustomerDocument();
                         cd.CreatedBy = operatorRequest.CustomerID;
                     }
                     else
