@@ -157,7 +157,7 @@ namespace LANVOLIO.BAL.ServiceClass
                     orderHistory.ArrivalDate = Convert.ToString(item.ArrivalDate);
                     orderHistory.CardExpDate = Convert.ToString(item.CardExpDate);
                     orderHistory.CardLastFourDigit = item.CardLastFourDigit;
-                    orderHistory.CardTypeName = !string.IsNullOrEmpty(item.CardLastFourDigit.Trim()) ? item.CardTypeName.Replace(" ", "") + ".png".Trim() : string.Empty;
+                    orderHistory.CardTypeName = !string.IsNullOrWhiteSpace(item.CardLastFourDigit) ? item.CardTypeName.Replace(" ", "") + ".png".Trim() : string.Empty;
                     orderHistory.CreatedDate = Convert.ToString(item.CreatedDate);
 
                     orderHistory.DeviceTypeName = item.DeviceTypeName;
