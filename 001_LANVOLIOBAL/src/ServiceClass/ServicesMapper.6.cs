@@ -95,7 +95,7 @@ namespace LANVOLIO.BAL.ServiceClass
                     equipmentOrderDetailObj1.StyleName = equipmentOrderRequest.equipmentOrderDetailRequest.StyleName;
                     equipmentOrderDetailObj1.AccessoryTypeID = equipmentOrderRequest.equipmentOrderDetailRequest.AccessoryTypeID;
                     equipmentOrderDetailObj1.OperatorID = equipmentOrderRequest.equipmentOrderDetailRequest.OperatorID;
-                    equipmentOrderDetailObj1.RiderRewardPoint = !isRewardTurnOn ? equipmentOrderRequest.equipmentOrderDetailRequest.RiderRewardPoint : equipmentOrderDetailObj1.RiderRewardPoint;
+                    equipmentOrderDetailObj1.RiderRewardPoint = !(isRewardTurnOn && i == 0) ? equipmentOrderRequest.equipmentOrderDetailRequest.RiderRewardPoint : equipmentOrderDetailObj1.RiderRewardPoint;
                     equipmentOrderDetailObj1.ArrivalDate = Convert.ToDateTime(equipmentOrderRequest.equipmentOrderDetailRequest.ArrivalDate);
                     equipmentOrderDetailObj1.DepartureDate = Convert.ToDateTime(equipmentOrderRequest.equipmentOrderDetailRequest.DepartureDate);
                     equipmentOrderDetailObj1.Price = equipmentOrderRequest.equipmentOrderDetailRequest.Price;
