@@ -471,7 +471,7 @@ namespace LANVOLIO.BAL.ServiceClass
                                     equipmentOrderModel.IsBonusDayProfile = true;
                                 }
                             }
-                            equipmentOrderModel.RentalPeriod = Convert.ToInt16(timespan.TotalHours / 24) <= 1 ? "1 Day" : Convert.ToInt16(timespan.TotalHours / 24) + " Days";
+                            equipmentOrderModel.RentalPeriod = rentalToHours / 24 <= 1 ? "1 Day" : rentalToHours / 24 + " Days";
                             break;
                         }
                     }
