@@ -403,6 +403,8 @@ namespace LANVOLIO.BAL.ServiceClass
             }
             catch (Exception ex)
             {
+                if (deviceTrainingAndVideoResponses.Count == 0)
+                    deviceTrainingAndVideoResponses.Add(new VideoVersioningMapper.DeviceTrainingAndVideoResponse());
                 deviceTrainingAndVideoResponses[0].StatusCode = string.Empty;
                 deviceTrainingAndVideoResponses[0].Message = ServicesConstant.SomeErrorOccure;
                 deviceTrainingAndVideoResponses[0].ErrorMessage = ex != null ? Convert.ToString(ex.StackTrace) : string.Empty;
