@@ -133,7 +133,10 @@ namespace LANVOLIO.UI
             txtAddress2.Text = company.Address2;
             txtCity.Text = company.City;
 
-            ddlState.SelectedValue = company.StateID.ToString();
+            if (ddlState.Items.FindByValue(company.StateID.ToString()) != null)
+            {
+                ddlState.SelectedValue = company.StateID.ToString();
+            }
 
             // There are three cases. A stored country equal to CommonHelper.country (ignoring
             // case) is selected in the list. Otherwise a positive StateID selects the first item.
