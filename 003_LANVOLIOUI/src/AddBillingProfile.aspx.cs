@@ -53,6 +53,10 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     referenceURL = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
+                    if (!CommonHelper.IsLocalUrl(referenceURL))
+                    {
+                        referenceURL = string.Empty;
+                    }
                 }
 
                 btnBack.OnClientClick = " RedirectURL('" + HttpUtility.JavaScriptStringEncode(referenceURL) + "'); return false;";

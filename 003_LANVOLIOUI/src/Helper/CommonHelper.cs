@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using LANVOLIO.Utility;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
@@ -137,6 +138,32 @@ namespace LANVOLIO.UI.Helper
             }
 
             return customerName;
+        }
+
+        /// <summary>
+        /// A return URL is accepted only if it has no control characters, resolves against the
+        /// current request URL, uses http or https, and has the same host and port as this request.
+        /// For example, "/UI/Search.aspx" resolves to this site and is accepted, while
+        /// "//other.host/x" resolves to another authority and is refused.
+        /// </summary>
+        public static bool IsLocalUrl(string url)
+        {
+            if (string.IsNullOrEmpty(url) || url.Any(char.IsControl))
+            {
+                return false;
+            }
+
+            Uri requestUrl = HttpContext.Current.Request.Url;
+            Uri resolved;
+            if (!Uri.TryCreate(requestUrl, url, out resolved))
+            {
+                return false;
+            }
+
+            // The Authority comparison ignores case, so host names that differ only in letter case
+            // are treated as the same site.
+            return (resolved.Scheme == Uri.UriSchemeHttp || resolved.Scheme == Uri.UriSchemeHttps)
+                && string.Equals(resolved.Authority, requestUrl.Authority, StringComparison.OrdinalIgnoreCase);
         }
 
     }
