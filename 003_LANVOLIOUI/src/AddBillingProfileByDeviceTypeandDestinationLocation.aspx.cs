@@ -44,6 +44,10 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     returnURL = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
+                    if (!UI.Helper.CommonHelper.IsLocalUrl(returnURL))
+                    {
+                        returnURL = string.Empty;
+                    }
                 }
 
                 // The return URL is encoded for a JavaScript string so that quotes in it cannot
