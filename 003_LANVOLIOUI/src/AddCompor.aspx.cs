@@ -361,7 +361,7 @@ namespace LANVOLIO.UI
         }
         private string GetNewPassword()
         {
-            string password = Guid.NewGuid().ToString().Substring(0, 6);
+            string password = Guid.NewGuid().ToString("N");
             if (!isAlphaNumeric(password))
             {
                 byte[] randomByte = new byte[1];
