@@ -413,7 +413,7 @@ namespace LANVOLIO.UI
 
         private string GetNewPassword()
         {
-            string newPassword = System.Guid.NewGuid().ToString().Substring(0, 6);
+            string newPassword = System.Guid.NewGuid().ToString("N");
 
             if (!isAlphaNumeric(newPassword))
             {
