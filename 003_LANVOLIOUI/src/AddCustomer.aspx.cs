@@ -32,7 +32,7 @@ namespace LANVOLIO.UI
 
         private List<OperatorAccessibleDeviceList> deviceTypeList;
         private List<OperatorAccessibleAccessoryTypeList> accessoryTypeList;
-        private static List<OtherDocument> otherDocument = new List<OtherDocument>();
+        private List<OtherDocument> otherDocument = new List<OtherDocument>();
 
         /// <summary>
         /// Page Load Event for bind 
@@ -45,6 +45,10 @@ namespace LANVOLIO.UI
             if (!string.IsNullOrEmpty(CommonLogic.QueryString("id")))
             {
                 customerID = Convert.ToInt32(CommonLogic.QueryString("id"));
+            }
+            if (Page.IsPostBack && Session["OtherDocument_" + Convert.ToString(ViewState["OtherDocumentKey"])] is List<OtherDocument>)
+            {
+                otherDocument = (List<OtherDocument>)Session["OtherDocument_" + Convert.ToString(ViewState["OtherDocumentKey"])];
             }
             SetDeviceTypeList();
             fileUploadDocument.Attributes["onchange"] = "UploadFile(this)";
@@ -69,6 +73,8 @@ namespace LANVOLIO.UI
                     trAddNewCreditCard.Visible = true;
                 }
                 otherDocument = new List<OtherDocument>();
+                ViewState["OtherDocumentKey"] = Guid.NewGuid().ToString();
+                Session["OtherDocument_" + Convert.ToString(ViewState["OtherDocumentKey"])] = otherDocument;
 
 
                 SetAllOtherOperator();
@@ -76,9 +82,9 @@ namespace LANVOLIO.UI
                 {
                     btnExport.Visible = true;
                     BindData();
-                    CustomerElectronicAttestation.Attributes.Add("onclick", "ElectronicAttestationOnFile(0, false, " + customerID.ToString() + ",'" + this.txtFirstName.Text + "','" + this.txtLastName.Text + "')");
-                    CustomerOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog(0, false, " + customerID.ToString() + ",'" + this.txtFirstName.Text + "','" + this.txtLastName.Text + "')");
-                    CustomerBlacklistLog.Attributes.Add("onclick", "BlackListLog(0, false, " + customerID.ToString() + ",'" + this.txtFirstName.Text + "','" + this.txtLastName.Text + "')");
+                    CustomerElectronicAttestation.Attributes.Add("onclick", "ElectronicAttestationOnFile(0, false, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(this.txtFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtLastName.Text) + "')");
+                    CustomerOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog(0, false, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(this.txtFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtLastName.Text) + "')");
+                    CustomerBlacklistLog.Attributes.Add("onclick", "BlackListLog(0, false, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(this.txtFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtLastName.Text) + "')");
                     lnkAddCreditCardlink.HRef = "AddCustomerCreditCard.aspx?id=" + customerID.ToString();
                     BindCustomerCreditCardDetail();
                     this.lblHeader.Text = "Edit Payor and/or Comp Recipient";
@@ -92,8 +98,8 @@ namespace LANVOLIO.UI
                     lblHeader.Text = "Add Payor and/or Comp Recipient";
                     Title = "Add Payor and/or Comp Recipient";
                     OperatorSingonFile.Attributes.Add("onclick", "SignOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ")");
-                    ElectronicAttestationonFile.Attributes.Add("onclick", "ElectronicAttestationOnFile('" + hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + this.txtFirstName.Text + "','" + this.txtLastName.Text + "')");
-                    OperatorOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog('" + hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + this.txtFirstName.Text + "','" + this.txtLastName.Text + "')");
+                    ElectronicAttestationonFile.Attributes.Add("onclick", "ElectronicAttestationOnFile('" + hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(this.txtFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtLastName.Text) + "')");
+                    OperatorOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog('" + hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(this.txtFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtLastName.Text) + "')");
                     btnAddOccupant.Attributes.Add("onclick", "OpenOccupantBox('" + this.hdfSingOnFileOperatorID.ClientID + "','" + this.txtOperatorFirstName.Text + "','" + this.txtOperatorLastName.Text + "' , '" + customerID.ToString() + "')");
                 }
                 string urlplitReturn = string.Empty;
@@ -1048,7 +1054,7 @@ namespace LANVOLIO.UI
                 {
                     lastName = "YZ";
                 }
-                customer.Password = Cryptography.EncryptStringAES((firstName + lastName + System.DateTime.Now.ToString("yyyyMMdd") + username), CommonLogic.GetConfigValue("sharedSecret"));
+                customer.Password = Cryptography.EncryptStringAES(generatePassword((firstName + lastName + System.DateTime.Now.ToString("yyyyMMdd") + username).Length), CommonLogic.GetConfigValue("sharedSecret"));
                 customer.CreatedBy = (long)Helper.Authentication.GetLoggedUserID();
             }
             customer.FirstName = txtFirstName.Text.Trim();
@@ -1137,6 +1143,12 @@ namespace LANVOLIO.UI
             if (txtAlternateHomeAreaCode.Text.Length > 0 && txtAlternateHomePhone1.Text.Length > 0 && txtAlternateHomePhone2.Text.Length > 0)
             {
                 customer.AlterHomeNumber = "(" + txtAlternateHomeAreaCode.Text.Trim() + ")" + txtAlternateHomePhone1.Text.Trim() + '-' + txtAlternateHomePhone2.Text.Trim();
+            }
+            int requestedDefaultOperatorCount = GetAnotherOperatorsFromRepeater().Count(x => x.IsDefault == true) + (payorOperatorSame.Checked ? 1 : 0);
+            if (requestedDefaultOperatorCount > 1)
+            {
+                CommonHelper.ShowMessage(MessageType.Info, "Customer should only have one default operator.", divMsg, lblMsg);
+                return;
             }
             long newCustomerID = new CustomerEntity().Save(customer);
 
@@ -1404,7 +1416,7 @@ namespace LANVOLIO.UI
                     customerDocument.CustomerId = customerID;
                     customerDocument.MimeType = item.MimeType;
                     customerDocument.OrignialFileName = item.OrignialFileName.Replace(",", "");
-                    var getFileName = "CustID_" + Convert.ToString(customerDocument.CustomerId) + Path.GetExtension(customerDocument.FileName);
+                    var getFileName = "CustID_" + Convert.ToString(customerDocument.CustomerId) + "_" + Guid.NewGuid().ToString("N") + Path.GetExtension(item.FileName);
                     File.WriteAllBytes(ConfigurationManager.AppSettings["DocumentPath"] + getFileName, item.FileContent);
                     customerDocument.FileName = getFileName;
                     customerDocument.OrignialFileName = getFileName;
