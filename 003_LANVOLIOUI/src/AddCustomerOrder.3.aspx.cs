@@ -107,13 +107,12 @@ namespace LANVOLIO.UI
                 if (Convert.ToInt32(ddlPickUpLocation.SelectedItem.Value) != 0 && selectedRow.DeviceTypeID != 0)
                 {
                     var pickUpLocationList = GetCustomerPickupLocationByDestination(Convert.ToInt32(ddlPickUpLocation.SelectedItem.Value), ((CustomerOrderItem)selectedRow).DeviceTypeID);
-                    foreach (var item1 in pickUpLocationList.listCustomerPickupLocation)
+                    foreach (var item1 in pickUpLocationList.listCustomerPickupLocation ?? new List<CustomerPickupLocationResponse>())
                     {
-                        // This compares against the pickup location stored on the row before this
-                        // edit, because PickupLocationID is only overwritten from the edit
-                        // dropdown further down. The state is kept only when that earlier location
-                        // is a shipping address for the current destination and equipment type.
-                        if (item1.CustomerPickupLocationID == selectedRow.PickupLocationID && item1.IsShippingAddress == true)
+                        // This compares against the pickup location chosen in the edit dropdown.
+                        // The state is kept only when that location is a shipping address for the
+                        // current destination and equipment type.
+                        if (item1.CustomerPickupLocationID == destinationNewID && item1.IsShippingAddress == true)
                         {
                             IsPickupAddressCorrect = true;
                             break;
