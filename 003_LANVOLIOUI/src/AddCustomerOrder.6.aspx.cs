@@ -73,8 +73,8 @@ namespace LANVOLIO.UI
             #region inventory
 
             // With an existing order, the paid summary takes its delivery fee, discount and reason
-            // from each paid item's stored order. A fee is added once for every paid item, so two
-            // items from the same order add it twice.
+            // from each paid item's stored order. A fee is added once for each stored order, even
+            // when several paid items belong to it.
             if (equipmentOrderID > 0)
             {
                 long totalPercentage = 0;
@@ -82,7 +82,8 @@ namespace LANVOLIO.UI
                 foreach (CustomerOrderItem item in customerOrderEquipmentItemListPaid)
                 {
                     LANVOLIO.DAL.EquipmentOrder order = new EquipmentOrderEntity().GetEquipmentOrderByID(item.OrderId);
-                    EXTOrderDeliveryFee += order.DeliveryFee;
+                    if (customerOrderEquipmentItemListPaid.First(x => x.OrderId == item.OrderId) == item)
+                        EXTOrderDeliveryFee += order.DeliveryFee;
                     // Item percentages are summed, so items with 10 and 5 show 15 in the read-only
                     // field.
                     totalPercentage += item.percentageOff;
