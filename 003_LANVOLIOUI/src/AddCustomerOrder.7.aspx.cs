@@ -70,6 +70,7 @@ namespace LANVOLIO.UI
                 foreach (CustomerOrderItem customerOrderItem in customerOrderItems)
                 {
                     bool flag3 = false;
+                    flag2 = false;
                     LANVOLIO.DAL.EquipmentOrder equipmentOrder1 = new LANVOLIO.DAL.EquipmentOrder();
                     if (customerOrderItem.OrderId == (long)0)
                     {
@@ -123,7 +124,7 @@ namespace LANVOLIO.UI
                         equipmentOrder1.IsExcludeDeliveryFee = this.chckExcludeOrderDeliveryFee.Checked;
                         if (!string.IsNullOrEmpty(this.txtPercentageOff.Text))
                         {
-                            equipmentOrder1.PercentageOff = Convert.ToInt32(this.txtPercentageOff.Text);
+                            equipmentOrder1.PercentageOff = Convert.ToInt32(Convert.ToDecimal(this.txtPercentageOff.Text.Trim()));
                         }
                         equipmentOrder1.BounceBackOff = 0;
                         equipmentOrder1.ReasonOfPercentageOff = this.txtReasonPercentageOff.Text.Trim();
@@ -240,7 +241,7 @@ namespace LANVOLIO.UI
                 equipmentOrder.CreditTotal = equipmentOrder.CreditTotal + CommonLogic.GetDecimalValue(equipmentOrder.CreditTotal * (Convert.ToDecimal(this.hdfTaxRate.Value) / Convert.ToDecimal(100)));
                 if (!string.IsNullOrEmpty(this.txtPercentageOff.Text))
                 {
-                    equipmentOrder.PercentageOff = Convert.ToInt32(this.txtPercentageOff.Text);
+                    equipmentOrder.PercentageOff = Convert.ToInt32(Convert.ToDecimal(this.txtPercentageOff.Text.Trim()));
                 }
                 equipmentOrder.BounceBackOff = 0;
                 equipmentOrder.ReasonOfPercentageOff = this.txtReasonPercentageOff.Text.Trim();
