@@ -433,7 +433,10 @@ namespace LANVOLIO.UI
                     if (billingProfileEntity.GetBillingProfileByID((long)customerOrderItem.BillingProfileID) != null)
                     {
                         LANVOLIO.DAL.BillingProfileDetails bd = billingProfileDetailEntity.GetBillingProfileDetailByIDAndDeviceTypeAndLocation(customerOrderItem.BillingProfileID, customerOrderItem.DeviceTypeID, pickUpLocationID);
-                        customerOrderItem.RiderRewardPoint = Convert.ToDecimal(bd.RewardPoint);
+                        if (bd != null)
+                        {
+                            customerOrderItem.RiderRewardPoint = Convert.ToDecimal(bd.RewardPoint);
+                        }
                     }
                 }
             }
