@@ -307,6 +307,7 @@ namespace LANVOLIO.UI
                 deviceType.ChairPadPrice = Convert.ToDecimal(txtChairPadPrice.Text.Trim());
             }
             deviceTypeEntity.Save(deviceType);
+            deviceTypeID = Convert.ToInt32(deviceType.ID);
 
             #region Save, Edit Document Versioning
 
