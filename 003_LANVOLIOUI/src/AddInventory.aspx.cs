@@ -32,6 +32,15 @@ namespace LANVOLIO.UI
                 inventoryID = Convert.ToInt32(CommonLogic.QueryString("id"));
             }
 
+            if (inventoryID > 0 && !Authentication.HasLoggedUserAsSuperAdmin())
+            {
+                Inventory requestedInventory = inventoryEntity.GetInventoryByID(inventoryID);
+                if (requestedInventory != null && !new LocationEntity().GetAllAccessibleRentalLocationByUserID(Authentication.GetLoggedUserID()).Any(x => x.ID == requestedInventory.LocationID))
+                {
+                    Response.Redirect("NoAccess.aspx");
+                }
+            }
+
             // Device fields are required for a device only, the accessory type for an accessory only.
             reqddlDeviceType.Enabled = reqtxtSerialNumber.Enabled = reqtxtEMVID.Enabled = reqtxtMaximumWeightCapacity.Enabled = rdDevice.Checked;
             reqddlAccessoryType.Enabled = !rdDevice.Checked;
@@ -95,10 +104,12 @@ namespace LANVOLIO.UI
             {
                 BindDefaultDeviceAccessory();
                 BindDeviceType();
+                BindAccessoryType();
             }
             else
             {
                 BindAccessoryType();
+                BindDeviceType();
                 ddlDefaultDeviceAccessory.Items.Clear();
             }
         }
