@@ -162,7 +162,7 @@ namespace LANVOLIO.UI
             // The 25-column limit counts only Type 2 columns and applies only to adds, so a rename
             // is allowed at the limit. Example: with 25 custom columns, adding is refused and
             // renaming still works.
-            if (columnsList.Where(x => x.Type == 2).ToList().Count >= 25 && String.IsNullOrEmpty(hdntxtColumnId.Value))
+            if (columnsList != null && columnsList.Where(x => x.Type == 2).ToList().Count >= 25 && String.IsNullOrEmpty(hdntxtColumnId.Value))
             {
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "closewindow", "MaxColumnLimitValidation();", true);
                 return;
@@ -182,7 +182,7 @@ namespace LANVOLIO.UI
                         {
                             // A match by the old name also counts, for columns that have not yet
                             // had an id assigned.
-                            if (item.MaintenanceFormColumnId == Convert.ToInt32(hdntxtColumnId.Value) || item.Name == hdntxtColumnName.Value)
+                            if ((Convert.ToInt32(hdntxtColumnId.Value) != 0 && item.MaintenanceFormColumnId == Convert.ToInt32(hdntxtColumnId.Value)) || item.Name == hdntxtColumnName.Value)
                             {
                                 // Saved form values are keyed by column name in datacolumnid.
                                 // Entries holding the old name are moved to the new name so their
@@ -239,7 +239,7 @@ namespace LANVOLIO.UI
                     }
                 }
             }
-            else
+            else if (columnsList != null)
             {
                 // An add is refused if any column of any type already has the same name, ignoring
                 // case.
@@ -401,7 +401,7 @@ namespace LANVOLIO.UI
                   as List<MaintenanceFormColumn>;
             }
             // An empty order string leaves the list and the markup unchanged.
-            if (!string.IsNullOrEmpty(hdnSequenceList.Value))
+            if (!string.IsNullOrEmpty(hdnSequenceList.Value) && columnsList != null)
             {
                 List<string> listSeq = hdnSequenceList.Value.Split(',').ToList();
 
