@@ -161,7 +161,8 @@ namespace LANVOLIO.UI
 
                 DropDownList ddlOperatorDeviceType = item.FindControl("rptddlOperatorDeviceType") as DropDownList;
                 BindDeviceType(ddlOperatorDeviceType);
-                ddlOperatorDeviceType.SelectedValue = otherOperator.DeviceTypeID;
+                if (ddlOperatorDeviceType.Items.FindByValue(otherOperator.DeviceTypeID) != null)
+                    ddlOperatorDeviceType.SelectedValue = otherOperator.DeviceTypeID;
 
                 DropDownList ddlOperatorDeviceStyle = item.FindControl("rptddlOperatorDeviceStyle") as DropDownList;
                 BindDeviceStyle(ddlOperatorDeviceStyle, Convert.ToInt32(otherOperator.DeviceTypeID));
@@ -169,8 +170,9 @@ namespace LANVOLIO.UI
                     ddlOperatorDeviceStyle.SelectedValue = otherOperator.DeviceStyle;
 
                 DropDownList ddlAccessoryType = item.FindControl("ddlAccessoryType") as DropDownList;
-                BindAccessoryType(ddlAccessoryType);
-                ddlAccessoryType.SelectedValue = otherOperator.AccessoryTypeID;
+                BindAccessoryType(ddlAccessoryType, Convert.ToInt32(ddlOperatorDeviceType.SelectedValue));
+                if (ddlAccessoryType.Items.FindByValue(otherOperator.AccessoryTypeID) != null)
+                    ddlAccessoryType.SelectedValue = otherOperator.AccessoryTypeID;
 
                 Button btnChangeStyleParamter = item.FindControl("btnChangeStyleParamter") as Button;
                 ddlOperatorDeviceType.Attributes.Add("onchange", "OnStyleParamter_Change('" + btnChangeStyleParamter.ClientID + "')");
@@ -318,7 +320,6 @@ namespace LANVOLIO.UI
 
                 if (operatorDetail != null)
                 {
-                    hdfSingOnFileOperatorID.Value = Convert.ToString(operatorDetail.ID);
                     OperatorSingonFile.Attributes.Add("onclick", "SignOnFile('" + hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ")");
 
                     OtherOperator newOperator = new OtherOperator();
@@ -459,8 +460,13 @@ namespace LANVOLIO.UI
 
         private void BindAccessoryType(DropDownList accessoryTypeDropdown)
         {
+            BindAccessoryType(accessoryTypeDropdown, Convert.ToInt32(ddlOperatorDeviceType.SelectedValue));
+        }
+
+        private void BindAccessoryType(DropDownList accessoryTypeDropdown, int deviceTypeID)
+        {
             AccessoryTypeEntity entity = new AccessoryTypeEntity();
-            accessoryTypeList = entity.OperatorAccessibleAccessoryTypeList(Convert.ToInt32(ddlOperatorDeviceType.SelectedValue)); 
+            accessoryTypeList = entity.OperatorAccessibleAccessoryTypeList(deviceTypeID); 
             accessoryTypeDropdown.Items.Clear();
 
             if (accessoryTypeList != null && accessoryTypeList.Count > 0)
@@ -895,15 +901,19 @@ namespace LANVOLIO.UI
                     newOperatorData.Weight = Convert.ToInt32(item.Weight);
                 }
 
-                if (item.DeviceTypeID != string.Empty)
+                if (item.DeviceTypeID != string.Empty && item.DeviceTypeID != "0")
                 {
                     newOperatorData.DeviceTypeID = Convert.ToInt32(item.DeviceTypeID);
                 }
+                else if (item.DeviceTypeID == "0")
+                    newOperatorData.DeviceTypeID = null;
                 newOperatorData.DeviceStyle = (string.IsNullOrEmpty(item.DeviceStyle) ? null : item.DeviceStyle);
-                if (item.AccessoryTypeID != string.Empty)
+                if (item.AccessoryTypeID != string.Empty && item.AccessoryTypeID != "0")
                 {
                     newOperatorData.AccessoryTypeID = Convert.ToInt32(item.AccessoryTypeID);
                 }
+                else if (item.AccessoryTypeID == "0")
+                    newOperatorData.AccessoryTypeID = null;
                 newOperatorData.IsSignOnFile = item.IsSignOnFile;
 
                 if (item.IsSignOnFile)
