@@ -126,7 +126,13 @@ namespace LANVOLIO.UI
             objOccupant.OperatorID = OperatorID;
             objOccupant.HeightFeet = Convert.ToInt32(this.ddlOccupantHeightft.SelectedValue);
             objOccupant.HeightInch = Convert.ToInt32(this.ddlOccupantHeightin.SelectedValue);
-            objOccupant.Weigth = txtOccupantWeight.Text.Trim() == string.Empty ? 0 : Convert.ToInt32(txtOccupantWeight.Text.Trim());
+            int weight = 0;
+            if (txtOccupantWeight.Text.Trim() != string.Empty && !int.TryParse(txtOccupantWeight.Text.Trim(), out weight))
+            {
+                CommonHelper.ShowMessage(MessageType.Error, "Please enter a valid whole number for weight.", divMsg, lblMsg);
+                return;
+            }
+            objOccupant.Weigth = weight;
             objOccupant.DeviceTypeID = this.ddlOccupantDeviceType.SelectedValue == "0" ? (int?)null : Convert.ToInt32(this.ddlOccupantDeviceType.SelectedValue);
             objOccupant.DeviceStyle = ddlOccupantDeviceStyle.SelectedIndex == 0 ? null : ddlOccupantDeviceStyle.SelectedValue;
             objOccupant.AccessoryTypeID = ddlOccupantAccessoryType.SelectedValue == "0" ? string.Empty : ddlOccupantAccessoryType.SelectedValue;
