@@ -188,7 +188,7 @@ namespace LANVOLIO.UI
                 DateTime dtActiveDate = Convert.ToDateTime(txtActivationDate.Text);
                 DateTime dtExpireDate = Convert.ToDateTime(txtExpirationDate.Text);
 
-                if (dtActiveDate == dtExpireDate)
+                if (dtActiveDate <= dtExpireDate)
                 {
                     dtExpireDate = dtExpireDate.AddHours(23);
                     dtExpireDate = dtExpireDate.AddMinutes(59);

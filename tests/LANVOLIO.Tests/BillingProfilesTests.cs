@@ -251,13 +251,19 @@ namespace LANVOLIO.Tests
         {
             string code = Unique("SUMMER");
             var c = SignedIn();
-            SitePage p = c.Click(c.Get("AddPromotion.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtName", "Summer" }, { "txtCode", code },
+            Func<string, string, SitePage> save = (promotionCode, expiration) => c.Click(c.Get("AddPromotion.aspx"), "btnSubmit", new Dictionary<string, string> { { "txtName", "Summer" }, { "txtCode", promotionCode },
                 { "txtDescription", "Summer deal" }, { "PromotionType", "rdDollarAmount" }, { "txtDollarAmount", "15" },
-                { "ddlDestination", Location.ToString() }, { "txtActivationDate", "06/01/2030" }, { "txtExpirationDate", "06/01/2030" } });
+                { "ddlDestination", Location.ToString() }, { "txtActivationDate", "06/01/2030" }, { "txtExpirationDate", expiration } });
+            SitePage p = save(code, "06/01/2030");
             Assert.True(p.Has("Record saved successfully."));
             Promotion saved = new LANVOLIOEntities().Promotions.Single(x => x.PromotionCode == code);
             Assert.True(saved.PromotionType && saved.PromotionFigure == 15 && saved.Enable && saved.LocationID == Location);
             Assert.Equal(new DateTime(2030, 6, 1, 23, 59, 59), saved.ExpirationDate);
+
+            // a later expiration date lasts to the end of its day as well
+            string later = Unique("SUMMER");
+            save(later, "06/30/2030");
+            Assert.Equal(new DateTime(2030, 6, 30, 23, 59, 59), new LANVOLIOEntities().Promotions.Single(x => x.PromotionCode == later).ExpirationDate);
         }
 
         [Fact]
