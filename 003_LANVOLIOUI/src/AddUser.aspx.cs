@@ -280,7 +280,7 @@ namespace LANVOLIO.UI
                 {
                     if (!LANVOLIO.UI.Helper.Authentication.HasLoggedUserAsSuperAdmin())
                     {
-                        Response.Redirect("NoAccess.aspx", false);
+                        Response.Redirect("NoAccess.aspx");
                         return;
                     }
                 }
