@@ -287,11 +287,11 @@ namespace LANVOLIO.UI
                         string nameA = CommonHelper.SetNameInFormate(customer.FirstName, Convert.ToString(customer.MiddleName), customer.LastName).Trim();
                         string nameB = CommonHelper.SetNameInFormate(txtFirstName.Text.Trim(), txtMiddleName.Text.Trim(), txtLastName.Text.Trim()).Trim();
                         // An order is split only when the typed cardholder name differs from the
-                        // order's customer and also matches another customer already on file. A
-                        // new name that matches nobody is charged to the current customer.
+                        // order's customer and matches no customer already on file. A new
+                        // customer is then created for that name.
                         if (nameA != nameB)
                         {
-                            if (customerEntity.CheckCustomerExistsByFirstAndLastName(txtFirstName.Text.Trim(), txtMiddleName.Text.Trim(), txtLastName.Text.Trim()))
+                            if (!customerEntity.CheckCustomerExistsByFirstAndLastName(txtFirstName.Text.Trim(), txtMiddleName.Text.Trim(), txtLastName.Text.Trim()))
                             {
                                 newOrderNeedtoSpilt = true;
                                 isExistingCustomer=true;
@@ -315,6 +315,13 @@ namespace LANVOLIO.UI
                         }
                         if (newOrderNeedtoSpilt)
                         {
+                            // Both location email templates are checked before anything is saved.
+                            var splitTemplateBal = new LocationReceiptTemplateEntity();
+                            if (orderForPayment != null && (string.IsNullOrEmpty(splitTemplateBal.GetLocationTemplateContent(orderForPayment.Location.LocationName, TemplateCode.MMSEmailTemplate)) || string.IsNullOrEmpty(splitTemplateBal.GetLocationTemplateContent(orderForPayment.Location.LocationName, TemplateCode.MMSEmailTemplateWithoutOrder))))
+                            {
+                                CommonHelper.ShowMessage(MessageType.Error, "Please configure order confirmation email", divMsg, lblMsg);
+                                return;
+                            }
 
                             CreateNewCustomer();
                             
@@ -337,9 +344,9 @@ namespace LANVOLIO.UI
                     var locationemailbal = new LocationReceiptTemplateEntity();
                     LocationReceiptTemplate locationEmailTemplate = new LocationReceiptTemplate();
                     string mmsOrder = locationemailbal.GetLocationTemplateContent(customerEquipmentOrder.Location.LocationName, TemplateCode.MMSEmailTemplate);
-                    // Both location email templates must exist before any charge is made. These
-                    // returns come after the split and new customer above have already been saved,
-                    // and before the card is charged.
+                    // Both location email templates must exist before any charge is made. When the
+                    // order was split, they were already checked on the original order before
+                    // anything was saved.
                     if (string.IsNullOrEmpty(mmsOrder))
                     {
                         CommonHelper.ShowMessage(MessageType.Error, "Please configure order confirmation email", divMsg, lblMsg);
