@@ -35,6 +35,8 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     returnURL = System.Web.HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
+                    if (!CommonHelper.IsLocalUrl(returnURL))
+                        returnURL = string.Empty;
                 }
                 else if (Request.UrlReferrer != null)
                 {
