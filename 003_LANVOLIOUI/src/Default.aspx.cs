@@ -494,7 +494,7 @@ namespace LANVOLIO.UI
                 CommonHelper.ShowMessage(MessageType.Success, "Your changes have been saved.", divMsg, lblMsg);
                 BindDashBoardData();
             }
-            else
+            else if (hdnDuplicateEmv.Value == "1")
                 CommonHelper.ShowMessage(MessageType.Success, "Your few record(s) have been saved and few can't be save because of same EMV assigned to multiple clients at the same time", divMsg, lblMsg);
         }
 
@@ -661,7 +661,8 @@ namespace LANVOLIO.UI
                                 if (ltrDepartureDate.Text != txtDepartureDate.Text || ltrDepartureTime.Text != txtDepartureTime.Text)
                                 {
                                     CommonHelper.ShowMessage(MessageType.Error, "You can't modify this order Departure date.", divMsg, lblMsg);
-                                    return false;
+                                    saveStatus = false;
+                                    continue;
 
                                 }
 
@@ -1207,7 +1208,19 @@ namespace LANVOLIO.UI
                 int? locationID = null;
                 int? locationIDFAO = null;
 
-                if (rdlTomorrowOrder.Checked)
+                if (ViewState["SearchType"].ToString() == "OpenOrder")
+                {
+                    if (rdlTomorrowOpenOrder.Checked)
+                    {
+                        fromDate = fromDate.AddDays(1);
+                    }
+                    else if (rdlDateOpenOrder.Checked)
+                    {
+                        fromDate = Convert.ToDateTime(txtOpenOrderFromDate.Text.Trim());
+                        toDate = Convert.ToDateTime(txtOpenOrderToDate.Text.Trim());
+                    }
+                }
+                else if (rdlTomorrowOrder.Checked)
                 {
                     fromDate = fromDate.AddDays(1);
                 }
