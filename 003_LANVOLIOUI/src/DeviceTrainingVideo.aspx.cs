@@ -162,15 +162,15 @@ namespace LANVOLIO.UI
 
             if (Convert.ToString(this.ViewState["Sortorder"]) == "ASC")
             {
-                var videoAsc = video.GetAllDeviceTrainingVideo().Skip(pageIndex * videoListCount).Take(videoListCount).ToList();
-                DeviceTrainingVideoList.DataSource = videoAsc.OrderBy(x => x.VideoName).ToList();
+                var videoAsc = video.GetAllDeviceTrainingVideo().OrderBy(x => x.VideoName).Skip(pageIndex * videoListCount).Take(videoListCount).ToList();
+                DeviceTrainingVideoList.DataSource = videoAsc;
                 PopulatePager(video.GetAllDeviceTrainingVideo().Count, pageIndex);
 
             }
             else
             {
-                var videoDesc = video.GetAllDeviceTrainingVideo().Skip(pageIndex * videoListCount).Take(videoListCount).ToList();
-                DeviceTrainingVideoList.DataSource = videoDesc.OrderByDescending(x => x.VideoName).ToList();
+                var videoDesc = video.GetAllDeviceTrainingVideo().OrderByDescending(x => x.VideoName).Skip(pageIndex * videoListCount).Take(videoListCount).ToList();
+                DeviceTrainingVideoList.DataSource = videoDesc;
                 PopulatePager(video.GetAllDeviceTrainingVideo().Count, pageIndex);
 
             }
