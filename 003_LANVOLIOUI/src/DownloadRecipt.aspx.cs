@@ -453,8 +453,8 @@ namespace LANVOLIO.UI
                 htmlContent = htmlContent.Replace("##RentalType##", Convert.ToString(data1[0].RentalType));
                 htmlContent = htmlContent.Replace("##CurrentDate##", DateTime.Now.ToString("MM/dd/yyyy"));
                 htmlContent = htmlContent.Replace("##OrderID##", new EquipmentOrderEntity().GetOrderIDWithPrefix(equipmentOrderID));
-                htmlContent = htmlContent.Replace("##BillTo##", Convert.ToString(data[0].CustomerFullName));
-                htmlContent = htmlContent.Replace("##OperatorName##", Convert.ToString(data1[0].OperatorOccupantName));
+                htmlContent = htmlContent.Replace("##BillTo##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CustomerFullName)));
+                htmlContent = htmlContent.Replace("##OperatorName##", HttpUtility.HtmlEncode(Convert.ToString(data1[0].OperatorOccupantName)));
                 htmlContent = htmlContent.Replace("##Location##", Convert.ToString(data1[0].LocationName));
                 htmlContent = htmlContent.Replace("##DeliveryFee##", "$" + Convert.ToString(DeliveryFee));
 
@@ -462,14 +462,14 @@ namespace LANVOLIO.UI
                 if (eodData.IsShippingAddress)
                 {
                     var shippingname = new StateEntity().GetStateByID(eodData.ShipStateID.Value);
-                    pickupAddress.Append(eodData.ShipAddress1 + ", ");
+                    pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress1) + ", ");
                     if (!string.IsNullOrEmpty(eodData.ShipAddress2))
                     {
-                        pickupAddress.Append(eodData.ShipAddress2 + ", ");
+                        pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress2) + ", ");
                     }
-                    pickupAddress.Append(eodData.ShipCity + ", ");
+                    pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipCity) + ", ");
                     pickupAddress.Append(shippingname.StateName + ", ");
-                    pickupAddress.Append(eodData.ShipZip);
+                    pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipZip));
                 }
                 else
                 {
@@ -523,19 +523,19 @@ namespace LANVOLIO.UI
 
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].Address1)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].Address1)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].Address1))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].Address2)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].Address2)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].Address2))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].CityStateZip)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].CityStateZip)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CityStateZip))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].PhoneNumber)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].PhoneNumber)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].PhoneNumber))));
                 }
 
                 if (isIncludedShippingAddress)
@@ -545,14 +545,14 @@ namespace LANVOLIO.UI
                         StringBuilder shippingAddress = new StringBuilder();
                         var shippingname = new StateEntity().GetStateByID(eodData.ShipStateID.Value);
 
-                        shippingAddress.Append(eodData.ShipAddress1 + ", ");
+                        shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress1) + ", ");
                         if (!string.IsNullOrEmpty(eodData.ShipAddress2))
                         {
-                            shippingAddress.Append(eodData.ShipAddress2 + ", ");
+                            shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress2) + ", ");
                         }
-                        shippingAddress.Append(eodData.ShipCity + ", ");
+                        shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipCity) + ", ");
                         shippingAddress.Append(shippingname.StateName + ", ");
-                        shippingAddress.Append(eodData.ShipZip);
+                        shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipZip));
 
                         htmlContent = htmlContent.Replace("##ShippingAddress##", "<span style=font-weight:bold;>Shipping Address</span><br/>" + shippingAddress.ToString());
                     }
@@ -565,15 +565,15 @@ namespace LANVOLIO.UI
                             billAddress.Append(customerShippingAddressAppend.Replace("##itemToReplace##", "<br><b>Shipping Address</b>"));
                             if (!string.IsNullOrEmpty(Convert.ToString(data[0].ShipAddress1)))
                             {
-                                billAddress.Append(customerShippingAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].ShipAddress1)));
+                                billAddress.Append(customerShippingAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].ShipAddress1))));
                             }
                             if (!string.IsNullOrEmpty(Convert.ToString(data[0].ShipAddress2)))
                             {
-                                billAddress.Append(customerShippingAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].ShipAddress2)));
+                                billAddress.Append(customerShippingAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].ShipAddress2))));
                             }
                             if (!string.IsNullOrEmpty(Convert.ToString(data[0].ShipCityStateZip)))
                             {
-                                billAddress.Append(customerShippingAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].ShipCityStateZip)));
+                                billAddress.Append(customerShippingAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].ShipCityStateZip))));
                             }
                         }
 
@@ -589,8 +589,9 @@ namespace LANVOLIO.UI
                 UpdateEquipmentOrderData(orderItemID);
                 CodeForHIQPDFGenrate(htmlContent, fileName);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CommonHelper.ShowMessage(MessageType.Failer, "Error at Generate Order Receipt : " + ex.Message, divMsg, lblMsg);
             } 
         }
 
@@ -609,9 +610,9 @@ namespace LANVOLIO.UI
                 htmlContent = htmlContent.Replace("##RentalType##", Convert.ToString(data1[0].RentalType));
                 htmlContent = htmlContent.Replace("##CurrentDate##", DateTime.Now.ToString("MM/dd/yyyy"));
                 htmlContent = htmlContent.Replace("##OrderID##", new EquipmentOrderEntity().GetOrderIDWithPrefix(equipmentOrderID));
-                htmlContent = htmlContent.Replace("##BillToComp##", Convert.ToString(data[0].CompFullName));
-                htmlContent = htmlContent.Replace("##BillTo##", "<br/>" + Convert.ToString(data[0].CustomerFullName));
-                htmlContent = htmlContent.Replace("##OperatorName##", Convert.ToString(data1[0].OperatorOccupantName));
+                htmlContent = htmlContent.Replace("##BillToComp##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CompFullName)));
+                htmlContent = htmlContent.Replace("##BillTo##", "<br/>" + HttpUtility.HtmlEncode(Convert.ToString(data[0].CustomerFullName)));
+                htmlContent = htmlContent.Replace("##OperatorName##", HttpUtility.HtmlEncode(Convert.ToString(data1[0].OperatorOccupantName)));
                 htmlContent = htmlContent.Replace("##Location##", Convert.ToString(data1[0].LocationName));
                 htmlContent = htmlContent.Replace("##Arrival##", string.IsNullOrEmpty(Convert.ToString(data1[0].ArrivalDate)) ? "" : data1[0].ArrivalDate.ToString("MM-dd-yyyy hh:mm tt"));
                 htmlContent = htmlContent.Replace("##Departure##", string.IsNullOrEmpty(Convert.ToString(data1[0].DepartureDate)) ? "" : data1[0].DepartureDate.ToString("MM-dd-yyyy hh:mm tt"));
@@ -629,14 +630,14 @@ namespace LANVOLIO.UI
                 if (eodData.IsShippingAddress)
                 {
                     var shippingname = new StateEntity().GetStateByID(eodData.ShipStateID.Value);
-                    pickupAddress.Append(eodData.ShipAddress1 + ", ");
+                    pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress1) + ", ");
                     if (!string.IsNullOrEmpty(eodData.ShipAddress2))
                     {
-                        pickupAddress.Append(eodData.ShipAddress2 + ", ");
+                        pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress2) + ", ");
                     }
-                    pickupAddress.Append(eodData.ShipCity + ", ");
+                    pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipCity) + ", ");
                     pickupAddress.Append(shippingname.StateName + ", ");
-                    pickupAddress.Append(eodData.ShipZip);
+                    pickupAddress.Append(HttpUtility.HtmlEncode(eodData.ShipZip));
                 }
                 else
                 {
@@ -654,14 +655,14 @@ namespace LANVOLIO.UI
                     StringBuilder shippingAddress = new StringBuilder();
                     var shippingname = new StateEntity().GetStateByID(eodData.ShipStateID.Value);
 
-                    shippingAddress.Append(eodData.ShipAddress1 + ", ");
+                    shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress1) + ", ");
                     if (!string.IsNullOrEmpty(eodData.ShipAddress2))
                     {
-                        shippingAddress.Append(eodData.ShipAddress2 + ", ");
+                        shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipAddress2) + ", ");
                     }
-                    shippingAddress.Append(eodData.ShipCity + ", ");
+                    shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipCity) + ", ");
                     shippingAddress.Append(shippingname.StateName + ", ");
-                    shippingAddress.Append(eodData.ShipZip);
+                    shippingAddress.Append(HttpUtility.HtmlEncode(eodData.ShipZip));
 
                     htmlContent = htmlContent.Replace("##ShippingAddress##", "<span style=font-weight:bold;>Shipping Address</span><br/>" + shippingAddress.ToString());
                 }
@@ -674,19 +675,19 @@ namespace LANVOLIO.UI
                 var customerAddressAppend = "##itemToReplace##<br />";
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].Address1)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].Address1)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].Address1))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].Address2)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].Address2)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].Address2))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].CityStateZip)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].CityStateZip)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CityStateZip))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].PhoneNumber)))
                 {
-                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].PhoneNumber)));
+                    billAddress.Append(customerAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].PhoneNumber))));
                 }
 
                 htmlContent = htmlContent.Replace("##BillToAddress##", Convert.ToString(billAddress));
@@ -695,19 +696,19 @@ namespace LANVOLIO.UI
                 var companyAddressAppend = "##itemToReplace##<br />";
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].CompAddress1)))
                 {
-                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].CompAddress1)));
+                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CompAddress1))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].CompAddress2)))
                 {
-                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].CompAddress2)));
+                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CompAddress2))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].CompCityStateZip)))
                 {
-                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].CompCityStateZip)));
+                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CompCityStateZip))));
                 }
                 if (!string.IsNullOrEmpty(Convert.ToString(data[0].CompPhoneNumber)))
                 {
-                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", Convert.ToString(data[0].CompPhoneNumber)));
+                    billAddressComp.Append(companyAddressAppend.Replace("##itemToReplace##", HttpUtility.HtmlEncode(Convert.ToString(data[0].CompPhoneNumber))));
                 }
 
                 htmlContent = htmlContent.Replace("##BillToCompAddress##", Convert.ToString(billAddressComp));
@@ -715,8 +716,9 @@ namespace LANVOLIO.UI
                 CodeForHIQPDFGenrate(htmlContent, fileName);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CommonHelper.ShowMessage(MessageType.Failer, "Error at Generate Order Receipt : " + ex.Message, divMsg, lblMsg);
             }
         }
 
@@ -761,7 +763,7 @@ namespace LANVOLIO.UI
             decimal totalPriceValue = 0.00m;
             decimal taxPercent = 0.00m;
             decimal deliveryFee= 0.00m;
-            int bounceBackOff = 0;
+            decimal bounceBackOff = 0;
             try
             {
                 if (calculationFor.ToLower() == "subtotal")
@@ -773,6 +775,7 @@ namespace LANVOLIO.UI
                     if (!string.IsNullOrEmpty(extPriceValue))
                     {
                         priceValue = decimal.Parse(extPriceValue);
+                        totalvalue = priceValue;
                         if (!string.IsNullOrEmpty(percentageOffValue))
                         {
                             percentageOff = decimal.Parse(percentageOffValue);
@@ -793,7 +796,7 @@ namespace LANVOLIO.UI
                         priceValue = decimal.Parse(extPriceValue) + deliveryFee;
                         percentageOff = decimal.Parse(percentageOffValue);
                         taxPercent = decimal.Parse(taxPercentValue);
-                        bounceBackOff = int.Parse(bounceBackOffValue);
+                        bounceBackOff = string.IsNullOrEmpty(bounceBackOffValue) ? 0 : decimal.Parse(bounceBackOffValue);
 
                         if (bounceBackOff == 0)
                         {
