@@ -51,10 +51,11 @@ namespace LANVOLIO.UI.Helper
 
         protected override object LoadPageStateFromPersistenceMedium()
         {
-            byte[] viewStateArray =
-                Convert.FromBase64String(Request.Form[ "__VSTATE" ]);
-            viewStateArray = Decompress(viewStateArray);
             LosFormatter formatter = new LosFormatter(true, ViewStateMacKeyModifier);
+            string compressedState = (string)formatter.Deserialize(Request.Form[ "__VSTATE" ]);
+            byte[] viewStateArray =
+                Convert.FromBase64String(compressedState);
+            viewStateArray = Decompress(viewStateArray);
             return formatter.Deserialize(Convert.ToBase64String(viewStateArray));
         }
 
@@ -67,8 +68,10 @@ namespace LANVOLIO.UI.Helper
             byte[] viewStateArray = Convert.FromBase64String(writer.ToString());
             viewStateArray = Compress(viewStateArray);
 
+            StringWriter signedWriter = new StringWriter();
+            formatter.Serialize(signedWriter, Convert.ToBase64String(viewStateArray));
             ScriptManager.RegisterHiddenField(this,"__VSTATE",
-                Convert.ToBase64String(viewStateArray));
+                signedWriter.ToString());
         }
 
         private ObjectStateFormatter _formatter = new ObjectStateFormatter();
