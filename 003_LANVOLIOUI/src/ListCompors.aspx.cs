@@ -14,11 +14,13 @@ namespace LANVOLIO.UI
     public partial class ListCompors : System.Web.UI.Page
     {
         /// <summary>
-        /// Static, so the value is shared by every request and user of this page, not held per page
-        /// instance; a search by one user changes the return link built for others until it is set
-        /// again.
+        /// Kept in view state, so each user's return link follows only that user's own search.
         /// </summary>
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
 
         /*******************************************************************************
         * Event Name : Page-Load                       
