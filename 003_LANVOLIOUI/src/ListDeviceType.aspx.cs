@@ -79,7 +79,7 @@ namespace LANVOLIO.UI
             SMSNotificationConfiguration objConfiguration = new OrderNotificationEntity().GetOrderNotificationConfiguration();
             string availableElectricDevices = objConfiguration.ElectricDeviceId;
             List<string> existingIdList = new List<string>();
-            existingIdList = !string.IsNullOrEmpty(availableElectricDevices) && availableElectricDevices.Length > 1?
+            existingIdList = !string.IsNullOrEmpty(availableElectricDevices) ?
                 availableElectricDevices.Split(',').ToList<string>() : new List<string>(); ;
             List<string> newAllowedIdList = new List<string>();
             newAllowedIdList = Convert.ToString(allowedIDs).Split(',').ToList<string>();
