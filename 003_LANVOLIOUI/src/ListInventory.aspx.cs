@@ -15,7 +15,11 @@ namespace LANVOLIO.UI
 {
     public partial class ListInventory : System.Web.UI.Page
     {
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
         protected void Page_Load(object sender, EventArgs e)
         {
             if (Authentication.HasLoggedUserAsDriver())
@@ -229,6 +233,10 @@ namespace LANVOLIO.UI
         private string GetAllLocationIds()
         {
             string strLocationIds = string.Empty;
+            if (!string.IsNullOrEmpty(ddlLocation.SelectedValue) && ddlLocation.SelectedValue != "0")
+            {
+                return ddlLocation.SelectedValue;
+            }
             foreach (ListItem li in ddlLocation.Items)
             {
                 if (string.IsNullOrEmpty(strLocationIds))
