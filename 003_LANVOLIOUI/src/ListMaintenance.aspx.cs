@@ -128,7 +128,7 @@ namespace LANVOLIO.UI
         /// </summary>
         protected void ddlParentLocation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int LocationId = Convert.ToInt32(this.ddlParentLocation.SelectedValue);
+            int LocationId = Convert.ToInt32(GetSelectedParentLocationId());
             List<DeviceType> deviceType = new DeviceTypeEntity().GetAllDeviceType(LocationId);
             this.ddlDeviceType.Items.Clear();
             if (deviceType != null && deviceType.Count > 0)
@@ -177,8 +177,13 @@ namespace LANVOLIO.UI
             e.InputParameters["sortDirection"] = ViewState["AscDesc"].ToString();
             e.InputParameters["searchText"] = this.txtSearchText.Text.Trim();
 
-            e.InputParameters["ParentLocationId"] = Convert.ToInt64(this.ddlParentLocation.SelectedValue);
+            e.InputParameters["ParentLocationId"] = GetSelectedParentLocationId();
             e.InputParameters["DeviceTypeId"] = Convert.ToInt64(this.ddlDeviceType.SelectedValue);
+        }
+        private long GetSelectedParentLocationId()
+        {
+            long id;
+            return long.TryParse(this.ddlParentLocation.SelectedValue, out id) ? id : 0;
         }
         #endregion
         protected void btnNewTemplate_Click(object sender, EventArgs e)
@@ -418,7 +423,7 @@ namespace LANVOLIO.UI
         }
         protected void btnExport_Click(object sender, EventArgs e)
         {
-            long parentLocationId = Convert.ToInt64(ddlParentLocation.SelectedValue);
+            long parentLocationId = GetSelectedParentLocationId();
             long deviceTypeId = Convert.ToInt64(ddlDeviceType.SelectedValue);
             string Search = this.txtSearchText.Text.Trim();
             string str = string.Empty;
