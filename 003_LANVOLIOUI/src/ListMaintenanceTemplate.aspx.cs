@@ -19,10 +19,13 @@ namespace LANVOLIO.UI
     public partial class ListMaintenanceTemplate : System.Web.UI.Page
     {
         /// <summary>
-        /// Static field, so one value is shared by every request and user of this page; each load
-        /// or search overwrites it for all of them.
+        /// Kept in view state, so each load or search sets it for the current user only.
         /// </summary>
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
         #region [ Events ]
 
         #region [ Page Events ]
