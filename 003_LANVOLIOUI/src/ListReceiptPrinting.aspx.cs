@@ -20,10 +20,13 @@ namespace LANVOLIO.UI
         /// </summary>
         private DateTime currentLocalTime = DateTime.Now;
         /// <summary>
-        /// Static, so this value is shared by every request and user of the page, not kept per page
-        /// instance.
+        /// Kept in view state, so each user's links carry only that user's own filter.
         /// </summary>
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
         protected void Page_Load(object sender, EventArgs e)
         {
             if (CommonLogic.GetConfigValue("UseESTTime").ToLower() == "yes")
