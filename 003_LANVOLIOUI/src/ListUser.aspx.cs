@@ -16,7 +16,11 @@ namespace LANVOLIO.UI
 {
     public partial class ListUser : System.Web.UI.Page
     {
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
 
         protected void Page_Load(object sender, EventArgs e)
         {
