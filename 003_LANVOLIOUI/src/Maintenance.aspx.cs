@@ -210,7 +210,8 @@ namespace LANVOLIO.UI
         }
         protected void ddlParentLocation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            var DeviceTypeId = Convert.ToInt32(ddlParentLocation.SelectedValue);
+            int DeviceTypeId;
+            int.TryParse(ddlParentLocation.SelectedValue, out DeviceTypeId);
             var deviceTypes = new DeviceTypeEntity().GetAllDeviceType(DeviceTypeId);
             ddlDeviceType.Items.Clear();
             if (deviceTypes != null && deviceTypes.Count > 0)
