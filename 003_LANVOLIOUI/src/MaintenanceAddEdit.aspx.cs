@@ -97,7 +97,7 @@ namespace LANVOLIO.UI
                     lstMaintenanceFormColumn = objMaintenanceForm.MaintenanceFormColumns.ToList();
                     if (IsDefaultTemplate == 1 && Convert.ToInt32(Request.QueryString["dtID"]) > 0)
                     {
-                        Session["lstMaintenanceFormColumn_" + MFId.ToString() + "_" + Convert.ToInt32(Request.QueryString["dtID"]).ToString()] = lstMaintenanceFormColumn;
+                        Session["lstMaintenanceFormColumn_" + Convert.ToInt32(Session["FirstMaintenanceFormId"]).ToString() + "_" + Convert.ToInt32(Request.QueryString["dtID"]).ToString()] = lstMaintenanceFormColumn;
                     }
                     else if (IsDefaultTemplate == 0 && Convert.ToInt32(Request.QueryString["parentLocationId"]) > 0 && Convert.ToInt32(Request.QueryString["deviceTypeId"]) > 0)
                     {
