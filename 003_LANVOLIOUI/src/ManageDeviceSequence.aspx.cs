@@ -12,8 +12,8 @@ namespace LANVOLIO.UI
 {
     public partial class ManageDeviceSequence : System.Web.UI.Page
     {
-        public static int locationId;
-        public static List<ManageDeviceSequenceModel> lstManageDeviceSequenceModel;
+        public int locationId;
+        public List<ManageDeviceSequenceModel> lstManageDeviceSequenceModel;
 
         protected void Page_Load(object sender, EventArgs e)
         {
