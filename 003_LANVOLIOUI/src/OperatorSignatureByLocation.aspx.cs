@@ -24,12 +24,8 @@ namespace LANVOLIO.UI
     {
         #region Declaration
         long operatorID;
-        private static bool isDefault = false;
-        private static long customerID = 0;
         private static bool isAdditional = false;
         bool isSuperAdmin;
-        public static List<SignOnFileDeviceMappingRevised> signOnFileDeviceMapping = new List<SignOnFileDeviceMappingRevised>();
-        public static List<SignOnFileDeviceMappingRevised> signOnFileDeviceMapping1 = new List<SignOnFileDeviceMappingRevised>();
         #endregion
         #region Events
         /// <summary>
@@ -49,13 +45,15 @@ namespace LANVOLIO.UI
             {
                 hdnOperatorID.Value = Convert.ToString(0);
             }
+            Session["OperatorSignatureByLocation.isDefault"] = false;
+            Session["OperatorSignatureByLocation.customerID"] = 0L;
             if (!String.IsNullOrEmpty(CommonLogic.QueryString("isdefault")))
             {
-                isDefault = Convert.ToBoolean(CommonLogic.QueryString("isdefault"));
+                Session["OperatorSignatureByLocation.isDefault"] = Convert.ToBoolean(CommonLogic.QueryString("isdefault"));
             }
             if (!String.IsNullOrEmpty(CommonLogic.QueryString("customerID")))
             {
-                customerID = Convert.ToInt32(CommonLogic.QueryString("customerID"));
+                Session["OperatorSignatureByLocation.customerID"] = Convert.ToInt32(CommonLogic.QueryString("customerID"));
             }
             if (!String.IsNullOrEmpty(CommonLogic.QueryString("isAdditional")))
             {
@@ -179,6 +177,8 @@ namespace LANVOLIO.UI
         private static long CreateOperator()
         {
             var operatorBLE = new OperatorEntity();
+            bool isDefault = Convert.ToBoolean(HttpContext.Current.Session["OperatorSignatureByLocation.isDefault"]);
+            long customerID = Convert.ToInt64(HttpContext.Current.Session["OperatorSignatureByLocation.customerID"]);
             Operator op = new Operator();
             op.LastName = "testopt";
             op.FirstName = "";
@@ -208,7 +208,7 @@ namespace LANVOLIO.UI
             SignOnFileDataDto res = new SignOnFileDataDto();
             var signOnFileDeviceMappingEntity = new OperatorSignOnFileEntity();
             List<OperatorSignOnFileLocationData> LstOnFileData = new List<OperatorSignOnFileLocationData>();
-            LstOnFileData = signOnFileDeviceMappingEntity.GetOperatorSignOnFileLocationData(operatorID, Convert.ToBoolean(IsSuperAdmin), Authentication.GetLoggedUserID(), operatorSignOnFileID);
+            LstOnFileData = signOnFileDeviceMappingEntity.GetOperatorSignOnFileLocationData(operatorID, Authentication.HasLoggedUserAsSuperAdmin(), Authentication.GetLoggedUserID(), operatorSignOnFileID);
             List<MergeLocationDevice> lstMergeLocation = new List<MergeLocationDevice>();
             if (LstOnFileData != null)
             {
@@ -218,7 +218,7 @@ namespace LANVOLIO.UI
                     result = result + "," + item.RentalSiteLocationID.ToString();
                 }
 
-                signOnFileDeviceMapping = signOnFileDeviceMappingEntity.GetSignOnFileDeviceMappingData(result,operatorSignOnFileID);
+                var signOnFileDeviceMapping = signOnFileDeviceMappingEntity.GetSignOnFileDeviceMappingData(result,operatorSignOnFileID);
 
 
                 foreach (var item in LstOnFileData)
@@ -229,7 +229,7 @@ namespace LANVOLIO.UI
                     objMergeLocation.LName = item.LocationName;
                     objMergeLocation.RSLID = item.RentalSiteLocationID;
 
-                    signOnFileDeviceMapping1 = (signOnFileDeviceMapping.Where(x => x.RentalLocationID == item.RentalSiteLocationID).ToList());
+                    var signOnFileDeviceMapping1 = (signOnFileDeviceMapping.Where(x => x.RentalLocationID == item.RentalSiteLocationID).ToList());
 
                     foreach (var item1 in signOnFileDeviceMapping1)
                     {
@@ -256,7 +256,7 @@ namespace LANVOLIO.UI
             return res;
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static long SaveOperatorSignOnFileData(string LocationDevice, long operatorID, string SignDate, int OperatorSignOnFileID)
         {
             try
@@ -324,7 +324,7 @@ namespace LANVOLIO.UI
                 {
                     WriteLog("Exception Inner Message as " + ex.InnerException.Message);
                 }
-                return operatorID;
+                throw;
             }
         }
 
