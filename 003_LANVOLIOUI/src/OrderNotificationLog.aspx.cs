@@ -192,12 +192,11 @@ namespace LANVOLIO.UI
             long operatorId = !string.IsNullOrEmpty(Convert.ToString(Request.QueryString["operatorId"])) && Convert.ToString(Request.QueryString["operatorId"]) != "undefined" ? Convert.ToInt32(Request.QueryString["operatorId"]) : 0;
 
             List<NotificationLogMapper> lstorderNotificationLog = new List<NotificationLogMapper>();
-            lstorderNotificationLog = new OrderNotificationLogEntity().GetUserNotificationLog(isOperator? operatorId:customerId, isOperator, searchAttestation.Value.Trim(), operatorId);
+            lstorderNotificationLog = !string.IsNullOrEmpty(Convert.ToString(Request.QueryString["isCompor"])) ? new OrderNotificationLogEntity().GetComporNotificationLog(customerId, searchAttestation.Value.Trim()) : new OrderNotificationLogEntity().GetUserNotificationLog(isOperator? operatorId:customerId, isOperator, searchAttestation.Value.Trim(), operatorId);
             lstorderNotificationLog = ModifyList(lstorderNotificationLog);
             var table = CommonLogic.GetMyTable<NotificationLogMapper>(lstorderNotificationLog, new Func<NotificationLogMapper, Object>[] {
                                                                                  y => y.CreatedDateTime,
-                                                                                 y => y.ID,
-                                                                                 y => y.OrderID,
+                                                                                 y => y.FormatedOrderID,
                                                                                  y => y.NotificationContent,
                                                                                  y => y.NotificationType
             });
