@@ -72,7 +72,7 @@ namespace LANVOLIO.UI
         {
             // Rebuilt before the data is fetched so the detail link always carries the filters
             // that were just submitted.
-            hfRealTimeInventoryDetailURL.Value = "RealTimeInventoryDetail.aspx?deviceTypeID=" + ddlDeviceType.SelectedValue + "&styleName=" + ddlDeviceStyle.SelectedValue + "&arrivalDate=" + txtArrivalDate.Text + "&arrivalTime=" + txtArrivalTime.Text +
+            hfRealTimeInventoryDetailURL.Value = "RealTimeInventoryDetail.aspx?deviceTypeID=" + ddlDeviceType.SelectedValue + "&styleName=" + (ddlDeviceStyle.SelectedValue == " " ? ddlDeviceStyle.SelectedValue : ddlDeviceStyle.SelectedItem.Text) + "&arrivalDate=" + txtArrivalDate.Text + "&arrivalTime=" + txtArrivalTime.Text +
                 "&departureDate=" + txtDepartureDate.Text + "&departureTime=" + txtDepartureTime.Text;
 
             //Get Real Time Available Inventory
@@ -204,6 +204,11 @@ namespace LANVOLIO.UI
             if (!string.IsNullOrEmpty(ddlParentLocation.SelectedValue))
             {
                 parentLocationID = Convert.ToString(ddlParentLocation.SelectedValue);
+            }
+            else if (!Authentication.HasLoggedUserAsSuperAdmin())
+            {
+                this.ViewState["RealTimeAvailableInventory"] = null;
+                return;
             }
 
             String styleName = "";
