@@ -86,8 +86,8 @@ namespace LANVOLIO.UI
             rptvwrArrivalList.LocalReport.DataSources.Add(dataSource);
 
             List<ReportParameter> lstReportParameter = new List<ReportParameter>();
-            // SelectedItem is null when no locations were bound, which makes this line throw.
-            lstReportParameter.Add(new ReportParameter("LocationName", ddlLocation.SelectedItem.Text));
+            // SelectedItem is null when no locations were bound, so an empty name is passed then.
+            lstReportParameter.Add(new ReportParameter("LocationName", ddlLocation.SelectedItem != null ? ddlLocation.SelectedItem.Text : string.Empty));
             lstReportParameter.Add(new ReportParameter("ArrivalDate", Convert.ToDateTime(txtArrivalDate.Text).ToString()));
             lstReportParameter.Add(new ReportParameter("LANVOLIOTitle", CommonLogic.GetConfigValue("LANVOLIOTitle")));
 
