@@ -78,9 +78,10 @@ namespace LANVOLIO.UI
                 fromDate = Convert.ToDateTime(txtFromDate.Text);
             }
 
-            if (!string.IsNullOrEmpty(txtToDate.Text))
+            DateTime parsedToDate;
+            if (!string.IsNullOrEmpty(txtToDate.Text) && DateTime.TryParse(txtToDate.Text, out parsedToDate))
             {
-                toDate = Convert.ToDateTime(txtToDate.Text);
+                toDate = parsedToDate;
             }
 
             // Index 0 is the "All Destination" entry, so it leaves the location filter null.
@@ -107,6 +108,7 @@ namespace LANVOLIO.UI
             ReportDataSource reportDataSource = new ReportDataSource("SaleTaxDataSet", customerList);
             rptvwrSaleTax.LocalReport.EnableHyperlinks = true;
             rptvwrSaleTax.LocalReport.DataSources.Add(reportDataSource);
+            rptvwrSaleTax.LocalReport.Refresh();
         }
         #region ControlsEvents
         /// <summary>

@@ -83,6 +83,11 @@ namespace Microsoft.Reporting.WebForms
             }
         }
 
+        /// <summary>Nothing to redo: the stand-in reads the data sources each time it renders.</summary>
+        public void Refresh()
+        {
+        }
+
         /// <summary>Renders the report; "PDF" is the only format the pages ask for.</summary>
         public byte[] Render(string format, string deviceInfo, out string mimeType, out string encoding, out string fileNameExtension, out string[] streams, out Warning[] warnings)
         {
