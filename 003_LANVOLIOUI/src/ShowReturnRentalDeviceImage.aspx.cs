@@ -67,6 +67,11 @@ namespace LANVOLIO.UI
                 foreach (var file in files)
                 {
                     var doc = Path.GetFileName(file.FullName);
+                    string idText = Convert.ToString(OrderID);
+                    if (doc.Length > idText.Length && char.IsDigit(doc[idText.Length]))
+                    {
+                        continue;
+                    }
                     RentalImage.ImageUrl = returnFilePathFromWebRootUrl + doc;
                     imagename.Value = doc;
                     break;
