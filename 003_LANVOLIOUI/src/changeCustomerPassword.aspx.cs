@@ -54,7 +54,7 @@ namespace LANVOLIO.UI
         {
             try
             {
-                string pass = firstName + lastName + todayDate + lastChar;
+                string pass = firstName + lastName + Guid.NewGuid().ToString("N") + lastChar;
                 CustomerEntity customerEntity = new CustomerEntity();
                 return customerEntity.ChangeCustomerPassword(customerID, pass);
             }

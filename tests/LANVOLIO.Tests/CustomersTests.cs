@@ -472,7 +472,9 @@ namespace LANVOLIO.Tests
 
             SiteClient client = SignedIn();
             Has("Success", client.Click(client.Get("changeCustomerPassword.aspx"), "submit").Html);
-            Assert.Equal("Pat" + customer.LastName + DateTime.Now.ToString("yyyyMMdd") + "12#", Cryptography.DecryptStringAES(Reload(customer.ID).Password, Secret));
+            string password = Cryptography.DecryptStringAES(Reload(customer.ID).Password, Secret);
+            Assert.Equal("Pat" + customer.LastName + "12#", password.Remove(("Pat" + customer.LastName).Length, 32));
+            Assert.DoesNotContain(DateTime.Now.ToString("yyyyMMdd"), password);
         }
 
         [Fact]
