@@ -664,14 +664,13 @@ namespace LANVOLIO.UI
                 newCustomer.AlterHomeNumber = "(" + txtAlternateHomeAreaCode.Text.Trim() + ")" + txtAlternateHomePhone1.Text.Trim() + "-" + txtAlternateHomePhone2.Text.Trim();
             }
 
-            string today = System.DateTime.Now.ToString("yyyyMMdd");
             string month = "12#";
             string operatorfname = txtFirstName.Text.Length >= 2 ? txtFirstName.Text.Substring(0, 2) : txtFirstName.Text;
             string operatorlname = txtLastName.Text.Length >= 2 ? txtLastName.Text.Substring(0, 2) : txtLastName.Text;
             if (operatorfname == "") operatorfname = "AB";
             if (operatorlname == "") operatorlname = "YZ";
 
-            string password1 = operatorfname + operatorlname + today + month;
+            string password1 = operatorfname + operatorlname + Guid.NewGuid().ToString("N") + month;
 
             newCustomer.Password = Cryptography.EncryptStringAES(password1, CommonLogic.GetConfigValue("sharedSecret"));
 

@@ -61,7 +61,6 @@ namespace LANVOLIO.UI
             obj.IsCompleted = false;
             obj.CreatedBy = Helper.Authentication.GetLoggedUserID();
 
-            string strDatestring = System.DateTime.Now.ToString("yyyyMMdd");
             string strpassKey = "12#";
             string strFirstChar = txtFirstName.Text.Substring(0, Math.Min(2, txtFirstName.Text.Length));  //extract first 2 characters of firstname
 
@@ -76,7 +75,7 @@ namespace LANVOLIO.UI
             {
                 strLastChar = "YZ";
             }
-            string CombineText = strFirstChar + strLastChar + strDatestring + strpassKey;
+            string CombineText = strFirstChar + strLastChar + Guid.NewGuid().ToString("N") + strpassKey;
             string sharedSecret;
             sharedSecret = LANVOLIO.Utility.CommonLogic.GetConfigValue("sharedSecret");
             obj.Password = Cryptography.EncryptStringAES(CombineText, sharedSecret);

@@ -390,7 +390,7 @@ namespace LANVOLIO.UI
 
         private string GetNewPassword()
         {
-            string newPassword = Guid.NewGuid().ToString().Substring(0, 6);
+            string newPassword = Guid.NewGuid().ToString("N");
             if (!isAlphaNumeric(newPassword))
             {
                 byte[] randomByte = new byte[1];

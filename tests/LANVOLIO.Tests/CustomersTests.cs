@@ -312,7 +312,7 @@ namespace LANVOLIO.Tests
         // AddQuickCustomer and AddQuickCustomerPop
 
         [Fact]
-        public void AddQuickCustomerAddsAPayorWithAPasswordFromNameAndDate()
+        public void AddQuickCustomerAddsAPayorWithAPasswordFromNameAndARandomPart()
         {
             string lastName = Unique("Quick");
             string[] cell = Phone();
@@ -324,7 +324,9 @@ namespace LANVOLIO.Tests
             });
             Assert.EndsWith("/ListCustomer.aspx", page.Url.AbsolutePath);
             Customer customer = new LANVOLIOEntities().Customers.Single(x => x.LastName == lastName);
-            Assert.Equal("QuQu" + DateTime.Now.ToString("yyyyMMdd") + "12#", Cryptography.DecryptStringAES(customer.Password, Secret));
+            string password = Cryptography.DecryptStringAES(customer.Password, Secret);
+            Assert.Equal("QuQu12#", password.Remove(4, 32));
+            Assert.DoesNotContain(DateTime.Now.ToString("yyyyMMdd"), password);
             Assert.Equal("(" + cell[0] + ")" + cell[1] + "-" + cell[2], customer.CellNumber);
         }
 
