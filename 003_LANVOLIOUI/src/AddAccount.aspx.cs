@@ -56,6 +56,10 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     referenceURL = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
+                    if (!CommonHelper.IsLocalUrl(referenceURL))
+                    {
+                        referenceURL = string.Empty;
+                    }
                 }
 
                 // OnClientClick is kept in view state, so setting it on the first load is enough.

@@ -106,8 +106,7 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     urlplitReturn = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
-                    Uri returnUri;
-                    if (Uri.TryCreate(urlplitReturn, UriKind.Absolute, out returnUri) && returnUri.Scheme != Uri.UriSchemeHttp && returnUri.Scheme != Uri.UriSchemeHttps)
+                    if (!CommonHelper.IsLocalUrl(urlplitReturn))
                     {
                         urlplitReturn = string.Empty;
                     }

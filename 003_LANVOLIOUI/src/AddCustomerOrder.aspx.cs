@@ -280,7 +280,7 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     string returnURL = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
-                    if (IsLocalUrl(returnURL))
+                    if (Helper.CommonHelper.IsLocalUrl(returnURL))
                     {
                         backFromPageURL = returnURL;
                     }
@@ -310,30 +310,6 @@ namespace LANVOLIO.UI
             }
         }
 
-        /// <summary>
-        /// A return URL is accepted only if it has no control characters, resolves against the
-        /// current request URL, uses http or https, and has the same host and port as this request.
-        /// For example, "/UI/Search.aspx" resolves to this site and is accepted, while
-        /// "//other.host/x" resolves to another authority and is refused.
-        /// </summary>
-        private bool IsLocalUrl(string url)
-        {
-            if (string.IsNullOrEmpty(url) || url.Any(char.IsControl))
-            {
-                return false;
-            }
-
-            Uri resolved;
-            if (!Uri.TryCreate(Request.Url, url, out resolved))
-            {
-                return false;
-            }
-
-            // The Authority comparison ignores case, so host names that differ only in letter case
-            // are treated as the same site.
-            return (resolved.Scheme == Uri.UriSchemeHttp || resolved.Scheme == Uri.UriSchemeHttps)
-                && string.Equals(resolved.Authority, Request.Url.Authority, StringComparison.OrdinalIgnoreCase);
-        }
         #endregion
 
         #region Event ::: btnBack_Click

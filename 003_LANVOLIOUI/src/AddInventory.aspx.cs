@@ -72,6 +72,10 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     backURL = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
+                    if (!CommonHelper.IsLocalUrl(backURL))
+                    {
+                        backURL = string.Empty;
+                    }
                 }
 
                 btnBack.OnClientClick = " RedirectURL('" + HttpUtility.JavaScriptStringEncode(backURL) + "'); return false;";

@@ -68,6 +68,10 @@ namespace LANVOLIO.UI
                     if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                     {
                         returnURL = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
+                        if (!CommonHelper.IsLocalUrl(returnURL))
+                        {
+                            returnURL = string.Empty;
+                        }
                     }
                     btnBack.OnClientClick = " RedirectURL('" + HttpUtility.JavaScriptStringEncode(returnURL) + "'); return false;";
 

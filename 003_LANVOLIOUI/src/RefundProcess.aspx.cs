@@ -70,6 +70,10 @@ namespace LANVOLIO.UI
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
                 {
                     returnURL = HttpUtility.UrlDecode(Convert.ToString(Request.QueryString["returnURL"]));
+                    if (!CommonHelper.IsLocalUrl(returnURL))
+                    {
+                        returnURL = string.Empty;
+                    }
                 }
                 // The return address is JavaScript-encoded because it goes inside a quoted script
                 // string.
