@@ -25,7 +25,11 @@ namespace LANVOLIO.UI
 {
     public partial class Default : System.Web.UI.Page
     {
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
         private DateTime currentLocalTime = DateTime.Now;
         public int DashBoardHighlight = 0;
 

@@ -15,7 +15,11 @@ namespace LANVOLIO.UI
     public partial class ListBillingProfile : System.Web.UI.Page
     {
         #region Properties
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
 
         #endregion
         #region Events

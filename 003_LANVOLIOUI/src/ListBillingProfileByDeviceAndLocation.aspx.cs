@@ -864,7 +864,11 @@ namespace LANVOLIO.UI
 
             return queryStringData;
         }
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
 
         private void SetSortImage()
         {

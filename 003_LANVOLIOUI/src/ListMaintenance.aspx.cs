@@ -13,7 +13,11 @@ namespace LANVOLIO.UI
     public partial class ListMaintenance : System.Web.UI.Page
     {
         #region Property
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
         #endregion
         protected void Page_Load(object sender, EventArgs e)
         {

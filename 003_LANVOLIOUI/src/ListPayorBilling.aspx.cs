@@ -547,10 +547,14 @@ namespace LANVOLIO.UI
         }
 
         /// <summary>
-        /// Static, so this value is shared by every request and user in the application domain, and
-        /// it is not thread-local. The list's load and its two searches assign it (GetEncodedQueryStringData).
+        /// Kept in view state, so each user's links carry only that user's own search. The list's
+        /// load and its two searches assign it (GetEncodedQueryStringData).
         /// </summary>
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
         /// <summary>
         /// Appends the exception with a timestamp to a day-named file in the LogFiles folder beside
         /// the current request path. It requires an HttpContext.

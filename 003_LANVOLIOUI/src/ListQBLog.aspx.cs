@@ -23,9 +23,13 @@ namespace LANVOLIO.UI
     {
 
         /// <summary>
-        /// Static and shared by all requests; on this page it is only ever set to an empty string.
+        /// Kept in view state; on this page it is only ever set to an empty string.
         /// </summary>
-        public static string encodedQueryStringData = string.Empty;
+        public string encodedQueryStringData
+        {
+            get { return Convert.ToString(ViewState["EncodedQueryStringData"]); }
+            set { ViewState["EncodedQueryStringData"] = value; }
+        }
         #region [ Events ]
 
         #region [ Page Events ]
