@@ -262,7 +262,6 @@ namespace LANVOLIO.BAL
         /// <summary> GetOperatorID
         /// Gets OperatorID for selected FirstName & LastName & CustomerID
         /// /// </summary>
-        /// Added on 2 Feb 17 for TK-18103
         /// <param name="FirstName"></param>
         /// <param name="LastName"></param>
         /// <param name="customerID"></param>
@@ -290,7 +289,6 @@ namespace LANVOLIO.BAL
         /// <summary> UpdateOperator
         /// Updates operator device and accessory type
         /// /// </summary>
-        /// Added on 17April17 for TK-19149 & 19151
         /// <param name="operatorid"></param>
         /// <param name="Devicetypeid"></param>
         /// <param name="Accessorytypeid"></param>

@@ -13,7 +13,7 @@ using static LANVOLIO.Tests.Helpers;
 namespace LANVOLIO.Tests
 {
     /// <summary>
-    /// The payor pages through the running site (issue 8), signed in as a super admin the tests make,
+    /// The payor pages through the running site, signed in as a super admin the tests make,
     /// on payors the tests make.
     /// </summary>
     public class CustomersTests : MonoWebConfig

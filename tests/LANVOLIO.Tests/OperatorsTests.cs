@@ -11,7 +11,7 @@ namespace LANVOLIO.Tests
 {
     /// <summary>
     /// Operators, occupants, sign-on files, attestations, the notification log and a payor's order history
-    /// (issue 9) through the running site, signed in as a super admin the tests make, on payors they make.
+    /// through the running site, signed in as a super admin the tests make, on payors they make.
     /// </summary>
     public class OperatorsTests : MonoWebConfig
     {
