@@ -123,10 +123,8 @@ namespace LANVOLIO.BAL
 
                             if (!string.IsNullOrEmpty(customer.EmailAddress))
                             {
-                                // Attestation e-mails carry no CC address.
-                                MailAddress cc1 = null;
                                 MailAddress aToAddress = new MailAddress(customer.EmailAddress, customer.FirstName + " " + customer.LastName);
-                                CommonLogic.SendMail(aFromAddress, aToAddress, null, cc1, body, CommonLogic.GetConfigValue("LANVOLIOMailSubject") + " – Electronic Attestation Required", "Electronic Attestation To Recepient Email", OrderId);
+                                CommonLogic.SendMail(aFromAddress, aToAddress, null, null, body, CommonLogic.GetConfigValue("LANVOLIOMailSubject") + " – Electronic Attestation Required", "Electronic Attestation To Recepient Email", OrderId);
                             }
 
                             if (!string.IsNullOrEmpty(customer.CellNumber))

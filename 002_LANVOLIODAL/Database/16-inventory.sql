@@ -27,7 +27,7 @@ DECLARE
       FROM "Inventory" i JOIN "Location" l ON l."ID" = i."LocationID"
       LEFT JOIN "DeviceType" d ON d."ID" = i."DeviceTypeID" LEFT JOIN "AccessoryType" a ON a."ID" = i."AccessoryTypeID"
       WHERE NOT i."IsDeleted") r
-    WHERE ($1 OR r."LocationID" IN (SELECT "SplitIDs"($2))
+    WHERE (r."LocationID" IN (SELECT "SplitIDs"($2))
            OR r."LocationID" IN (SELECT lc."RentalSiteLocationID" FROM "LocationConfiguration" lc WHERE lc."ParentLocationID" IN (SELECT "SplitIDs"($2))))
       AND (coalesce($3, '') = '' OR r."ItemName" LIKE '%' || $3 || '%' OR r."MakeOfItem" LIKE '%' || $3 || '%'
            OR r."ModelOfItem" LIKE '%' || $3 || '%' OR r."EquipmentType" LIKE '%' || $3 || '%' OR r."Location" LIKE '%' || $3 || '%'

@@ -15,8 +15,6 @@ namespace LANVOLIO.UI
     {
         private bool SaveNewCustomerOperatoerAndOrder(bool isOnlyNewCreditCardOrder, List<CustomerOrderItem> customerOrderEquipmentItemList)
         {
-            bool errorResult;
-            bool successResult = false;
             CustomerEntity customerEntity = new CustomerEntity();
             LANVOLIO.DAL.Customer customer = customerEntity.Create();
             customer.FirstName = this.txtFirstName.Text.Trim();
@@ -438,8 +436,7 @@ namespace LANVOLIO.UI
                                             this.divSearchCustomer.Visible = false;
                                             CommonHelper.ShowMessage(MessageType.Error, "Order saved successfully, but credit card payment failed. <br />Error : " + exception.Message + (exception.InnerException != null ? "<br /> Inner Exception :" + exception.InnerException.Message : ""), this.divMsg, this.lblMsg);
                                             this.hdnCCPaymentFailed.Value = "1";
-                                            errorResult = true;
-                                            return errorResult;
+                                            return true;
                                         }
                                     }
                                 }
@@ -450,8 +447,7 @@ namespace LANVOLIO.UI
                                     equipmentOrderEntity.MarkOrderAsDeclined((long)Convert.ToInt32(this.ViewState["NewEquipmentOrderID"]));
                                     CommonHelper.ShowMessage(MessageType.Error, "Order saved successfully, payment failed. <br />Error : " + exception1.Message + (exception1.InnerException != null ? "<br /> Inner Exception :" + exception1.InnerException.Message : ""), this.divMsg, this.lblMsg);
                                     this.hdfCustomerID.Value = Convert.ToString(this.ViewState["CustomerIDForOtherPayment"]);
-                                    errorResult = true;
-                                    return errorResult;
+                                    return true;
                                 }
                                 if (orderPair.equipment.IsCreditBilled)
                                 {
@@ -490,8 +486,7 @@ namespace LANVOLIO.UI
                                     this.divSearchCustomer.Visible = false;
                                     CommonHelper.ShowMessage(MessageType.Error, "Order saved successfully, but creating customer profile or payment profile failed with Authorized.Net. <br /> Authorized.Net Error : " + exception2.Message + (exception2.InnerException != null ? "<br /> Inner Exception :" + exception2.InnerException.Message : ""), this.divMsg, this.lblMsg);
                                     this.hdnCCPaymentFailed.Value = "1";
-                                    errorResult = true;
-                                    return errorResult;
+                                    return true;
                                 }
                             }
                             if (isOnlyNewCreditCardOrder)
@@ -551,8 +546,7 @@ namespace LANVOLIO.UI
                                         this.divSearchCustomer.Visible = false;
                                         CommonHelper.ShowMessage(MessageType.Error, "Order saved successfully, but credit card payment failed. <br />Error : " + exception3.Message + (exception3.InnerException != null ? "<br /> Inner Exception :" + exception3.InnerException.Message : ""), this.divMsg, this.lblMsg);
                                         this.hdnCCPaymentFailed.Value = "1";
-                                        errorResult = true;
-                                        return errorResult;
+                                        return true;
                                     }
                                 }
                             }
@@ -563,8 +557,7 @@ namespace LANVOLIO.UI
                                 equipmentOrderEntity.MarkOrderAsDeclined((long)Convert.ToInt32(this.ViewState["NewEquipmentOrderID"]));
                                 CommonHelper.ShowMessage(MessageType.Error, "Order saved successfully, payment failed. <br />Error : " + exception6.Message + (exception6.InnerException != null ? "<br /> Inner Exception :" + exception6.InnerException.Message : ""), this.divMsg, this.lblMsg);
                                 this.hdfCustomerID.Value = Convert.ToString(this.ViewState["CustomerIDForOtherPayment"]);
-                                errorResult = true;
-                                return errorResult;
+                                return true;
                             }
                             if (equipmentOrder.IsCreditBilled)
                             {
@@ -607,8 +600,7 @@ namespace LANVOLIO.UI
                                 this.divSearchCustomer.Visible = false;
                                 CommonHelper.ShowMessage(MessageType.Error, "Order saved successfully, but creating customer profile or payment profile failed with Authorized.Net. <br /> Authorized.Net Error : " + exception4.Message + (exception4.InnerException != null ? "<br /> Inner Exception :" + exception4.InnerException.Message : ""), this.divMsg, this.lblMsg);
                                 this.hdnCCPaymentFailed.Value = "1";
-                                errorResult = true;
-                                return errorResult;
+                                return true;
                             }
                         }
                         if (isOnlyNewCreditCardOrder)
@@ -626,10 +618,9 @@ namespace LANVOLIO.UI
             catch (Exception exception5)
             {
                 CommonHelper.ShowMessage(MessageType.Error, "Error at save record : " + exception5.Message, this.divMsg, this.lblMsg);
-                errorResult = true;
-                return errorResult;
+                return true;
             }
-            return successResult;
+            return false;
         }
     }
 }

@@ -74,6 +74,13 @@ namespace LANVOLIO.Tests
             SiteClient c = SignedIn();
             SitePage page = c.Click(c.Get("ListInventory.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", device.EMVID } });
             Assert.True(page.Has(device.ItemName));
+            // a site chosen in the list narrows the search to its own items
+            LocationEntity locations = new LocationEntity();
+            Location elsewhere = locations.Create();
+            elsewhere.LocationName = Unique("Site ");
+            elsewhere.LocationTypeID = 1;
+            locations.Save(elsewhere);
+            Assert.False(c.Click(c.Get("ListInventory.aspx"), "btnSearch", new Dictionary<string, string> { { "txtSearchText", device.EMVID }, { "ddlLocation", elsewhere.ID.ToString() } }).Has(device.ItemName));
             page = c.PostBack(page, page.InRow(device.ItemName, "lnkDelete"));
             Assert.True(page.Has("Record deleted successfully."));
             Assert.Null(new InventoryEntity().GetInventoryByID(device.ID));
