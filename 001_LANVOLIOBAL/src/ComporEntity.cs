@@ -242,7 +242,7 @@ namespace LANVOLIO.BAL
         /// </summary>
         /// <param name="emailTemplatePath">email template path</param>
         /// <param name="compor">compor</param>
-        private void SendResetComporPasswordEmail(string emailTemplatePath, Compor compor)
+        public void SendResetComporPasswordEmail(string emailTemplatePath, Compor compor)
         {
             if (File.Exists(emailTemplatePath))
             {

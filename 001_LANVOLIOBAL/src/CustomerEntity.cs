@@ -541,6 +541,24 @@ namespace LANVOLIO.BAL
             CommonLogic.SendMail(fromAddress, receiptAddress, null, null, forgotEmailHtml, CommonLogic.GetConfigValue("LANVOLIOMailSubject") + " – Your login information", "Retrive Cell Number", 0);
         }
 
+        /// <summary>
+        /// Mails the customer's password to the customer's own address
+        /// </summary>
+        public void ForgotPasswordEmail(Customer customer)
+        {
+            string forgotEmailHtml = File.ReadAllText(HttpContext.Current.Server.MapPath(CommonLogic.GetConfigValue("EmailTemplate")));
+            forgotEmailHtml = forgotEmailHtml.Replace("##UserFirstName##", customer.FirstName);
+            forgotEmailHtml = forgotEmailHtml.Replace("##UserEmailAddress##", customer.EmailAddress);
+            forgotEmailHtml = forgotEmailHtml.Replace("##UserPassword##", Cryptography.DecryptStringAES(customer.Password, CommonLogic.GetConfigValue("sharedSecret")));
+            forgotEmailHtml = forgotEmailHtml.Replace("##SiteURL##", CommonLogic.GetConfigValue("WebsiteUrl"));
+            forgotEmailHtml = forgotEmailHtml.Replace("##LANVOLIOTitle##", CommonLogic.GetConfigValue("LANVOLIOMailSubject"));
+
+            var fromAddress = new MailAddress(CommonLogic.GetConfigValue("FromNoReplyEmail"), CommonLogic.GetConfigValue("FromNoReplyName"));
+            var receiptAddress = new MailAddress(customer.EmailAddress, customer.FirstName + " " + customer.LastName);
+
+            CommonLogic.SendMail(fromAddress, receiptAddress, null, null, forgotEmailHtml, CommonLogic.GetConfigValue("LANVOLIOMailSubject") + " – Your login information", "Forgot Password Mail", 0);
+        }
+
         public void StoreCustomerToWp(RegistrationRequest registraionRequest)
         {
             WordPressRegistrationRequest WPregistraionRequest = new WordPressRegistrationRequest();

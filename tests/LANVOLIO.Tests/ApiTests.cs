@@ -93,7 +93,9 @@ namespace LANVOLIO.Tests
             Assert.Equal(ServicesConstant.PlsChkCredential, (string)Call("Login", new { Email = c.email, Password = "Pass@1" })["Message"]);
 
             // forgotten password, e-mail and cell number
-            Assert.Equal("Pass@2", (string)Call("GetCustomerByEmail?email=" + c.email)["Password"]);
+            // the password goes to the payor's own address, not back to the caller
+            Assert.Null((string)Call("GetCustomerByEmail?email=" + c.email)["Password"]);
+            Assert.True(Directory.GetFiles(SiteClient.MailFolder, "*.eml").Select(File.ReadAllText).Any(m => m.Contains("<" + c.email + ">") && m.Contains("Password: Pass@2")));
             Assert.Equal(c.email, (string)Call("GetEmailByCustomerName", new { FirstName = "Api" + u, LastName = "Payor" + u })["EmailAddress"]);
             Assert.EndsWith(c.cell.Substring(6), (string)Call("RetriveCellNumber?EmailAddress=" + c.email)["Message"]);
             Assert.True(Directory.GetFiles(SiteClient.MailFolder, "*.eml").Select(File.ReadAllText).Any(m => m.Contains("<" + c.email + ">") && m.Contains(c.cell)));
@@ -112,7 +114,8 @@ namespace LANVOLIO.Tests
             JToken comporLogin = Call("ComporLogin", new { Email = "compor" + u + "@test.local", Password = "Pass@1" });
             Assert.Equal(compor, (long)comporLogin["ID"]);
             Assert.Equal(company, (long)comporLogin["CompanyID"]);
-            Assert.Equal("Pass@1", (string)Call("GetComporByEmail?email=compor" + u + "@test.local")["Password"]);
+            Assert.Null((string)Call("GetComporByEmail?email=compor" + u + "@test.local")["Password"]);
+            Assert.True(Directory.GetFiles(SiteClient.MailFolder, "*.eml").Select(File.ReadAllText).Any(m => m.Contains("<compor" + u + "@test.local>") && m.Contains("Password: Pass@1")));
             // an inactive compor gets no token, and a deleted company no sign-in
             Sql(@"UPDATE ""Compor"" SET ""InActive"" = true WHERE ""ID"" = @p0", compor);
             Assert.Null((string)Call("ComporLogin", new { Email = "compor" + u + "@test.local", Password = "Pass@1" })["Token"]);

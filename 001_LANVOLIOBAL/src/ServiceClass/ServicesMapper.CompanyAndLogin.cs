@@ -225,7 +225,7 @@ namespace LANVOLIO.BAL.ServiceClass
                     comporResponse.UserAccessLevelID = objCompor.UserAccessLevelID;
                     comporResponse.AssociatedCompanyName = objCompor.AssociatedCompanyName;
                     comporResponse.StatusCode = ServicesConstant.StatusCode;
-                    comporResponse.Password = LANVOLIO.Utility.Cryptography.DecryptStringAES(objCompor.Password, LANVOLIO.Utility.CommonLogic.GetConfigValue("sharedSecret"));
+                    _comporEntity.SendResetComporPasswordEmail(System.Web.HttpContext.Current.Server.MapPath(CommonLogic.GetConfigValue("EmailTemplate")), objCompor);
                 }
                 else
                 {

@@ -633,7 +633,7 @@ namespace LANVOLIO.BAL.ServiceClass
                     forgetPasswordResponse.HomeNumber = row.HomeNumber;
                     forgetPasswordResponse.RewardsPoint = row.RewardsPoint;
                     forgetPasswordResponse.StatusCode = ServicesConstant.StatusCode;
-                    forgetPasswordResponse.Password = Cryptography.DecryptStringAES(row.Password, CommonLogic.GetConfigValue("sharedSecret"));
+                    customerEntity.ForgotPasswordEmail(row);
 
                     HeaderMapper headerMapper = new UserAuthorizationEntity().GetHeaderValue();
                     if (headerMapper != null && (headerMapper.Loggedon == 2 || headerMapper.Loggedon == 3))
