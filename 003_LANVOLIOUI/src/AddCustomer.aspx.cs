@@ -100,7 +100,7 @@ namespace LANVOLIO.UI
                     OperatorSingonFile.Attributes.Add("onclick", "SignOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ")");
                     ElectronicAttestationonFile.Attributes.Add("onclick", "ElectronicAttestationOnFile('" + hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(this.txtFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtLastName.Text) + "')");
                     OperatorOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog('" + hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(this.txtFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtLastName.Text) + "')");
-                    btnAddOccupant.Attributes.Add("onclick", "OpenOccupantBox('" + this.hdfSingOnFileOperatorID.ClientID + "','" + this.txtOperatorFirstName.Text + "','" + this.txtOperatorLastName.Text + "' , '" + customerID.ToString() + "')");
+                    btnAddOccupant.Attributes.Add("onclick", "OpenOccupantBox('" + this.hdfSingOnFileOperatorID.ClientID + "','" + HttpUtility.JavaScriptStringEncode(this.txtOperatorFirstName.Text) + "','" + HttpUtility.JavaScriptStringEncode(this.txtOperatorLastName.Text) + "' , '" + customerID.ToString() + "')");
                 }
                 string urlplitReturn = string.Empty;
                 if (!string.IsNullOrEmpty(Convert.ToString(Request.QueryString["returnURL"])))
@@ -274,9 +274,9 @@ namespace LANVOLIO.UI
                 RepeaterItem item = e.Item;
                 OtherOperator otherOperator = e.Item.DataItem as OtherOperator;
                 (item.FindControl("OperatorSingonFile") as HtmlAnchor).Attributes.Add("onclick", "SignOnFile('" + (item.FindControl("hdnOperatorID") as HiddenField).ClientID + "', false, " + customerID.ToString() + ")");
-                (item.FindControl("ElectronicAttestationonFile") as HtmlAnchor).Attributes.Add("onclick", "ElectronicAttestationOnFile('" + (item.FindControl("hdnOperatorID") as HiddenField).ClientID + "', true, " + customerID.ToString() + ",'" + otherOperator.FirstName + "','" + otherOperator.LastName + "')");
-                (item.FindControl("OperatorOrderNotificationLog") as HtmlAnchor).Attributes.Add("onclick", "OrderNotificationLog('" + (item.FindControl("hdnOperatorID") as HiddenField).ClientID + "', true, " + customerID.ToString()+",'" + otherOperator.FirstName + "','" + otherOperator.LastName + "')");
-                (e.Item.FindControl("btnAddOccupant") as HtmlInputButton).Attributes.Add("onclick", "OpenOccupantBox('" + (item.FindControl("hdnOperatorID") as HiddenField).ClientID + "','" + otherOperator.FirstName + "','" + otherOperator.LastName + "' , '" + customerID.ToString() + "')");
+                (item.FindControl("ElectronicAttestationonFile") as HtmlAnchor).Attributes.Add("onclick", "ElectronicAttestationOnFile('" + (item.FindControl("hdnOperatorID") as HiddenField).ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(otherOperator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(otherOperator.LastName) + "')");
+                (item.FindControl("OperatorOrderNotificationLog") as HtmlAnchor).Attributes.Add("onclick", "OrderNotificationLog('" + (item.FindControl("hdnOperatorID") as HiddenField).ClientID + "', true, " + customerID.ToString()+",'" + HttpUtility.JavaScriptStringEncode(otherOperator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(otherOperator.LastName) + "')");
+                (e.Item.FindControl("btnAddOccupant") as HtmlInputButton).Attributes.Add("onclick", "OpenOccupantBox('" + (item.FindControl("hdnOperatorID") as HiddenField).ClientID + "','" + HttpUtility.JavaScriptStringEncode(otherOperator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(otherOperator.LastName) + "' , '" + customerID.ToString() + "')");
                 (item.FindControl("hdnOperatorID") as HiddenField).Value = otherOperator.OperatorId.ToString();
                 (item.FindControl("hdnisExistingOperator") as HiddenField).Value = otherOperator.isExistingOperator.ToString();
                 (item.FindControl("isExistingOperatorID") as HiddenField).Value = otherOperator.isExistingOperatorID.ToString();
@@ -458,8 +458,8 @@ namespace LANVOLIO.UI
                     this.isExistingOperatorID.Value = Convert.ToString(hdfOperatorID.Value);
                     this.hdfSingOnFileOperatorID.Value = Convert.ToString(CreateOperatorWithExistingSignOnFileData(Convert.ToInt32(hdfOperatorID.Value), true));
                     OperatorSingonFile.Attributes.Add("onclick", "SignOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ")");
-                    ElectronicAttestationonFile.Attributes.Add("onclick", "ElectronicAttestationOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + _operator.FirstName + "','" + _operator.LastName + "')");
-                    OperatorOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + _operator.FirstName + "','" + _operator.LastName + "')");
+                    ElectronicAttestationonFile.Attributes.Add("onclick", "ElectronicAttestationOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(_operator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(_operator.LastName) + "')");
+                    OperatorOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(_operator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(_operator.LastName) + "')");
                     txtOperatorFirstName.Text = _operator.FirstName;
                     txtOperatorLastName.Text = _operator.LastName;
                     txtOperatorMiddleName.Text = _operator.MiddleName;
@@ -852,9 +852,9 @@ namespace LANVOLIO.UI
                 this.hdfSingOnFileOperatorID.Value = defaultOperator.ID.ToString();
                 this.payorOperatorSame.Checked = isDefault;
                 OperatorSingonFile.Attributes.Add("onclick", "SignOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ")");
-                ElectronicAttestationonFile.Attributes.Add("onclick", "ElectronicAttestationOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + defaultOperator.FirstName + "','" + defaultOperator.LastName + "')");
-                OperatorOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + defaultOperator.FirstName + "','" + defaultOperator.LastName + "')");
-                btnAddOccupant.Attributes.Add("onclick", "OpenOccupantBox('" + this.hdfSingOnFileOperatorID.ClientID + "','" + defaultOperator.FirstName + "','" + defaultOperator.LastName + "' , '" + customerID.ToString() + "')");
+                ElectronicAttestationonFile.Attributes.Add("onclick", "ElectronicAttestationOnFile('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(defaultOperator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(defaultOperator.LastName) + "')");
+                OperatorOrderNotificationLog.Attributes.Add("onclick", "OrderNotificationLog('" + this.hdfSingOnFileOperatorID.ClientID + "', true, " + customerID.ToString() + ",'" + HttpUtility.JavaScriptStringEncode(defaultOperator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(defaultOperator.LastName) + "')");
+                btnAddOccupant.Attributes.Add("onclick", "OpenOccupantBox('" + this.hdfSingOnFileOperatorID.ClientID + "','" + HttpUtility.JavaScriptStringEncode(defaultOperator.FirstName) + "','" + HttpUtility.JavaScriptStringEncode(defaultOperator.LastName) + "' , '" + customerID.ToString() + "')");
                 txtOperatorFirstName.Text = defaultOperator.FirstName;
                 txtOperatorLastName.Text = defaultOperator.LastName;
                 txtOperatorMiddleName.Text = defaultOperator.MiddleName;

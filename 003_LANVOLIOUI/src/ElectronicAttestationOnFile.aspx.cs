@@ -53,7 +53,7 @@ namespace LANVOLIO.UI
 
                 //add attestioanof user details to the table
                 string tableString = CommonLogic.GetMyTable<ElectronicAttestationMapper>(lstElectronicAttestaionMapper, x => isOperator ? x.OperatorSignDate : x.PayorSignDate, x => x.FormatedOrderID, x => x.LocationName, x => x.DeviceTypeName, x => x.ArrivalDate, x => x.DepartureDate);
-                string htmlText = "<style>table{border-collapse: collapse;page-break-inside: avoid;}table, th, td {border: 1px solid black;font-size: 20px;page-break-inside: avoid;}.equip{padding: 8px 20px 8px 0px;display: inline;}</style>" + "Generated Date/Time : " + Convert.ToString(DateTime.Now) + "<br /><b style='font-size:25px;'>Electronic Attestation(s) for : " + this.userName.Text.Replace("'", "") + "</b><br /><br />";
+                string htmlText = "<style>table{border-collapse: collapse;page-break-inside: avoid;}table, th, td {border: 1px solid black;font-size: 20px;page-break-inside: avoid;}.equip{padding: 8px 20px 8px 0px;display: inline;}</style>" + "Generated Date/Time : " + Convert.ToString(DateTime.Now) + "<br /><b style='font-size:25px;'>Electronic Attestation(s) for : " + HttpUtility.HtmlEncode(this.userName.Text.Replace("'", "")) + "</b><br /><br />";
 
                 tableString = "<thead style='display:table-header-group'><tr><td class='equip' align='left' width='19%' valign='top'>Date/Time of Attestation</td>" +
        "<td class='equip' align='left' width='13%' valign='top'>Order No</td>" +
@@ -88,7 +88,7 @@ namespace LANVOLIO.UI
                     DeviceTrainingAndVideoResponse deviceTrainingAndVideoResponse = new DocumentVersioningEntity().GetTemplateDataByOrderId(attestationDataByOperatorTokan.DeviceTypeID, Convert.ToDateTime(attestationDataByOperatorTokan.OrderDate), "", Convert.ToInt64(attestationDataByOperatorTokan.LocationID));
 
                     string htmlText = "<div style='margin-top:20px;margin-bottom:20px'>";
-                    htmlText += "Attestation completed by: " + userName.Text.Replace("'", string.Empty) + "</br>";
+                    htmlText += "Attestation completed by: " + HttpUtility.HtmlEncode(userName.Text.Replace("'", string.Empty)) + "</br>";
                     htmlText = htmlText + "Date/Time of Attestation: " + (isOperator ? Convert.ToDateTime(attestationDataByOperatorTokan.OperatorSignDate) : attestationDataByOperatorTokan.PayorSignDate).ToString() + "<br />";
                     htmlText += "<br />";
 

@@ -176,6 +176,9 @@ namespace LANVOLIO.Tests
             Assert.Equal(operatorID.ToString(), page.Fields[page.Name("hdfSingOnFileOperatorID")]);
             foreach (string target in new[] { "ElectronicAttestationOnFile.aspx?", "OrderNotificationLog.aspx?", "BlackListLog.aspx?", "AddOccupant.aspx?", "OperatorSignatureByLocation.aspx?" })
                 Has(target, html);
+            // an operator's name with an apostrophe reaches the links as a string of the script
+            Customer apostrophe = NewCustomerWithOperator("O'" + Unique("Edit"));
+            Has("ElectronicAttestationOnFile('ctl00_cphContent_hdfSingOnFileOperatorID', true, " + apostrophe.ID + ",'Olga','O\\u0027", System.Net.WebUtility.HtmlDecode(client.Get("AddCustomer.aspx?id=" + apostrophe.ID).Html));
 
             page = client.Click(page, "btnSubmit", new Dictionary<string, string> { { "txtBillingCity", "Tampa" }, { "txtOperatorEmail", "olga@example.com" } });
             Has("Record saved successfully.", page.Html);
