@@ -613,7 +613,7 @@ namespace LANVOLIO.BAL
                     ServiceClass.ClickatellRequest clickatellRequest = new ServiceClass.ClickatellRequest();
                     OrderNotificationLog orderNotificationLog = new OrderNotificationLog();
                     // If any needed relation is missing, including a Compor1 cell number, nothing
-                    // is sent and "Success" is still returned.
+                    // is sent and an empty string is returned.
                     if (EquipmentOrderDetailEntityData != null && EquipmentOrderDetailEntityData.Compor1 != null && !string.IsNullOrEmpty(EquipmentOrderDetailEntityData.Compor1.CellNumber) && EquipmentOrderDetailEntityData.Customer != null && EquipmentOrderDetailEntityData.Operator != null && orderNotificationLogEntity != null)
                     {
                         //conditons for valid URL 
@@ -744,7 +744,7 @@ namespace LANVOLIO.BAL
                                     orderNotificationLog.URLToken = string.Empty;
                                     new OrderNotificationLogEntity().Save(orderNotificationLog);
                                 }
-
+                                return "Success";
                             }
                             else
                             {
@@ -807,10 +807,10 @@ namespace LANVOLIO.BAL
                             return ServicesConstants.ExtendOrderPassed;
                         }
                     }
-                    return "Success";
+                    return String.Empty;
                 }
                 // An order id of zero or less returns an empty string, the same value returned
-                // after an exception.
+                // after an exception or an SMS that is not accepted.
                 return String.Empty;
             }
             catch (Exception ex)

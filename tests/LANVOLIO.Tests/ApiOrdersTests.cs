@@ -168,6 +168,11 @@ namespace LANVOLIO.Tests
 
             // the extension link the payor got by SMS is sent on to the compor, once
             Sql(@"INSERT INTO ""OrderNotificationLog"" (""NotificationType"",""PayorId"",""OperatorId"",""OrderID"",""CreatedDateTime"",""URLToken"") VALUES (1, @p0, @p1, @p2, now(), @p3)", f.Customer, f.Operator, order, "T" + f.U);
+            // without the compor's cell number nothing is sent, and the caller is not told it was
+            object cell = Sql(@"SELECT ""CellNumber"" FROM ""Compor"" WHERE ""ID"" = @p0", c.compor)[0];
+            Sql(@"UPDATE ""Compor"" SET ""CellNumber"" = NULL WHERE ""ID"" = @p0", c.compor);
+            Assert.Equal("", (string)Call("ForwardExtendOrderURLToCompor", new { OrderID = order, Token = "T" + f.U }));
+            Sql(@"UPDATE ""Compor"" SET ""CellNumber"" = @p0 WHERE ""ID"" = @p1", cell, c.compor);
             Assert.Equal("Success", (string)Call("ForwardExtendOrderURLToCompor", new { OrderID = order, Token = "T" + f.U }));
             Assert.True(Sent(Outside, "*clickatell*", "Pat Payor" + f.U + " asks to extend order " + order));
             Assert.Equal("Duplicate", (string)Call("ForwardExtendOrderURLToCompor", new { OrderID = order, Token = "T" + f.U }));
