@@ -1,6 +1,6 @@
 namespace LANVOLIO.BAL.ServiceClass
 {
-    public class ResendAttestationMapper : Response
+    public partial class ResendAttestationMapper : Response
     {
         public long OrderID { get; set; }
         
