@@ -140,6 +140,7 @@ namespace LANVOLIO.Tests
             var (company, compor) = CompanyWithCompor(u, c.token);
             Call("SaveCompany", new { ID = company, AccountName = "Account" + u, PONumber = "PO" + u, CompanyEmail = "company" + u + "@test.local", DestinationID = 2, StateID = 5, City = "Harbor" }, c.token);
             Assert.Equal("Harbor", (string)Call("GetCompanyByID?companyID=" + company, null, c.token)["City"]);
+            Assert.Equal(ServicesConstant.MsgPONumberAlreadyExist, (string)Call("SaveCompany", new { AccountName = "Other" + u, PONumber = "PO" + u, CompanyEmail = "other" + u + "@test.local", DestinationID = 2, StateID = 5 }, c.token)["Message"]);
             Call("SaveCompor", new { ID = compor, FirstName = "Renamed", LastName = "Compor" + u, ComporCellNumber = "5550001111" }, c.token);
             Assert.Equal("Renamed", (string)Call("GetComporByID?comporID=" + compor, null, c.token)["FirstName"]);
             Assert.Equal("Account" + u, (string)Call("GetComporAccountDetails?comporID=" + compor, null, c.token)["listComporAccountDetail"].Single()["AccountName"]);

@@ -74,7 +74,7 @@ namespace LANVOLIO.BAL.ServiceClass
                 else if (new CompanyEntity().IsDuplicatePONumber(companyRequest.PONumber, Convert.ToInt32(companyRequest.ID)))
                 {
                     companyResponse.StatusCode = string.Empty;
-                    companyResponse.Message = ServicesConstant.MsgCustomerEmailExist;
+                    companyResponse.Message = ServicesConstant.MsgPONumberAlreadyExist;
                 }
                   else if (new CompanyEntity().IsDuplicateCompanyEmail(companyRequest.CompanyEmail, Convert.ToInt32(companyRequest.ID)))
                 {
