@@ -306,9 +306,10 @@ namespace LANVOLIO.BAL
 
                     Logger.Info("Manual Late Notification sent to  " + System.Convert.ToString(ordersData) + " Order");
 
-                    // StatusCode is returned even when SetNotificationContent failed internally,
+                    // SetNotificationContent sends nothing to a payor without a cell number, which
+                    // is reported. StatusCode is returned even when it failed internally otherwise,
                     // because that method swallows its errors.
-                    return ServicesConstants.StatusCode;
+                    return string.IsNullOrEmpty(CustomerData.CellNumber) ? "The payor has no cell number." : ServicesConstants.StatusCode;
                 }
                 else
                 {

@@ -250,7 +250,7 @@ namespace LANVOLIO.UI
             lstElectronicAttestaionMapper = ModifyList(lstElectronicAttestaionMapper);
 
             //add attestioanof user details to the table
-            string tableString = CommonLogic.GetMyTable<ElectronicAttestationMapper>(lstElectronicAttestaionMapper, x => x.PayorSignDate, x => x.ID, x => x.LocationName, x => x.DeviceTypeName, x => x.ArrivalDate, x => x.DepartureDate);
+            string tableString = CommonLogic.GetMyTable<ElectronicAttestationMapper>(lstElectronicAttestaionMapper, x => isOperator ? x.OperatorSignDate : x.PayorSignDate, x => x.ID, x => x.LocationName, x => x.DeviceTypeName, x => x.ArrivalDate, x => x.DepartureDate);
 
 
             HiQPdfEntity hiQPdfEntity = new HiQPdfEntity();

@@ -268,6 +268,10 @@ SELECT o.""ID"", bp.""ID"", false, {2}, {1}, 0, {3}, {4}, 10, 10, 3, {5}, false,
             page = client.Click(page, "btnExport", new Dictionary<string, string> { { "searchAttestation", "" } });
             Assert.True(page.Html.StartsWith("%PDF"));
             Assert.True(page.Html.Contains(deviceName));
+            // the operator's export dates the operator's signature
+            Sql(@"UPDATE ""ElectronicAttestation"" SET ""PayorSignDate"" = '2001-02-03' WHERE ""OrderID"" = @p0", ids[0]);
+            string operatorPath = "ElectronicAttestationOnFile.aspx?firstName=Pat&lastName=" + op.LastName + "&customerId=" + payor.ID + "&isOperator=true&operatorId=" + op.ID;
+            Assert.False(client.Click(client.Get(operatorPath), "btnExport").Html.Contains("/2001 "));
 
             page = client.Get(path + "&generateAttestationPdf=yes&orderId=" + ids[0] + "-" + ids[1]);
             Assert.True(page.Html.StartsWith("%PDF"));
@@ -347,6 +351,12 @@ SELECT o.""ID"", bp.""ID"", false, {2}, {1}, 0, {3}, {4}, 10, 10, 3, {5}, false,
             NewOrderItem(payor.ID, op.ID, deviceTypeID, DateTime.Now.AddDays(1), DateTime.Now.AddDays(2), true);
             page = client.Click(client.Get("CustomerOrderHistory.aspx?cid=" + payor.ID), "LateReturnSMSButton");
             Has("This Order is still Active.", page);
+
+            // a payor without a cell number gets no SMS, and is not told it was sent
+            Customer silent = NewPayor(Unique("Payor"));
+            Sql(@"UPDATE ""Customer"" SET ""CellNumber"" = NULL WHERE ""ID"" = @p0", silent.ID);
+            NewOrderItem(silent.ID, NewOperator(silent.ID, Unique("Op")).ID, deviceTypeID, DateTime.Now.AddDays(-3), DateTime.Now.AddDays(-1), true);
+            Has("The payor has no cell number.", client.Click(client.Get("CustomerOrderHistory.aspx?cid=" + silent.ID), "LateReturnSMSButton"));
         }
     }
 }
