@@ -274,6 +274,7 @@ namespace LANVOLIO.UI
             else
             {
                 divAnonymousLocation.Visible = false;
+                Session["TimeStamp"] = timestamp;
             }
         }
 
@@ -473,6 +474,10 @@ namespace LANVOLIO.UI
                     restrictedFor = Convert.ToInt32(CommonLogic.QueryString("restrictedFor"));
                     timestamp = Convert.ToString(restrictedFor) + "  " + Convert.ToString(DateTime.Now);
                 }
+                Session["TimeStamp"] = timestamp;
+            }
+            else
+            {
                 Session["TimeStamp"] = timestamp;
             }
             #endregion Rebind Locations

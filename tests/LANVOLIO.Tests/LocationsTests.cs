@@ -205,6 +205,11 @@ namespace LANVOLIO.Tests
 
             p = c.Click(c.Get(url), "btnSave", new Dictionary<string, string> { { "hfAddedLocation", "" } });
             Assert.Null(new LocationRestrictionEntity().GetCancellationPermissionByLocationAndDeviceId(site.ID, deviceType.ID));
+
+            // a site admin saves it too
+            SiteClient admin = SignedIn(NewUser(LANVOLIO.Utility.UserAccessType.ADMIN));
+            Assert.True(admin.Click(admin.Get(url), "btnSave", new Dictionary<string, string> { { "hfAddedLocation", site.ID.ToString() } }).Has("Your changes have been saved."));
+            Assert.NotNull(new LocationRestrictionEntity().GetCancellationPermissionByLocationAndDeviceId(site.ID, deviceType.ID));
         }
 
         [Fact]
