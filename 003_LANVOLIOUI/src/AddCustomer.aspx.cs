@@ -286,6 +286,7 @@ namespace LANVOLIO.UI
                 (item.FindControl("txtOperatorMiddleName") as TextBox).Text = otherOperator.MiddleName;
                 (item.FindControl("txtOperatorLicenceNo") as TextBox).Text = otherOperator.LicenceNo;
                 (item.FindControl("txtOperatorEmail") as TextBox).Text = otherOperator.EmailId;
+                (item.FindControl("otherPayorOperatorSame") as CheckBox).Checked = otherOperator.IsDefault;
 
                 if (otherOperator.ExpiryDate.HasValue)
                 {

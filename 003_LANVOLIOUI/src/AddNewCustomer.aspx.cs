@@ -137,6 +137,7 @@ namespace LANVOLIO.UI
                 (item.FindControl("txtOperatorFirstName") as TextBox).Text = otherOperator.FirstName;
                 (item.FindControl("txtOperatorLastName") as TextBox).Text = otherOperator.LastName;
                 (item.FindControl("txtOperatorEmailAddress") as TextBox).Text = otherOperator.EmailId;
+                (item.FindControl("otherPayorOperatorSame") as CheckBox).Checked = otherOperator.IsDefault;
 
                 (item.FindControl("txtOperatorMiddleName") as TextBox).Text = otherOperator.MiddleName;
                 (item.FindControl("txtOperatorLicenceNo") as TextBox).Text = otherOperator.LicenceNo;

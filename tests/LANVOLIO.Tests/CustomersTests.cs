@@ -179,6 +179,9 @@ namespace LANVOLIO.Tests
             // an operator's name with an apostrophe reaches the links as a string of the script
             Customer apostrophe = NewCustomerWithOperator("O'" + Unique("Edit"));
             Has("ElectronicAttestationOnFile('ctl00_cphContent_hdfSingOnFileOperatorID', true, " + apostrophe.ID + ",'Olga','O\\u0027", System.Net.WebUtility.HtmlDecode(client.Get("AddCustomer.aspx?id=" + apostrophe.ID).Html));
+            // an additional operator ticked as the default one stays ticked when another is added
+            string first = "ctl00$cphContent$rptAnotherOperator$ctl00$otherPayorOperatorSame";
+            Assert.True(client.Click(client.Click(client.Get("AddCustomer.aspx?id=" + apostrophe.ID), "btnAddAnotherOperator"), "btnAddAnotherOperator", new Dictionary<string, string> { { first, "on" } }).Fields.ContainsKey(first));
 
             page = client.Click(page, "btnSubmit", new Dictionary<string, string> { { "txtBillingCity", "Tampa" }, { "txtOperatorEmail", "olga@example.com" } });
             Has("Record saved successfully.", page.Html);
@@ -295,6 +298,10 @@ namespace LANVOLIO.Tests
             Assert.True(op.IsSignOnFile);
             Assert.Equal(new DateTime(2024, 2, 1), op.SignedDate);
             Assert.Equal("Ned", db.Operators.Single(x => x.CustomerID == customer.ID && !x.IsDefault).FirstName);
+
+            // an additional operator ticked as the default one stays ticked when another is added
+            page = client.Click(client.Click(client.Get("AddNewCustomer.aspx?for=order&stext=" + lastName), "btnAddAnotherOperator"), "btnAddAnotherOperator", new Dictionary<string, string> { { item + "otherPayorOperatorSame", "on" } });
+            Assert.True(page.Fields.ContainsKey(item + "otherPayorOperatorSame"));
         }
 
         [Fact]
