@@ -251,7 +251,7 @@ namespace LANVOLIO.UI
                     lastMaintenanceForm = objMaintenanceFormEntity.GetLastMaintenanceFormWith(DeviceTypeId, ParentLocationId);
                     if (lastMaintenanceForm != null)
                     {
-                        lastMaintenanceFormCount = Convert.ToInt64(lastMaintenanceForm.Name.Split(' ')[1]) + 1;
+                        lastMaintenanceFormCount = Convert.ToInt64(lastMaintenanceForm.Name.Split(' ').Last()) + 1;
                     }
                     else
                     {

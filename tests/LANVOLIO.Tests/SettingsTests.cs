@@ -274,6 +274,11 @@ namespace LANVOLIO.Tests
             Assert.Equal("1", values["Cleaned"]);
             Assert.Equal("Flat tire", values["Comments"]);
             Assert.True(MailTo(parent.ContactEmail).Contains("MaintananceForm.pdf"));
+
+            // a short name with a space numbers the next log on from the last
+            Sql(@"UPDATE ""DeviceType"" SET ""DeviceTypeShortName"" = 'E Scooter' WHERE ""ID"" = @p0", deviceType.ID);
+            Sql(@"UPDATE ""MaintenanceForm"" SET ""Name"" = 'E Scooter 1' WHERE ""MaintenanceFormId"" = @p0", form.MaintenanceFormId);
+            Assert.True(c.Get("MaintenanceAddEdit.aspx?parentLocationId=" + parent.ID + "&deviceTypeId=" + deviceType.ID).Has("E Scooter 2"));
         }
 
         [Fact]
