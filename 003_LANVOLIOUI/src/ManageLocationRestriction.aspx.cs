@@ -269,13 +269,12 @@ namespace LANVOLIO.UI
                     this.restrictedFor = Convert.ToInt32(CommonLogic.QueryString("restrictedFor"));
                     timestamp = Convert.ToString(this.restrictedFor) + "  " + Convert.ToString(DateTime.Now);
                 }
-                Session["TimeStamp"] = timestamp;
             }
             else
             {
                 divAnonymousLocation.Visible = false;
-                Session["TimeStamp"] = timestamp;
             }
+            Session["TimeStamp"] = timestamp;
         }
 
         /// <summary>
@@ -474,12 +473,8 @@ namespace LANVOLIO.UI
                     restrictedFor = Convert.ToInt32(CommonLogic.QueryString("restrictedFor"));
                     timestamp = Convert.ToString(restrictedFor) + "  " + Convert.ToString(DateTime.Now);
                 }
-                Session["TimeStamp"] = timestamp;
             }
-            else
-            {
-                Session["TimeStamp"] = timestamp;
-            }
+            Session["TimeStamp"] = timestamp;
             #endregion Rebind Locations
 
             BindVideo();
